@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace BellaLio.Jni
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class Util {
+    }
+}

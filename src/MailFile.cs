@@ -1,0 +1,101 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Net;
+using System.Net.Mail;
+
+/// <summary>
+/// Mails a saved design file, either to an address the user typed or by opening the device mail
+/// client.
+/// </summary>
+public class MailFile : MonoBehaviour
+{
+    public InputField emailName;
+    public static string mailAddress;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    /// <summary>
+    /// Stores the typed address in a static field, so every MailFile instance sends to the last
+    /// address entered.
+    /// </summary>
+    public void EmailFile(string txt)
+    {
+       
+        mailAddress = txt;
+        MAIN.txtStatus.GetComponent<Text>().text = mailAddress;
+        MAIN.txtStatus1.GetComponent<Text>().text = MAIN.fileNameMail;
+    }
+    /// <summary>
+    /// Expects EmailFile to have run first; a null or empty address makes To.Add throw before any
+    /// sending.
+    /// </summary>
+    public void btnEmailFile()
+    {
+        MAIN.txtStatus.GetComponent<Text>().text = "btn=" + mailAddress;
+            string address = mailAddress;
+            MailMessage mail = new MailMessage();
+            mail.From = new MailAddress("shop@mail.example");
+            mail.To.Add(address);
+            mail.Subject = "Send File MELBEVEX";
+            mail.Body = "Send File";
+            // The attachment is the file named by MAIN.fileNameMail inside persistentDataPath, and
+            // it must exist.
+            string attachFile = Application.persistentDataPath +"/"+ MAIN.fileNameMail;
+            Attachment attachPath = new Attachment(attachFile);
+            mail.Attachments.Add(attachPath);
+        MAIN.txtStatus.GetComponent<Text>().text = "Path-attachPath1=" + attachFile;
+        SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+        SmtpServer.Port = 587;
+        SmtpServer.Credentials = new System.Net.NetworkCredential("shop@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
+        SmtpServer.EnableSsl = true;
+        ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
+        // Send failures are only logged, so the status still shows "mail done" and the panels
+        // close either way.
+        try
+        {
+            SmtpServer.Send(mail);
+        }
+        catch (System.Exception e)
+        {
+            System.Console.WriteLine(" Exception smtpServer.Send(mail):", e.ToString());
+            Debug.Log(" Exception smtpServer.Send(mail):{0}" + e.ToString());
+        }
+        Debug.Log("success");
+            MAIN.txtStatus.GetComponent<Text>().text ="mail done";
+            MAIN.pnlEmail.SetActive(false);
+            MAIN.pnlEmailAddFile.SetActive(false);
+            ShowPanel.emailPnlOn = false;
+            ShowPanel.sendFile = false;
+    }
+    /// <summary>
+    /// Opens a mailto link for the user's mail app; the address below is not part of the link.
+    /// </summary>
+    public void btnEmailFileURL()
+    {
+        string address = "sender@mail.example";
+        MailMessage mail = new MailMessage();
+        mail.From = new MailAddress("sender@mail.example");
+        mail.To.Add(address);
+        mail.Subject = "Send File MELBEVEX";
+        mail.Body = "Send File";
+        string attachFile = Application.persistentDataPath + "/" + MAIN.fileNameMail;
+        Attachment attachPath = new Attachment(attachFile);
+        mail.Attachments.Add(attachPath);
+        // The link text is not URL-encoded, so a path with spaces or '&' changes what the mail app
+        // receives.
+        Application.OpenURL("mailto:?subject=" + "subject" + "&body=" + "bodytesting"+"&Attachment="+attachFile);
+        SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+        SmtpServer.Port = 587;
+        SmtpServer.EnableSsl = true;
+        ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
+        Debug.Log("success");
+        MAIN.pnlEmail.SetActive(false);
+        MAIN.pnlEmailAddFile.SetActive(false);
+        ShowPanel.emailPnlOn = false;
+        ShowPanel.sendFile = false;
+    }
+}
