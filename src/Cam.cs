@@ -1,7 +1,121 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
 public partial class Cam : MonoBehaviour {
+	// Joint data of a panel, or of a fitting marker (copied from its owner by addCamInfo).
+	// Modul keeps each one as modul_<name> for save and undo.
+	public string camFace;
+	public string camEdge;
+	public string camFromSide;
+	public string camPosision;
+	public string camDirection;
+	public string connectNameLeft;
+	public string connectNameRight;
+	public string connectNameTop;
+	public string connectNameBottom;
+	public float camFront;
+	public float camBack;
+	// Set on the copies that CloneCam makes inside a pierced board.
+	public bool camClone;
+	public static bool addCamOn;
+	public List<GameObject> allTagModul = new List<GameObject>();
+	public List<GameObject> allTagCamClone = new List<GameObject>();
+
+	/// <summary>
+	/// Called on a fitting marker's new Cam right after the marker is made. It takes the edge,
+	/// face and side of the object the marker hangs from (the panel for a cam body or screw, the
+	/// cam body for a dowel or pin), so CreateCam.AddCamNone finds every piece of an edge by
+	/// camEdge. Callers that know the edge better overwrite camEdge afterwards.
+	/// </summary>
+	public void addCamInfo(GameObject marker, GameObject panel) {
+		Cam info = panel.GetComponent<Cam> ();
+		if (info != null) {
+			camEdge = info.camEdge;
+			camFace = info.camFace;
+			camFromSide = info.camFromSide;
+		}
+	}
+
+	/// <summary>
+	/// addCam for the face-frame rails FT1, FT2, FB1, FB2 and PG (and the plinth boards): one
+	/// fitting on the left or right edge, measured from the rail side named by camFromSide
+	/// (fromFront/fromBack on a flat rail, fromTop/fromBottom on an upright one). "Cam3" gives a
+	/// yellow cam body 5 mm inside camFace with a cyan dowel, "Screw" a yellow screw with its
+	/// cyan copy; both get a green pin. Dowel, screw and pin sit 4 mm outside the edge at
+	/// mid-thickness, 37 mm (pin 69 mm) from that side. Marker names end in F, B, T or BO for the
+	/// side and L or R for the edge, as CloneCam, EditCam and SaveLoad expect.
+	/// </summary>
+	public static void addCamFG(GameObject camPanelA, string argEdge, string camEdge, string camFace, string camFromSide) {
+		if ((argEdge == "Cam3" || argEdge == "Screw") && (camEdge == "edgeLeft" || camEdge == "edgeRight")) {
+			camPanelA.transform.parent = null;
+			float cx = camPanelA.transform.position.x; float cy = camPanelA.transform.position.y; float cz = camPanelA.transform.position.z;
+			float sx = camPanelA.GetComponent<Renderer> ().bounds.size.x/2; float sy = camPanelA.GetComponent<Renderer> ().bounds.size.y/2; float sz = camPanelA.GetComponent<Renderer> ().bounds.size.z/2;
+			float dir = 1; string nameEdge = "R";
+			if (camEdge == "edgeLeft") { dir = -1; nameEdge = "L"; }
+			string nameSide = "F";
+			if (camFromSide == "fromBack") { nameSide = "B"; }
+			if (camFromSide == "fromTop") { nameSide = "T"; }
+			if (camFromSide == "fromBottom") { nameSide = "BO"; }
+			// Dowel or screw (d) and pin (e) points; centre of the rail unless camFromSide moves them.
+			float dx = cx + dir * (sx + 0.004f); float dy = cy; float dz = cz; float ey = cy; float ez = cz;
+			if (camFromSide == "fromFront") { dz = cz - sz + 0.037f; ez = cz - sz + 0.069f; }
+			if (camFromSide == "fromBack") { dz = cz + sz - 0.037f; ez = cz + sz - 0.069f; }
+			if (camFromSide == "fromTop") { dy = cy + sy - 0.037f; ey = cy + sy - 0.069f; }
+			if (camFromSide == "fromBottom") { dy = cy - sy + 0.037f; ey = cy - sy + 0.069f; }
+
+			GameObject head = GameObject.CreatePrimitive(PrimitiveType.Cylinder); head.tag = "Cam"; head.layer = 16;
+			if (argEdge == "Cam3") {
+				camPanelA.GetComponent<Cam> ().camFace = camFace;
+				float bx = cx + dir * (sx - 0.034f); float by = dy; float bz = dz;
+				if (camFace == "faceTop") { by = cy + sy - 0.005f; }
+				if (camFace == "faceBottom") { by = cy - sy + 0.005f; }
+				if (camFace == "faceFront") { bz = cz - sz + 0.005f; }
+				if (camFace == "faceBack") { bz = cz + sz - 0.005f; }
+				head.name = "camD15" + nameSide + nameEdge;
+				head.transform.localScale = new Vector3(0.015f, 0.006f, 0.015f);
+				// On a front or back face the cam body's axis goes through the face, along Z.
+				if (camFace == "faceFront" || camFace == "faceBack") { head.transform.Rotate(Vector3.left, 90); }
+				head.transform.position = new Vector3(bx, by, bz);
+			}
+			if (argEdge == "Screw") {
+				head.name = "camD3T" + nameSide + nameEdge;
+				head.transform.localScale = new Vector3(0.003f, 0.005f, 0.003f); head.transform.Rotate(Vector3.forward, 90);
+				head.transform.position = new Vector3(dx, dy, dz);
+			}
+			head.GetComponent<Renderer>().material.SetColor("_Color", Color.yellow);
+			head.transform.parent = camPanelA.transform;
+			head.AddComponent<Panel>().GoParent = camPanelA;
+			head.AddComponent<Cam>().addCamInfo(head, camPanelA);
+			head.GetComponent<Cam>().camEdge = camEdge;
+			// EditFGPG.HeightFG/HeightPG move the fittings by this side when the rail is resized.
+			head.GetComponent<Cam>().camFromSide = camFromSide;
+
+			// Cam3: dowel; Screw: the screw's cyan copy, same place and size.
+			GameObject camD10 = GameObject.CreatePrimitive(PrimitiveType.Cylinder); camD10.tag = "CamClone"; camD10.layer = 16;
+			if (argEdge == "Cam3") { camD10.name = "camD10" + nameSide + nameEdge; camD10.transform.localScale = new Vector3(0.01f, 0.005f, 0.01f); }
+			if (argEdge == "Screw") { camD10.name = head.name; camD10.transform.localScale = new Vector3(0.003f, 0.005f, 0.003f); }
+			camD10.transform.Rotate(Vector3.forward, 90);
+			camD10.transform.position = new Vector3(dx, dy, dz);
+			camD10.GetComponent<Renderer>().material.SetColor("_Color", Color.cyan);
+			camD10.transform.parent = head.transform;
+			camD10.AddComponent<Panel>().GoParent = head;
+			camD10.AddComponent<Cam>().addCamInfo(camD10, head);
+
+			GameObject camChot = GameObject.CreatePrimitive(PrimitiveType.Cylinder); camChot.tag = "CamClone"; camChot.layer = 16; camChot.name = "camChot" + nameSide + nameEdge;
+			camChot.transform.localScale = new Vector3(0.0085f, 0.005f, 0.0085f); camChot.transform.Rotate(Vector3.forward, 90);
+			camChot.transform.position = new Vector3(dx, ey, ez);
+			camChot.GetComponent<Renderer>().material.SetColor("_Color", Color.green);
+			camChot.transform.parent = head.transform;
+			camChot.AddComponent<Panel>().GoParent = head;
+			camChot.AddComponent<Cam>().addCamInfo(camChot, head);
+
+			camPanelA.transform.parent = camPanelA.GetComponent<Panel>().GoParent.transform;
+			if (camEdge == "edgeLeft") { camPanelA.GetComponent<Cam> ().connectNameLeft = argEdge; }
+			if (camEdge == "edgeRight") { camPanelA.GetComponent<Cam> ().connectNameRight = argEdge; }
+		}
+	}
+
 	/// <summary>
 	/// Entry point for placing connector hardware on one edge of camPanelA. It handles "Cam3" and
 	/// "Screw". Any other connectName only adds a Cam component to the panel. Everything is built

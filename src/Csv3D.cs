@@ -165,7 +165,7 @@ public class Csv3D : MonoBehaviour
         string attachFile = Application.persistentDataPath +"/Saved3D.csv";
         Attachment attachPath = new Attachment(attachFile);
         mail.Attachments.Add(attachPath);
-        SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+        SmtpClient SmtpServer = new SmtpClient(MailFile.smtpHost);
         SmtpServer.Port = 587;
         SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
         SmtpServer.EnableSsl = true;

@@ -179,7 +179,7 @@ public class CsvReadWrite : MonoBehaviour
         string attachFile = Application.persistentDataPath +"/Saved_Panel_data.csv";
         Attachment attachPath = new Attachment(attachFile);
         mail.Attachments.Add(attachPath);
-        SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+        SmtpClient SmtpServer = new SmtpClient(MailFile.smtpHost);
         SmtpServer.Port = 587;
         SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
         SmtpServer.EnableSsl = true;

@@ -6,12 +6,8 @@ using UnityEngine;
 /// exclusive combinations of the MAIN selection flags. With nothing selected, no branch runs and
 /// nothing is created.
 /// </summary>
-public class DDDDD : MonoBehaviour
+public partial class DDDDD : MonoBehaviour
 {
-    public float t;
-    public Transform mainZone;
-    public float gap1;
-    public float gap2;
     /// <summary>
     /// doorType and handleLocation are passed unchanged to each new panel's HandleCylinder call.
     /// handleType is accepted but is not read anywhere in this method.

@@ -4,14 +4,10 @@ using UnityEngine.UI;
 /// <summary>
 /// Creates a side-by-side pair of door panels from the current selection held in MAIN.
 /// </summary>
-public class DDDDD : MonoBehaviour
+public partial class DDDDD : MonoBehaviour
 {
-    public float t;
-    public Transform mainZone;
 
-    public float gap1;
 
-    public float gap2;
 
 
     /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using SFB;
 
 
 public partial class DDDDD : MonoBehaviour

@@ -5,26 +5,22 @@ using UnityEngine.UI;
 /// Both methods build four equal doors across the inner opening of the selected cabinet body. The
 /// doors are parented under that body's child named "Zone", and each gets a handle.
 /// </summary>
-public class DDDDD : MonoBehaviour {
+public partial class DDDDD : MonoBehaviour {
 
 
     /// <summary>
     /// This holds the panel thickness of the selected body. It is refreshed on every call and feeds
     /// every size and offset below.
     /// </summary>
-    public float t;
-    public Transform mainZone;
 
 
     /// <summary>
     /// In frame types F2, F4 and F5, gap1 is subtracted three times from each door width. In the
     /// other types it is subtracted twice from both width and height.
     /// </summary>
-    public float gap1; // Açıklık Boşluk1
     /// <summary>
     /// gap2 only affects door height, and only for frame types F2, F4 and F5.
     /// </summary>
-    public float gap2; // Açıklık Boşluk2
 
     /// <summary>
     /// Nothing happens unless a body is selected and neither a zone nor a door is the current

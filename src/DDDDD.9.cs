@@ -5,24 +5,20 @@ using UnityEngine;
 /// doors. Each method runs at most one of three branches: replace a selected door, fill a selected
 /// zone, or fill the main zone of a selected frame.
 /// </summary>
-public class DDDDD : MonoBehaviour
+public partial class DDDDD : MonoBehaviour
 {
     /// <summary>
     /// Panel thickness. It is re-read from the selected frame's Panel at the start of every branch,
     /// so a value set in the Inspector is overwritten before use.
     /// </summary>
-    public float t;
-    public Transform mainZone;
     /// <summary>
     /// Gap kept around a door inside the opening. D2V also uses it for the spacing between the two
     /// halves.
     /// </summary>
-    public float gap1;
     /// <summary>
     /// Wider edge gap, used where the frame type is F2, F4 or F5 and when filling a selected zone
     /// in D1V.
     /// </summary>
-    public float gap2;
 
     /// <summary>
     /// handleType is not read here; only doorType and handleLocation go to the handle.

@@ -307,6 +307,8 @@ public class MAIN : MonoBehaviour {
 		pnlDoor.SetActive(false);
 		
 		pnlDrawer = GameObject.Find ("pnlDrawer").gameObject;
+		pnlDraw = GameObject.Find ("pnlDraw");
+		pnlDraw.SetActive(false);
 		pnlDrawer.SetActive(false);
 		
 		pnlMaterial = GameObject.Find ("pnlMaterial").gameObject;
@@ -534,7 +536,7 @@ public class MAIN : MonoBehaviour {
 								children = hitInfo.collider.gameObject.GetComponentsInChildren<Transform> (true);
 							}
 							// The camera orbit target follows the picked module.
-							ZoomPan.TARGET =GOsellected.transform.position;
+							ZoomPanPC.TARGET =GOsellected.transform.position;
 
 							// Snap points are created once per selection and never for options.
 							if(!Osnap._isOsnapCreate && !hitInfo.collider.gameObject.GetComponent<Panel>().isOption){
@@ -993,7 +995,7 @@ public class MAIN : MonoBehaviour {
 							pnlSection.SetActive (false);
 							pnlWall.SetActive (false);
 							// Deactive All
-							ShowPanel.frameEditPnlOn = false;
+							ShowPanel.frameEditOn = false;
 
 							// The copy/delete panel stays visible only while a dimension is
 							// selected.
@@ -1368,7 +1370,7 @@ public class MAIN : MonoBehaviour {
 						GameObject GoConstHMmul = PANELsellected.GetComponent<Panel>().GoParent;
 						Transform[] child1 = GOsellected.GetComponentsInChildren<Transform> (true);
 						foreach (Transform child in child1) {//change material
-							if(child.name != "HM_multi" && child.gameObject.tag == "HM")
+							if(child.name != "HM_Multi" && child.gameObject.tag == "HM")
 							child.GetComponent<Renderer>().material.SetColor("_Color", Color.green);
 						}
 						

@@ -11,6 +11,8 @@ public class MailFile : MonoBehaviour
 {
     public InputField emailName;
     public static string mailAddress;
+    // The mail host: the setting MAIL_HOST (the environment) points it elsewhere, e.g. at this machine.
+    public static string smtpHost = System.Environment.GetEnvironmentVariable("MAIL_HOST") ?? "smtp.gmail.com";
 
     // Start is called before the first frame update
     void Start()
@@ -48,7 +50,7 @@ public class MailFile : MonoBehaviour
             Attachment attachPath = new Attachment(attachFile);
             mail.Attachments.Add(attachPath);
         MAIN.txtStatus.GetComponent<Text>().text = "Path-attachPath1=" + attachFile;
-        SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+        SmtpClient SmtpServer = new SmtpClient(smtpHost);
         SmtpServer.Port = 587;
         SmtpServer.Credentials = new System.Net.NetworkCredential("shop@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
         SmtpServer.EnableSsl = true;
@@ -88,7 +90,7 @@ public class MailFile : MonoBehaviour
         // The link text is not URL-encoded, so a path with spaces or '&' changes what the mail app
         // receives.
         Application.OpenURL("mailto:?subject=" + "subject" + "&body=" + "bodytesting"+"&Attachment="+attachFile);
-        SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+        SmtpClient SmtpServer = new SmtpClient(smtpHost);
         SmtpServer.Port = 587;
         SmtpServer.EnableSsl = true;
         ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;

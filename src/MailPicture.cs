@@ -55,7 +55,7 @@ public class MailPicture : MonoBehaviour
             mail.Attachments.Add(attachPath);
         }
         
-        SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+        SmtpClient SmtpServer = new SmtpClient(MailFile.smtpHost);
         SmtpServer.Port = 587;
         SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
         SmtpServer.EnableSsl = true;

@@ -2688,7 +2688,7 @@ public class SaveLoad : MonoBehaviour
 
     public void btn1()
     {
-        string FILE_NAME = gameObject.GetComponentInChildren<Text>().text;
+        string FILE_NAME = btnFile1.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
             if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
@@ -2714,7 +2714,7 @@ public class SaveLoad : MonoBehaviour
 
     public void btn2()
     {
-        string FILE_NAME = gameObject.GetComponentInChildren<Text>().text;
+        string FILE_NAME = btnFile2.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
             if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))
@@ -2739,7 +2739,7 @@ public class SaveLoad : MonoBehaviour
 
     public void btn3()
     {
-        string FILE_NAME = gameObject.GetComponentInChildren<Text>().text;
+        string FILE_NAME = btnFile3.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
             if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))
@@ -2764,7 +2764,7 @@ public class SaveLoad : MonoBehaviour
 
     public void btn4()
     {
-        string FILE_NAME = gameObject.GetComponentInChildren<Text>().text;
+        string FILE_NAME = btnFile4.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
             if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))
@@ -2789,7 +2789,7 @@ public class SaveLoad : MonoBehaviour
 
     public void btn5()
     {
-        string FILE_NAME = gameObject.GetComponentInChildren<Text>().text;
+        string FILE_NAME = btnFile5.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
             if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))

@@ -1392,7 +1392,7 @@ public class ShowPanel : MonoBehaviour {
 				GameObject.Find ("DropHandLen").GetComponentInChildren<Dropdown>().value=4;
 			}			
 			if (MAIN.DOORsellected.GetComponent<Panel>().handleLenght==0.224f){
-				GameObject.Find ("DropHandleLenght").GetComponentInChildren<Dropdown>().value=5;
+				GameObject.Find ("DropHandLen").GetComponentInChildren<Dropdown>().value=5;
 			}			
 			if (MAIN.DOORsellected.GetComponent<Panel>().handleLenght==0.256f){
 				GameObject.Find ("DropHandLen").GetComponentInChildren<Dropdown>().value=6;
@@ -1472,7 +1472,7 @@ public class ShowPanel : MonoBehaviour {
 		}
 		if ((MAIN._issellected) && MAIN._issellectedZone)  {
 			print ("PG creat");
-			gameObject.AddComponent<PG>().Create_PG();
+			gameObject.AddComponent<createCube>().Create_PG();
 		}
 	}
 	/// <summary>

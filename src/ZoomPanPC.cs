@@ -423,7 +423,7 @@ public class ZoomPanPC : MonoBehaviour
 
         if (difrencaX > difrencaY)
         {
-            // Orbiting is always about TARGET, which Start sets to the world origin.
+            // Orbiting is about TARGET: the world origin from Start, then the module that MAIN.Select picks.
             transform.RotateAround(TARGET, Vector3.down, (lastRotate3Position.x - newRotate3Position.x) * Time.deltaTime * speedRotate);
             MAIN._isRotCam = true;
             MAIN._isRotatingCam = true;

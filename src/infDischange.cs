@@ -43,6 +43,7 @@ public class infDischange : MonoBehaviour
         InputField _if = gameObject.GetComponent<InputField>();
         InputField.SubmitEvent se = new InputField.SubmitEvent();
         se.AddListener(MoveHM_VM);
+        _if.onEndEdit = se;
     }
 
     /// <summary>

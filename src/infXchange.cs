@@ -339,9 +339,9 @@ public class infXchange : MonoBehaviour {
                                             if (child22.name == "DR" || child22.name == "DRB")
                                             {
                                                 print("Zone2-DR");
-                                                Transform[] children3 = child22.GetComponentsInChildren<Transform>(true);
+                                                Transform[] children33 = child22.GetComponentsInChildren<Transform>(true);
                                                 child22.transform.DetachChildren();
-                                                foreach (Transform child7 in children3)
+                                                foreach (Transform child7 in children33)
                                                 {
                                                     // Drawer sides are forced back to a fixed 0.018 m
                                                     // width instead of their measured width. Then the
