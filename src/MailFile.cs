@@ -44,9 +44,9 @@ public class MailFile : MonoBehaviour
             mail.To.Add(address);
             mail.Subject = "Send File MELBEVEX";
             mail.Body = "Send File";
-            // The attachment is the file named by MAIN.fileNameMail inside persistentDataPath, and
+            // The attachment is the saved design <fileNameMail>.mf inside persistentDataPath, and
             // it must exist.
-            string attachFile = Application.persistentDataPath +"/"+ MAIN.fileNameMail;
+            string attachFile = Application.persistentDataPath +"/"+ MAIN.fileNameMail + ".mf";
             Attachment attachPath = new Attachment(attachFile);
             mail.Attachments.Add(attachPath);
         MAIN.txtStatus.GetComponent<Text>().text = "Path-attachPath1=" + attachFile;
@@ -84,7 +84,7 @@ public class MailFile : MonoBehaviour
         mail.To.Add(address);
         mail.Subject = "Send File MELBEVEX";
         mail.Body = "Send File";
-        string attachFile = Application.persistentDataPath + "/" + MAIN.fileNameMail;
+        string attachFile = Application.persistentDataPath + "/" + MAIN.fileNameMail + ".mf";
         Attachment attachPath = new Attachment(attachFile);
         mail.Attachments.Add(attachPath);
         // The link text is not URL-encoded, so a path with spaces or '&' changes what the mail app
