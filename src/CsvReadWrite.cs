@@ -49,16 +49,6 @@ public class CsvReadWrite : MonoBehaviour
         {
             if(panel.name == "FB" || panel.name == "FT" || panel.name == "VR" || panel.name == "VL" || panel.name == "P" || panel.name == "FT1" || panel.name == "FT2" || panel.name == "FB1" || panel.name == "FB2" || panel.name == "BA")
             {
-                // Front panels get a suffix on their type: "Gfront" when G is set, otherwise
-                // "front".
-                if (panel.GetComponent<Panel>().front && !panel.GetComponent<Panel>().G)
-                {
-                    panel.GetComponent<Panel>().panelType = panel.GetComponent<Panel>().panelType + "front";
-                }
-                if (panel.GetComponent<Panel>().front && panel.GetComponent<Panel>().G)
-                {
-                    panel.GetComponent<Panel>().panelType = panel.GetComponent<Panel>().panelType + "Gfront";
-                }
                 allPanel.Add(panel);
             }
         }
@@ -88,6 +78,16 @@ public class CsvReadWrite : MonoBehaviour
             // Each listed panel must already carry a Panel component, or this line throws.
             GameObject GoParent = panel.GetComponent<Panel>().GoParent;
             Panel.addPanelData(panel,GoParent);
+            // Front panels get a suffix on their type: "Gfront" when G is set, otherwise
+            // "front".
+            if (panel.GetComponent<Panel>().front && !panel.GetComponent<Panel>().G)
+            {
+                panel.GetComponent<Panel>().panelType = panel.GetComponent<Panel>().panelType + "front";
+            }
+            if (panel.GetComponent<Panel>().front && panel.GetComponent<Panel>().G)
+            {
+                panel.GetComponent<Panel>().panelType = panel.GetComponent<Panel>().panelType + "Gfront";
+            }
         }
         if (rowData == null)
         {
@@ -131,9 +131,9 @@ public class CsvReadWrite : MonoBehaviour
             // Panel label follows the row number, e.g. the third panel is P3.
             rowDataTemp[8] = "P"+(i+1);
             rowDataTemp[9] = allPanel[i].GetComponent<Panel>().panelMat;
-            rowDataTemp[10] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelX *1000,2).ToString();
-            rowDataTemp[11] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelY * 1000,2).ToString();
-            rowDataTemp[12] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelZ * 1000,2).ToString();
+            rowDataTemp[10] = System.Math.Round(allPanel[i].transform.position.x *1000,2).ToString();
+            rowDataTemp[11] = System.Math.Round(allPanel[i].transform.position.y * 1000,2).ToString();
+            rowDataTemp[12] = System.Math.Round(allPanel[i].transform.position.z * 1000,2).ToString();
             rowData.Add(rowDataTemp);
         }
         if (File.Exists(Application.persistentDataPath + "/Saved_Panel_data.csv"))

@@ -435,7 +435,7 @@ public class Panel : MonoBehaviour
 
         if (PanelAdd.tag == "Drawer")
         {
-            // Drawer sides use X as thickness but area X*Y, with all four X and Y edges counted.
+            // Drawer sides use X as thickness, area Z*Y, with all four Z and Y edges counted.
             if (PanelAdd.name == "DRVL" || PanelAdd.name == "DRVR")
             {
                 PanelAdd.AddComponent<Panel>();
@@ -447,12 +447,12 @@ public class Panel : MonoBehaviour
                 PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
                 PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
-                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.y;
-                PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
+                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.z * PanelAdd.GetComponent<Renderer>().bounds.size.y;
+                PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.z + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
             }
 
-            // Drawer front and back use Z as thickness, area Y*Z, and only the two Z edges.
-            // Example: Z=0.4 gives edge 0.8.
+            // Drawer front and back use Z as thickness, area Y*X, and only the two X edges.
+            // Example: X=0.4 gives edge 0.8.
             if (PanelAdd.name == "DRFT" || PanelAdd.name == "DRFB")
             {
                 PanelAdd.AddComponent<Panel>();
@@ -464,8 +464,8 @@ public class Panel : MonoBehaviour
                 PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
                 PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
-                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.y * PanelAdd.GetComponent<Renderer>().bounds.size.z;
-                PanelAdd.GetComponent<Panel>().panelEdge = PanelAdd.GetComponent<Renderer>().bounds.size.z * 2;
+                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.y * PanelAdd.GetComponent<Renderer>().bounds.size.x;
+                PanelAdd.GetComponent<Panel>().panelEdge = PanelAdd.GetComponent<Renderer>().bounds.size.x * 2;
             }
 
             // The drawer bottom lies flat. Thickness is Y, area X*Z, and all four X and Z edges

@@ -1530,10 +1530,8 @@ public class ShowPanel : MonoBehaviour {
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("BST6161", "BStandard");
 		}
 		if (MAIN.DropMat4.GetComponent<Dropdown>().value == 0){
-			// The fourth slot passes the same "Gray" code for both the plain table and the "B"
-			// table.
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "Standard");
-			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "BStandard");
+			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("BGray", "BStandard");
 		}
 		if (MAIN.DropMat1.GetComponent<Dropdown>().value == 1){
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("MS101G", "AnCuong");
@@ -1549,7 +1547,7 @@ public class ShowPanel : MonoBehaviour {
 		}
 		if (MAIN.DropMat4.GetComponent<Dropdown>().value == 1){
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "AnCuong");
-			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "BAnCuong");
+			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("BGray", "BAnCuong");
 		}
 		if (MAIN.DropMat1.GetComponent<Dropdown>().value == 2){
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("MS101G", "GoNhua");
@@ -1565,7 +1563,7 @@ public class ShowPanel : MonoBehaviour {
 		}
 		if (MAIN.DropMat4.GetComponent<Dropdown>().value == 2){
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "GoNhua");
-			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "BGoNhua");
+			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("BGray", "BGoNhua");
 		}
 		if (MAIN.DropMat1.GetComponent<Dropdown>().value == 3){
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("MS101G", "Acrylic");
@@ -1581,7 +1579,7 @@ public class ShowPanel : MonoBehaviour {
 		}
 		if (MAIN.DropMat4.GetComponent<Dropdown>().value == 3){
 			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "Acrylic");
-			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("Gray", "BAcrylic");
+			gameObject.AddComponent<price> ().addPanelMatPriceToStandard ("BGray", "BAcrylic");
 		}
 		// The total text is cleared after the price components are added, so the panel opens with
 		// an empty total until something else fills it.
