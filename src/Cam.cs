@@ -35,6 +35,12 @@ public partial class Cam : MonoBehaviour {
 			camFace = info.camFace;
 			camFromSide = info.camFromSide;
 		}
+		// Linked to what it hangs from, so that a saved or undone design puts it back there.
+		if (marker.GetComponent<ParentChild> () == null) {
+			marker.AddComponent<ParentChild> ().isChild = true;
+			marker.GetComponent<ParentChild> ().parentID = marker.GetInstanceID ();
+			marker.GetComponent<ParentChild> ().childID = panel.GetInstanceID ();
+		}
 	}
 
 	/// <summary>

@@ -383,6 +383,7 @@ public class MAIN : MonoBehaviour {
 		DropMat4.GetComponent<Dropdown>().value = 0;
 
 		txtStatus = GameObject.Find ("txtStatus").gameObject;
+		txtStatus1 = GameObject.Find ("txtStatus1").gameObject;
 		// Check file mail open or not and show text -----
 		string checkOpen = PlayerPrefs.GetString ("open");
 		// A design is opened at startup only when PlayerPrefs "open" equals "open". The path comes

@@ -1165,6 +1165,15 @@ public class SaveLoad : MonoBehaviour
                 }
             }
 
+            //saved rotation back
+            foreach (GameObject obj in allObjectLoad)
+            {
+                if (obj.layer == 9)
+                {
+                    obj.transform.Rotate(Vector3.down, obj.GetComponent<Panel>().modulRotateAngle);
+                }
+            }
+
             //remove the previous scene content
             for (int hhh = 0; hhh < tmpObjDestroy.Length; hhh++)
 
@@ -1864,6 +1873,15 @@ public class SaveLoad : MonoBehaviour
                 }
             }
 
+            //saved rotation back
+            foreach (GameObject obj in allObjectLoad)
+            {
+                if (obj.layer == 9)
+                {
+                    obj.transform.Rotate(Vector3.down, obj.GetComponent<Panel>().modulRotateAngle);
+                }
+            }
+
             MAIN.pnlOpen.SetActive(false);
 
             File.Delete(path);
@@ -2537,6 +2555,15 @@ public class SaveLoad : MonoBehaviour
                 }
             }
 
+            //saved rotation back
+            foreach (GameObject obj in allObjectLoad)
+            {
+                if (obj.layer == 9)
+                {
+                    obj.transform.Rotate(Vector3.down, obj.GetComponent<Panel>().modulRotateAngle);
+                }
+            }
+
             File.Delete(path);
 
 
@@ -2717,9 +2744,9 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile2.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))
+            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
             {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME);
+                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
             }
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
@@ -2742,9 +2769,9 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile3.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))
+            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
             {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME);
+                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
             }
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
@@ -2767,9 +2794,9 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile4.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))
+            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
             {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME);
+                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
             }
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
@@ -2792,9 +2819,9 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile5.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME))
+            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
             {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME);
+                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
             }
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
@@ -2860,11 +2887,11 @@ public class SaveLoad : MonoBehaviour
     {
         MAIN.pnlMenu.SetActive(false);
         ShowPanel.menuPnlOn = false;
-        if (File.Exists(Application.persistentDataPath + "/" + fileNameOpen))
+        if (File.Exists(Application.persistentDataPath + "/" + fileNameOpen + ".mf"))
         {
             BinaryFormatter bf = new BinaryFormatter();
             bf.Binder = new ModulBinder();
-            FileStream file = File.Open(Application.persistentDataPath + "/" + fileNameOpen, FileMode.Open);
+            FileStream file = File.Open(Application.persistentDataPath + "/" + fileNameOpen + ".mf", FileMode.Open);
             Modullist = (List<Modul>)bf.Deserialize(file);
             file.Close();
 
