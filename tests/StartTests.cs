@@ -15,12 +15,14 @@ public class StartTests
 	}
 
 	[Fact]
-	public void KitchenBaseUnitIsBuiltAndPickedByAClick()
+	public void ModuleIsPickedByAClickAndReleasedByAClickElsewhere()
 	{
 		var p = new Player();
-		p.Run("call Kitchen.KCB_D2", "click KCB-D2", "dump KCB-D2", "dump cubeOrigin");
-		var box = p.Line("cubeOrigin", "dump cubeOrigin");
-		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(box));
-		Assert.Contains("color=RGBA(1.000, 0.000, 0.000", p.Line("VL", "dump cubeOrigin"));
+		p.Run("call Kitchen.KCB_D2", "click KCB-D2", "dump cubeOrigin", "dump infW", "click 50 50", "dump cubeOrigin", "dump infW");
+		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(p.Line("cubeOrigin", "dump cubeOrigin")));
+		Assert.Equal("800", Player.Text(p.Line("infW", "click KCB-D2")));
+		Assert.Contains("color=RGBA(1.000, 0.000, 0.000", p.Line("VL", "click KCB-D2"));
+		Assert.Equal("", Player.Text(p.Line("infW", "click 50 50")));
+		Assert.DoesNotContain("color=", p.Line("VL", "click 50 50"));
 	}
 }

@@ -36,7 +36,8 @@ static X509Certificate2 Certificate(string file)
 	else
 	{
 		using var key = RSA.Create(2048);
-		var request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+		// A name of its own, so that a check never takes another stand-in's certificate for its issuer.
+		var request = new CertificateRequest($"CN=localhost, OU=mail stand-in {Guid.NewGuid():N}", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
 		var names = new SubjectAlternativeNameBuilder();
 		names.AddDnsName("localhost");
 		request.CertificateExtensions.Add(names.Build());
