@@ -114,7 +114,7 @@ public partial class DDDDD : MonoBehaviour
             //Middle part of the door
             GameObject doorm1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
             float doorm1Z = MAIN.DOORsellected.transform.position.z;
-            doorm1.transform.localScale = new Vector3(doorX - (2 * gap1), doorY / 4 - (2 * gap1), t);
+            doorm1.transform.localScale = new Vector3(doorX, doorY / 4 - (2 * gap1), t);
             // The inner upper slab sits 1/8 of the height above centre, less gap1/2, giving +0.099
             // in the same example. Together the four centres step through the height in quarters.
             doorm1.transform.position = new Vector3(MAIN.DOORsellected.transform.position.x, MAIN.DOORsellected.transform.position.y + (doorY / 8 - gap1 / 2), doorm1Z);

@@ -32,12 +32,12 @@ public partial class DDDDD : MonoBehaviour {
 
 
 			// Gap and offsets come from the old door so the new pair sits where it did, and the
-			// top offset is read from the old holder.
+			// left offset is read from the old holder.
 			float DLGap = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
-			float DLtop = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
-			float DLleft = MAIN.DOORsellected.GetComponent<Panel>().doorLeft;
-			float DLright = MAIN.DOORsellected.GetComponent<Panel>().doorLeft;
-			float DLdown = MAIN.DOORsellected.GetComponent<Panel>().doorLeft;
+			float DLtop = MAIN.DOORsellected.GetComponent<Panel>().doorTop;
+			float DLleft = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
+			float DLright = MAIN.DOORsellected.GetComponent<Panel>().doorRight;
+			float DLdown = MAIN.DOORsellected.GetComponent<Panel>().doorBottom;
 			//door
 
 			string hingleType = MAIN.DOORsellected.GetComponent<Panel>().hingleType;
@@ -49,10 +49,10 @@ public partial class DDDDD : MonoBehaviour {
 
 			//left and right
 
-			DoorBaseCreate (myBox, modul, "D2L", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "Left", hingleNumber, handleType, "CenterRight", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2L", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "Left", hingleNumber, handleType, "CenterRight", handleRotation, DpanelMaterial, DpanelT);
 			// Both halves share one size and set of offsets. Only the name, hinge side and handle
 			// position differ, so the handles sit toward the middle.
-			DoorBaseCreate (myBox, modul, "D2R", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "Right", hingleNumber, handleType, "CenterLeft", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2R", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "Right", hingleNumber, handleType, "CenterLeft", handleRotation, DpanelMaterial, DpanelT);
 
 			// The holder keeps the full width of the holder it replaces, not the sum of the two
 			// halves.
@@ -102,8 +102,8 @@ public partial class DDDDD : MonoBehaviour {
 
 			//left and right
 
-			DoorBaseCreate (myBox, modul, "D2L", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "Left", hingleNumber, handleType, "CenterRight", handleRotation, DpanelMaterial, DpanelT);
-			DoorBaseCreate (myBox, modul, "D2R", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "Right", hingleNumber, handleType, "CenterLeft", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2L", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "Left", hingleNumber, handleType, "CenterRight", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2R", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "Right", hingleNumber, handleType, "CenterLeft", handleRotation, DpanelMaterial, DpanelT);
 
 
 			// The holder records the zone size less gap2 on each side, not the sum of the door
@@ -167,8 +167,8 @@ public partial class DDDDD : MonoBehaviour {
 					zone.GetComponent<ParentChild>().parentID =  child.GetComponent<ParentChild>().parentID;
 				
 					//left and right
-					DoorBaseCreate (myBox, zone, "D2L", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "Left", hingleNumber, handleType, "CenterRight", handleRotation, DpanelMaterial, DpanelT);
-					DoorBaseCreate (myBox, zone, "D2R", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "Right", hingleNumber, handleType, "CenterLeft", handleRotation, DpanelMaterial, DpanelT);
+					DoorBaseCreate (myBox, zone, "D2L", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "Left", hingleNumber, handleType, "CenterRight", handleRotation, DpanelMaterial, DpanelT);
+					DoorBaseCreate (myBox, zone, "D2R", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "Right", hingleNumber, handleType, "CenterLeft", handleRotation, DpanelMaterial, DpanelT);
 					// With more than one zone, each pass overwrites these holder sizes with the
 					// same values.
 					myBox.GetComponent<Panel>().doorW = MAIN.GOsellected.GetComponent<Renderer>().bounds.size.x-2*gap1;
@@ -209,10 +209,10 @@ public partial class DDDDD : MonoBehaviour {
 
 
 			float DLGap = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
-			float DLtop = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
-			float DLleft = MAIN.DOORsellected.GetComponent<Panel>().doorLeft;
-			float DLright = MAIN.DOORsellected.GetComponent<Panel>().doorLeft;
-			float DLdown = MAIN.DOORsellected.GetComponent<Panel>().doorLeft;
+			float DLtop = MAIN.DOORsellected.GetComponent<Panel>().doorTop;
+			float DLleft = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
+			float DLright = MAIN.DOORsellected.GetComponent<Panel>().doorRight;
+			float DLdown = MAIN.DOORsellected.GetComponent<Panel>().doorBottom;
 			//door
 
 			string hingleType = MAIN.DOORsellected.GetComponent<Panel>().hingleType;
@@ -224,8 +224,8 @@ public partial class DDDDD : MonoBehaviour {
 
 			//top and bottom
 
-			DoorBaseCreate (myBox, modul, "D2T", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
-			DoorBaseCreate (myBox, modul, "D2B", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2T", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2B", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
 
 			// Width is stored from DLW, which in this branch equals the old holder's doorW.
 			myBox.GetComponent<Panel>().doorW = DLW;
@@ -276,8 +276,8 @@ public partial class DDDDD : MonoBehaviour {
 
 			//top and bottom
 
-			DoorBaseCreate (myBox, modul, "D2T", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
-			DoorBaseCreate (myBox, modul, "D2B", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2T", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
+			DoorBaseCreate (myBox, modul, "D2B", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
 
 			myBox.GetComponent<Panel>().doorW = MAIN.ZONEsellected.GetComponent<Renderer>().bounds.size.x-2*gap2;
 			myBox.GetComponent<Panel>().doorH = MAIN.ZONEsellected.GetComponent<Renderer>().bounds.size.y-2*gap2;
@@ -334,8 +334,8 @@ public partial class DDDDD : MonoBehaviour {
 					zone.GetComponent<ParentChild>().parentID =  child.GetComponent<ParentChild>().parentID;
 				
 					//top and bottom
-					DoorBaseCreate (myBox, zone, "D2T", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
-					DoorBaseCreate (myBox, zone, "D2B", DLW, DLH, DLGap, DLtop, DLleft, DLright, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
+					DoorBaseCreate (myBox, zone, "D2T", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
+					DoorBaseCreate (myBox, zone, "D2B", DLW, DLH, DLGap, DLleft, DLright, DLtop, DLdown, hingleType, "None", hingleNumber, handleType, "Center", handleRotation, DpanelMaterial, DpanelT);
 
 					myBox.GetComponent<Panel>().doorW = MAIN.GOsellected.GetComponent<Renderer>().bounds.size.x-2*gap1;
 					myBox.GetComponent<Panel>().doorH = MAIN.GOsellected.GetComponent<Renderer>().bounds.size.y-2*gap1;

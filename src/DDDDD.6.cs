@@ -34,7 +34,7 @@ public partial class DDDDD : MonoBehaviour
             float zoneCentre = MAIN.DOORsellected.transform.position.z;
             // Each panel is a third of the width minus 2*gap1. For example, with width 0.9 and
             // gap1 0.002, each panel is 0.296 wide.
-            D3L.transform.localScale = new Vector3(wall_width / 3 - 2f * gap1, wall_height, t);
+            D3L.transform.localScale = new Vector3(wall_width / 3 - 2f * gap1, wall_height - 2f * gap1, t);
             // The outer panels are centred at plus or minus (width/3 - gap1/2) from the middle.
             // For example, 0.9/3 - 0.001 gives 0.299, so neighbouring panels do not overlap.
             D3L.transform.position = new Vector3(MAIN.DOORsellected.transform.position.x - (wall_width / 3 - gap1 / 2), MAIN.DOORsellected.transform.position.y, zoneCentre);

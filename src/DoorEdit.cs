@@ -622,6 +622,8 @@ public class DoorEdit : MonoBehaviour
             // inheriting the opening's scale.
             PD.transform.DetachChildren();  //detach childs
             PD.transform.parent = null;
+            // The loop puts PD back too, under its GoParent: the cabinet that holds the opening.
+            PD.GetComponent<Panel>().GoParent = MAIN.GOsellected;
             foreach (Transform child in allC)
             {
 
@@ -631,7 +633,7 @@ public class DoorEdit : MonoBehaviour
                     child.transform.parent = null;
                     child.transform.DetachChildren();
 
-                    // The width becomes old width + oldK - gap. The centre moves by (oldK -
+                    // The width becomes old width - oldK + gap. The centre moves by (oldK -
                     // gap)/2, which keeps the right edge fixed while the left edge follows the new
                     // gap.
                     child.transform.localScale = new Vector3(child.GetComponent<Renderer>().bounds.size.x - oldK + gap, child.transform.localScale.y, child.transform.localScale.z);
@@ -703,8 +705,8 @@ public class DoorEdit : MonoBehaviour
             PD.transform.parent = MAIN.GOsellected.transform;
             // The new gap is stored as the baseline that the next call subtracts.
             PD.GetComponent<Panel>().doorLeft = gap;
-            // The opening width grows by oldK + gap.
-            PD.GetComponent<Panel>().doorW = PD.GetComponent<Panel>().doorW +  oldK + gap;
+            // The opening width changes as its doors do: the old gap off, the new one on.
+            PD.GetComponent<Panel>().doorW = PD.GetComponent<Panel>().doorW -  oldK + gap;
 
         }
 

@@ -60,7 +60,7 @@ public class doorBottomChange : MonoBehaviour
             MAIN.DOORsellected.transform.localScale = new Vector3(MAIN.DOORsellected.transform.localScale.x, szz + del, MAIN.DOORsellected.transform.localScale.z);
             // Moving down by half of del keeps the top edge fixed and extends the bottom by del.
             MAIN.DOORsellected.transform.position = new Vector3(MAIN.DOORsellected.transform.position.x, MAIN.DOORsellected.transform.position.y - del / 2, MAIN.DOORsellected.transform.position.z);
-            MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.transform;
+            MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().GoParent.transform;
             foreach (Transform lr in childrenDoor)
             {
                 if (lr.name == "HandleCube")
@@ -116,7 +116,7 @@ public class doorBottomChange : MonoBehaviour
                                 lnn.transform.parent = lnn.GetComponent<Panel>().GoParent.transform;
                             }
                         }
-                        ln.transform.parent = ln.GetComponent<Panel>().ZoneParent.transform;
+                        ln.transform.parent = ln.GetComponent<Panel>().GoParent.transform;
                     }
 
                 }

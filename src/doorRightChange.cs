@@ -69,7 +69,7 @@ public class doorRightChange : MonoBehaviour {
 
 
             //PRZYPISANIE RODZICA I DZIECI Z POWROTEM
-            MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.transform;
+            MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().GoParent.transform;
 
             // This array was taken before detaching, so it also holds the door itself and deeper
             // descendants; only objects named HandleCube are moved.
@@ -160,7 +160,7 @@ public class doorRightChange : MonoBehaviour {
                         }
 
 
-                        obj.transform.parent = obj.GetComponent<Panel>().ZoneParent.transform;
+                        obj.transform.parent = obj.GetComponent<Panel>().GoParent.transform;
                     }
                     
                 }

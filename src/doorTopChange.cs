@@ -64,7 +64,7 @@ public class doorTopChange : MonoBehaviour {
 
 
             //PRZYPISANIE RODZICA I DZIECI Z POWROTEM
-            MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.transform;
+            MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().GoParent.transform;
 
             foreach (var obj in hand)
             {
@@ -129,7 +129,7 @@ public class doorTopChange : MonoBehaviour {
                             }
                         }
 
-                        obj.transform.parent = obj.GetComponent<Panel>().ZoneParent.transform;
+                        obj.transform.parent = obj.GetComponent<Panel>().GoParent.transform;
                     }
                     
                 }

@@ -152,6 +152,9 @@ namespace UnityEngine
 					miss = tMin > tMax;
 				}
 				if (miss || tMin > best) continue;
+				// A box of no thickness (scale 0 in an axis) is a plane: the hit must lie on it.
+				Vector3 at = ray.GetPoint(tMin);
+				if (Vector3.Distance(g.transform.TransformPoint(g.transform.InverseTransformPoint(at)), at) > 1e-4f) continue;
 				best = tMin;
 				hit = new RaycastHit { collider = c, distance = tMin, point = ray.GetPoint(tMin) };
 			}
