@@ -1,0 +1,336 @@
+// Express doors (DDDDD) on a picked zone, over a picked cabinet and in place of a picked door, and
+// the door edits (DoorEdit, doorTop/Bottom/RightChange). The frame FrameF1 is 800 x 600 x 400 mm
+// with 17 mm boards: its Zone is 766 x 566 x 382 mm, centred at (400, 300, 191), front at z 0.
+public class DoorTests
+{
+	static readonly string[] Zone = { "call Frame.FrameF1", "click FRAME-F", "click Zone" };
+	static readonly string[] Cabinet = { "call Frame.FrameF1", "click FRAME-F" };
+
+	static Player Run(string[] start, params string[] commands)
+	{
+		var p = new Player();
+		string output = p.Run(start.Concat(commands).ToArray());
+		Assert.DoesNotContain("Exception", output);
+		return p;
+	}
+
+	static void Box(Player p, string name, string after, float[] size, float[] pos)
+	{
+		string line = p.Line(name, after);
+		Assert.Equal(size, Player.Size(line));
+		Assert.Equal(pos, Player.Pos(line));
+	}
+
+	// The handle of the first door of that name after the command: the line after the door's.
+	static float[] HandlePos(Player p, string door, string after)
+	{
+		string text = p.Output.Substring(p.Output.LastIndexOf("> " + after));
+		var lines = text.Split('\n');
+		int i = Array.FindIndex(lines, l => l.TrimStart().StartsWith(door + " "));
+		Assert.Contains("HandleCube", lines[i + 1]);
+		return Player.Pos(lines[i + 1]);
+	}
+
+	// ---- Express doors ----
+
+	[Fact]
+	public void BtnD1L_OnAZone_BuildsALeftHungDoorInsetInTheZone()
+	{
+		var p = Run(Zone, "call DDDDD.btnD1L", "dump Zone");
+		// 766 - 2 * 2 gap; shifted by -doorLeft/2 = (2 + 17) / 2; handle at the right edge.
+		Box(p, "D1L", "dump Zone", new float[] { 762, 562, 17 }, new float[] { 409.5f, 300, 8.5f });
+		Assert.Equal(760.5f, HandlePos(p, "D1L", "dump Zone")[0]);
+	}
+
+	[Fact]
+	public void BtnD1R_OverACabinet_CoversTheCarcassWithTheHandleLeft()
+	{
+		var p = Run(Cabinet, "call DDDDD.btnD1R", "dump Zone");
+		Box(p, "D1R", "dump Zone", new float[] { 798, 598, 17 }, new float[] { 400.5f, 300, -8.5f });
+		Assert.Equal(31.5f, HandlePos(p, "D1R", "dump Zone")[0]);
+	}
+
+	[Fact]
+	public void BtnD1F_OverACabinet_IsAFlapThatTheDoorFieldsThenGrow()
+	{
+		var p = Run(Cabinet, "call DDDDD.btnD1F", "dump Zone", "click Handle", "type infDoorLeft 20", "type infDoorTop 10", "dump cubeOrigin");
+		Box(p, "D1F", "dump Zone", new float[] { 798, 598, 17 }, new float[] { 400, 300, -8.6f });
+		Assert.Equal(31, HandlePos(p, "D1F", "dump Zone")[1]);
+		// Edited in place: it stays in the zone it covers (its GoParent).
+		Box(p, "D1F", "dump cubeOrigin", new float[] { 818, 608, 17 }, new float[] { 390, 305, -8.6f });
+		Assert.Contains("  D1F ", TreeUnder(p, "Zone", "dump cubeOrigin"));
+	}
+
+	[Fact]
+	public void BtnD1V_InPlaceOfADoor_TakesTheOldDoorsBox()
+	{
+		var p = Run(Zone, "call DDDDD.btnD2", "click D2L", "call DDDDD.btnD1V", "dump Zone");
+		Box(p, "D1V", "dump Zone", new float[] { 380, 562, 17 }, new float[] { 209, 300, 8.5f });
+		Assert.DoesNotContain("  D2L ", p.Output.Substring(p.Output.LastIndexOf("> dump Zone")));
+		Assert.Equal(new float[] { 209, 300, -10.5f }, HandlePos(p, "D1V", "dump Zone"));
+	}
+
+	[Fact]
+	public void BtnD2_OnAZone_SplitsItIntoTwoLeavesWithHandlesInTheMiddle()
+	{
+		var p = Run(Zone, "call DDDDD.btnD2", "dump Zone");
+		Box(p, "D2L", "dump Zone", new float[] { 380, 562, 17 }, new float[] { 209, 300, 8.5f });
+		Box(p, "D2R", "dump Zone", new float[] { 380, 562, 17 }, new float[] { 591, 300, 8.5f });
+		Assert.Equal(369, HandlePos(p, "D2L", "dump Zone")[0]);
+		Assert.Equal(431, HandlePos(p, "D2R", "dump Zone")[0]);
+	}
+
+	[Fact]
+	public void BtnD2F_OverACabinet_BuildsTwoFlapsWithBottomHandles()
+	{
+		var p = Run(Cabinet, "call DDDDD.btnD2F", "dump Zone");
+		var lines = p.Output.Substring(p.Output.LastIndexOf("> dump Zone")).Split('\n').Where(l => l.TrimStart().StartsWith("D2F ")).ToArray();
+		Assert.Equal(2, lines.Length);
+		Assert.Equal(new float[] { 398, 598, 17 }, Player.Size(lines[0]));
+		Assert.Equal(new float[] { 200.5f, 300, -8.6f }, Player.Pos(lines[0]));
+		Assert.Equal(new float[] { 599.5f, 300, -8.6f }, Player.Pos(lines[1]));
+	}
+
+	[Fact]
+	public void BtnD3L_OnAZone_BuildsThreeLeaves()
+	{
+		var p = Run(Zone, "call DDDDD.btnD3L", "dump Zone");
+		Box(p, "D3L", "dump Zone", new float[] { 253.3f, 564, 17 }, new float[] { 145.2f, 300, 8.5f });
+		Box(p, "D3M", "dump Zone", new float[] { 253.3f, 564, 17 }, new float[] { 400, 300, 8.5f });
+		Box(p, "D3R", "dump Zone", new float[] { 253.3f, 564, 17 }, new float[] { 654.8f, 300, 8.5f });
+		// D3L: the middle leaf opens with the left one (handle on its right).
+		Assert.Equal(496.7f, HandlePos(p, "D3M", "dump Zone")[0]);
+	}
+
+	[Fact]
+	public void BtnD3R_InPlaceOfADoor_SplitsItIntoThreeEqualLeaves()
+	{
+		var p = Run(Zone, "call DDDDD.btnD1V", "click D1V", "call DDDDD.btnD3R", "dump Zone");
+		// The old door is 762 x 562: each leaf 762 / 3 - 2, all three 2 mm lower than the door.
+		Box(p, "D3L", "dump Zone", new float[] { 252, 560, 17 }, new float[] { 146.5f, 300, 8.5f });
+		Box(p, "D3M", "dump Zone", new float[] { 252, 560, 17 }, new float[] { 400, 300, 8.5f });
+		Box(p, "D3R", "dump Zone", new float[] { 252, 560, 17 }, new float[] { 653.5f, 300, 8.5f });
+		Assert.Equal(304, HandlePos(p, "D3M", "dump Zone")[0]);
+		Assert.DoesNotContain("  D1V ", p.Output.Substring(p.Output.LastIndexOf("> dump Zone")));
+	}
+
+	[Fact]
+	public void BtnD3F_OnAZone_BuildsThreeLeavesWithBottomHandles()
+	{
+		var p = Run(Zone, "call DDDDD.btnD3F", "dump Zone");
+		Box(p, "D3L", "dump Zone", new float[] { 253.3f, 564, 17 }, new float[] { 145.2f, 300, 8.5f });
+		Assert.Equal(new float[] { 145.2f, 48, -10.5f }, HandlePos(p, "D3L", "dump Zone"));
+		Assert.Equal(new float[] { 654.8f, 48, -10.5f }, HandlePos(p, "D3R", "dump Zone"));
+	}
+
+	[Fact]
+	public void BtnD4_OnlyOverACabinet_BuildsFourLeaves()
+	{
+		var p = Run(Zone, "call DDDDD.btnD4", "dump Zone", "click FRAME-F", "call DDDDD.btnD4", "dump cubeOrigin");
+		// On a zone it builds nothing.
+		Assert.DoesNotContain("D4", TreeUnder(p, "Zone", "dump Zone"));
+		Box(p, "D4L", "dump cubeOrigin", new float[] { 198, 598, 17 }, new float[] { 100.5f, 300, -8.6f });
+		Box(p, "D4M1", "dump cubeOrigin", new float[] { 198, 598, 17 }, new float[] { 300.5f, 300, -8.6f });
+		Box(p, "D4M2", "dump cubeOrigin", new float[] { 198, 598, 17 }, new float[] { 499.5f, 300, -8.6f });
+		Box(p, "D4R", "dump cubeOrigin", new float[] { 198, 598, 17 }, new float[] { 699.5f, 300, -8.6f });
+	}
+
+	[Fact]
+	public void BtnD2V_OnAZone_StacksTwoDoors()
+	{
+		var p = Run(Zone, "call DDDDD.btnD2V", "dump Zone");
+		Box(p, "D2B", "dump Zone", new float[] { 764, 281, 17 }, new float[] { 400, 159, 8.5f });
+		Box(p, "D2T", "dump Zone", new float[] { 764, 281, 17 }, new float[] { 400, 441, 8.5f });
+	}
+
+	[Fact]
+	public void BtnD3V_OverACabinet_StacksThreeDoors()
+	{
+		var p = Run(Cabinet, "call DDDDD.btnD3V", "dump Zone");
+		Box(p, "D3B", "dump Zone", new float[] { 798, 198, 17 }, new float[] { 400, 100.5f, -8.6f });
+		Box(p, "D3MV", "dump Zone", new float[] { 798, 198, 17 }, new float[] { 400, 300, -8.6f });
+		Box(p, "D3T", "dump Zone", new float[] { 798, 198, 17 }, new float[] { 400, 499.5f, -8.6f });
+	}
+
+	[Fact]
+	public void BtnD4V_InPlaceOfADoor_StacksFourDoorsOfItsWidth()
+	{
+		var p = Run(Zone, "call DDDDD.btnD1V", "click D1V", "call DDDDD.btnD4V", "dump Zone");
+		Box(p, "D4B", "dump Zone", new float[] { 762, 138.5f, 17 }, new float[] { 400, 89.7f, 8.5f });
+		Box(p, "D4M1V", "dump Zone", new float[] { 762, 138.5f, 17 }, new float[] { 400, 230.2f, 8.5f });
+		Box(p, "D4M2V", "dump Zone", new float[] { 762, 138.5f, 17 }, new float[] { 400, 369.8f, 8.5f });
+		Box(p, "D4T", "dump Zone", new float[] { 762, 138.5f, 17 }, new float[] { 400, 510.3f, 8.5f });
+	}
+
+	// ---- Express doors on a holder (DoorBaseCreate) ----
+
+	[Fact]
+	public void DoorD1V_OnAZone_PutsOneDoorInAHiddenHolder()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD1V", "dump cubeOrigin");
+		string tree = TreeUnder(p, "D1V", "dump cubeOrigin");
+		Assert.Contains("ParentModul", p.Line("D1V", "dump cubeOrigin"));
+		Assert.Contains(" hidden", p.Line("D1V", "dump cubeOrigin"));
+		var door = tree.Split('\n')[1];
+		Assert.Equal(new float[] { 762, 562, 17 }, Player.Size(door));
+		Assert.Equal(new float[] { 409.5f, 300, 8.5f }, Player.Pos(door));
+	}
+
+	[Fact]
+	public void DoorD2_InPlaceOfAHolderDoor_SplitsTheHolderInTwo()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD1V", "click Handle", "call DDDDD.DoorD2", "dump cubeOrigin");
+		// Each leaf is half the holder's 762 less 1 mm, centred on the zone (the holder's own left
+		// offset is 0).
+		Box(p, "D2L", "dump cubeOrigin", new float[] { 380, 562, 17 }, new float[] { 209, 300, 8.5f });
+		Box(p, "D2R", "dump cubeOrigin", new float[] { 380, 562, 17 }, new float[] { 591, 300, 8.5f });
+		Assert.Contains("  D2 tag=ParentModul", p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin")));
+		Assert.DoesNotContain("D1V", p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin")));
+	}
+
+	[Fact]
+	public void DoorD2V_OverACabinet_StacksTwoDoorsInAHolder()
+	{
+		var p = Run(Cabinet, "call DDDDD.DoorD2V", "dump cubeOrigin");
+		Box(p, "D2T", "dump cubeOrigin", new float[] { 798, 298, 17 }, new float[] { 400.5f, 450, -8.5f });
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 798, 298, 17 }, new float[] { 400.5f, 150, -8.5f });
+		Assert.Contains("  D2T ", TreeUnder(p, "D2V", "dump cubeOrigin"));
+	}
+
+	[Fact]
+	public void DoorD1L_InPlaceOfAHolderDoor_DeletesIt()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD1V", "click Handle", "call DDDDD.btnD1L", "dump cubeOrigin");
+		string after = p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin"));
+		Assert.DoesNotContain("D1V", after);
+		Assert.DoesNotContain("D1L", after);
+		Assert.Contains("  Zone ", after);
+	}
+
+	// ---- Door editing ----
+
+	[Fact]
+	public void DoorIn_MovesASingleDoorBackByItsThicknessAndOutAgain()
+	{
+		var p = Run(Zone, "call DDDDD.btnD1L", "click Handle", "set TogDoorIn true", "dump D1L", "set TogDoorIn false", "dump Zone");
+		Assert.Equal(25.5f, Player.Pos(p.Line("D1L", "dump D1L"))[2]);
+		Assert.Equal(8.5f, Player.Pos(p.Line("D1L", "dump Zone"))[2]);
+	}
+
+	[Fact]
+	public void DoorIn_MovesBothLeavesOfThePairTogether()
+	{
+		// btnD2 leaves are built inset: turning the toggle on keeps them, off brings both out.
+		var p = Run(Zone, "call DDDDD.btnD2", "click D2R", "set TogDoorIn true", "dump D2L", "set TogDoorIn false", "dump Zone");
+		Assert.Equal(8.5f, Player.Pos(p.Line("D2L", "dump D2L"))[2]);
+		Assert.Equal(-8.5f, Player.Pos(p.Line("D2L", "dump Zone"))[2]);
+		Assert.Equal(-8.5f, Player.Pos(p.Line("D2R", "dump Zone"))[2]);
+	}
+
+	[Fact]
+	public void DoorLeft_GrowsTheLeftEdgeAndKeepsARightHandle()
+	{
+		var p = Run(Zone, "call DDDDD.btnD1L", "click Handle", "type infDoorLeft 20", "dump Zone", "dump infDoorLeft");
+		Box(p, "D1L", "dump Zone", new float[] { 782, 562, 17 }, new float[] { 399.5f, 300, 8.5f });
+		Assert.Equal(760.5f, HandlePos(p, "D1L", "dump Zone")[0]);
+		Assert.Equal("", Player.Text(p.Line("infDoorLeft", "dump infDoorLeft")));
+	}
+
+	// DoorEdit.DoorRight/DoorTop/DoorBottom read the fields that the door*Change handlers own:
+	// the text is typed while no door is picked (the handler leaves it), then the door is picked.
+	[Fact]
+	public void DoorRight_GrowsTheRightEdgeAndMovesACentredHandleHalfway()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD2V", "type infDoorRight 10", "click D2T", "call DoorEdit.DoorRight 10", "dump D2V");
+		Box(p, "D2T", "dump D2V", new float[] { 772, 280, 17 }, new float[] { 414.5f, 441, 8.5f });
+		Assert.Equal(414.5f, HandlePos(p, "D2T", "dump D2V")[0]);
+		// DoorEdit leaves the neighbour alone and the leaf in its holder.
+		Box(p, "D2B", "dump D2V", new float[] { 762, 280, 17 }, new float[] { 409.5f, 159, 8.5f });
+	}
+
+	[Fact]
+	public void DoorTop_GrowsTheTopEdgeAndMovesASideHandleHalfway()
+	{
+		var p = Run(Zone, "call DDDDD.btnD1L", "type infDoorTop 10", "click Handle", "call DoorEdit.DoorTop 10", "dump Zone");
+		Box(p, "D1L", "dump Zone", new float[] { 762, 572, 17 }, new float[] { 409.5f, 305, 8.5f });
+		Assert.Equal(new float[] { 760.5f, 305, -10.5f }, HandlePos(p, "D1L", "dump Zone"));
+	}
+
+	[Fact]
+	public void DoorBottom_GrowsTheBottomEdgeAndMovesTheHandleDown()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD2V", "type infDoorBottom 10", "click D2B", "call DoorEdit.DoorBottom 10", "dump D2V");
+		Box(p, "D2B", "dump D2V", new float[] { 762, 290, 17 }, new float[] { 409.5f, 154, 8.5f });
+		Assert.Equal(154, HandlePos(p, "D2B", "dump D2V")[1]);
+	}
+
+	[Fact]
+	public void DoorTopBase_GrowsTheTopEdgeByTheGivenMillimetres()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD1V", "click Handle", "call DoorEdit.DoorTopBase -62", "dump D1V");
+		var door = TreeUnder(p, "D1V", "dump D1V").Split('\n')[1];
+		Assert.Equal(new float[] { 762, 500, 17 }, Player.Size(door));
+		Assert.Equal(new float[] { 409.5f, 269, 8.5f }, Player.Pos(door));
+	}
+
+	[Fact]
+	public void Top_GrowsTheLeafAndShrinksTheOneAboveInsideTheirHolder()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "type infDoorTop 20", "dump cubeOrigin");
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 300, 17 }, new float[] { 409.5f, 169, 8.5f });
+		Box(p, "D2T", "dump cubeOrigin", new float[] { 762, 260, 17 }, new float[] { 409.5f, 451, 8.5f });
+		string holder = TreeUnder(p, "D2V", "dump cubeOrigin");
+		Assert.Contains("  D2B ", holder);
+		Assert.Contains("  D2T ", holder);
+	}
+
+	[Fact]
+	public void Bottom_GrowsTheLeafAndShrinksTheOneBelow()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2T", "type infDoorBottom 30", "dump D2V");
+		Box(p, "D2T", "dump D2V", new float[] { 762, 310, 17 }, new float[] { 409.5f, 426, 8.5f });
+		Box(p, "D2B", "dump D2V", new float[] { 762, 250, 17 }, new float[] { 409.5f, 144, 8.5f });
+	}
+
+	[Fact]
+	public void Right_GrowsTheLeafAndShrinksItsNeighbourWithTheirHandles()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD2", "click D2L", "type infDoorRight 15", "dump D2");
+		Box(p, "D2L", "dump D2", new float[] { 395, 562, 17 }, new float[] { 226, 300, 8.5f });
+		Box(p, "D2R", "dump D2", new float[] { 365, 562, 17 }, new float[] { 608, 300, 8.5f });
+		Assert.Equal(393.5f, HandlePos(p, "D2L", "dump D2")[0]);
+		Assert.Equal(455.5f, HandlePos(p, "D2R", "dump D2")[0]);
+	}
+
+	[Fact]
+	public void ALeafEditedByTheFieldsCanStillBeReplacedThroughItsHolder()
+	{
+		// The edge handlers keep the leaves in their holder, so the holder still gives the
+		// replacement its size and is what gets removed (the zone stays).
+		var p = Run(Zone, "call DDDDD.DoorD2", "click D2L", "type infDoorRight 15", "click D2R", "click D2R", "call DDDDD.DoorD2V", "dump cubeOrigin");
+		Box(p, "D2T", "dump cubeOrigin", new float[] { 762, 280, 17 }, new float[] { 400, 441, 8.5f });
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 280, 17 }, new float[] { 400, 159, 8.5f });
+		Assert.Contains("  Zone ", p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin")));
+		Assert.DoesNotContain("D2L", p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin")));
+	}
+
+	[Fact]
+	public void ZeroInTheEdgeFieldsChangesNothing()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "type infDoorTop 0", "type infDoorRight 0", "dump cubeOrigin", "dump infDoorTop");
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 280, 17 }, new float[] { 409.5f, 159, 8.5f });
+		Assert.Equal("0", Player.Text(p.Line("infDoorTop", "dump infDoorTop")));
+	}
+
+	// The lines of the object (first of that name after the command) and of everything under it.
+	static string TreeUnder(Player p, string name, string after = null)
+	{
+		string text = after == null ? p.Output : p.Output.Substring(p.Output.LastIndexOf("> " + after));
+		var lines = text.Split('\n');
+		int i = Array.FindIndex(lines, l => l.TrimStart().StartsWith(name + " "));
+		Assert.True(i >= 0, "no " + name);
+		int indent = lines[i].Length - lines[i].TrimStart().Length;
+		var tree = lines.Skip(i).TakeWhile((l, k) => k == 0 || (l.Length - l.TrimStart().Length > indent && !l.StartsWith(">")));
+		return string.Join("\n", tree);
+	}
+}
