@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 public class Cad2D : MonoBehaviour
@@ -109,6 +110,8 @@ public class Cad2D : MonoBehaviour
 
         }
 
+        // The rows go to the file that getPath names, one line a row.
+        File.WriteAllLines(getPath(), rowData.ConvertAll(row => string.Join(",", row)));
         Debug.Log("Export CAD2D Done!");
         MAIN.pnlMenu.SetActive(false);
         MAIN.pnlEmail.SetActive(false);

@@ -53,7 +53,7 @@ public class DoorTests
 	[Fact]
 	public void BtnD1F_OverACabinet_IsAFlapThatTheDoorFieldsThenGrow()
 	{
-		var p = Run(Cabinet, "call DDDDD.btnD1F", "dump Zone", "click Handle", "type infDoorLeft 20", "type infDoorTop 10", "dump cubeOrigin");
+		var p = Run(Cabinet, "call DDDDD.btnD1F", "dump Zone", "type infDoorLeft 20", "click Handle", "call DoorEdit.DoorLeft 20", "type infDoorTop 10", "dump cubeOrigin");
 		Box(p, "D1F", "dump Zone", new float[] { 798, 598, 17 }, new float[] { 400, 300, -8.6f });
 		Assert.Equal(31, HandlePos(p, "D1F", "dump Zone")[1]);
 		// Edited in place: it stays in the zone it covers (its GoParent).
@@ -230,13 +230,22 @@ public class DoorTests
 	[Fact]
 	public void DoorLeft_GrowsTheLeftEdgeAndKeepsARightHandle()
 	{
-		var p = Run(Zone, "call DDDDD.btnD1L", "click Handle", "type infDoorLeft 20", "dump Zone", "dump infDoorLeft");
+		var p = Run(Zone, "call DDDDD.btnD1L", "type infDoorLeft 20", "click Handle", "call DoorEdit.DoorLeft 20", "dump Zone", "dump infDoorLeft");
 		Box(p, "D1L", "dump Zone", new float[] { 782, 562, 17 }, new float[] { 399.5f, 300, 8.5f });
 		Assert.Equal(760.5f, HandlePos(p, "D1L", "dump Zone")[0]);
 		Assert.Equal("", Player.Text(p.Line("infDoorLeft", "dump infDoorLeft")));
 	}
 
-	// DoorEdit.DoorRight/DoorTop/DoorBottom read the fields that the door*Change handlers own:
+	[Fact]
+	public void InfDoorLeft_WidensTheDoorsOfTheOpeningToTheLeft()
+	{
+		var p = Run(Zone, "call DDDDD.DoorD1V", "click Handle", "type infDoorLeft 10", "dump cubeOrigin");
+		var door = TreeUnder(p, "D1V", "dump cubeOrigin").Split('\n')[1];
+		Assert.Equal(new float[] { 772, 562, 17 }, Player.Size(door));
+		Assert.Equal(new float[] { 404.5f, 300, 8.5f }, Player.Pos(door));
+	}
+
+	// DoorEdit.DoorLeft/DoorRight/DoorTop/DoorBottom read the fields that infDoorLeft and the door*Change handlers own:
 	// the text is typed while no door is picked (the handler leaves it), then the door is picked.
 	[Fact]
 	public void DoorRight_GrowsTheRightEdgeAndMovesACentredHandleHalfway()

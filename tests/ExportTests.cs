@@ -94,12 +94,14 @@ public class ExportTests
 	}
 
 	[Fact]
-	public void Cad2DExportClosesTheMenusAndWritesNoFile()
+	public void Cad2DExportWritesItsBoxRowsAndClosesTheMenus()
 	{
 		var p = new Player();
 		string output = p.Run("call Kitchen.KCB_DR1", "call ShowPanel.MenuPanel", "call Cad2D.ExportCad2D", "dump pnlMenu");
 		Assert.Contains("Export CAD2D Done!", output);
 		Assert.Contains(" off", p.Line("pnlMenu", "dump pnlMenu"));
-		Assert.Empty(Directory.GetFiles(p.DataPath, "*.csv"));
+		var rows = File.ReadAllLines(Path.Combine(p.DataPath, "Saved3D.csv"));
+		Assert.Contains("BOX,17,700,570,8.5,450,285", rows);
+		Assert.All(rows, row => Assert.StartsWith("BOX,", row));
 	}
 }
