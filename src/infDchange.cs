@@ -22,6 +22,7 @@ public class infDchange : MonoBehaviour
     {
         // The same InputField is fetched twice; onEndEdit is replaced, not appended, so any
         // listener set in the inspector is dropped.
+        if (gameObject.GetComponent<InputField>() == null) return; // added as a helper elsewhere: keep the field
         infD = this.gameObject.GetComponent<InputField>();
         InputField mainInputField = this.gameObject.GetComponent<InputField>();
         InputField.SubmitEvent se = new InputField.SubmitEvent();

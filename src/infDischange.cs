@@ -39,6 +39,7 @@ public class infDischange : MonoBehaviour
     void Start()
     {
         // Keeps a static reference to this input field so other scripts can reach it.
+        if (gameObject.GetComponent<InputField>() == null) return; // added as a helper elsewhere: keep the field
         infDis = gameObject.GetComponent<InputField>();
         InputField _if = gameObject.GetComponent<InputField>();
         InputField.SubmitEvent se = new InputField.SubmitEvent();
@@ -489,7 +490,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x  +moveDis, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         // Parts spanning the drawer's width grow by moveDis with
                                         // their left end fixed.
@@ -607,7 +608,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         // Width parts shrink by moveDis and keep their right end.
                                         tfDR.transform.localScale = new Vector3(tfDR.GetComponent<Renderer>().bounds.size.x - moveDis, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
@@ -804,7 +805,7 @@ public class infDischange : MonoBehaviour
                                             tfDRDoKINH.transform.position = new Vector3(tfDRDoKINH.transform.position.x + moveDis, tfDRDoKINH.transform.position.y, tfDRDoKINH.transform.position.z);
                                         }
 
-                                        if (tfDRDoKINH.name == "HB" || tfDRDoKINH.name == "HT")
+                                        if (tfDRDoKINH.name == "DRFB" || tfDRDoKINH.name == "DRFT")
                                         {
                                             tfDRDoKINH.transform.localScale = new Vector3(tfDRDoKINH.GetComponent<Renderer>().bounds.size.x + moveDis, tfDRDoKINH.transform.localScale.y, tfDRDoKINH.transform.localScale.z);
                                             tfDRDoKINH.transform.position = new Vector3(tfDRDoKINH.transform.position.x + moveDis / 2, tfDRDoKINH.transform.position.y, tfDRDoKINH.transform.position.z);
@@ -869,7 +870,7 @@ public class infDischange : MonoBehaviour
                                             tfDRKINH.transform.position = new Vector3(tfDRKINH.transform.position.x, tfDRKINH.transform.position.y, tfDRKINH.transform.position.z);
                                         }
 
-                                        if (tfDRKINH.name == "HB" || tfDRKINH.name == "HT")
+                                        if (tfDRKINH.name == "DRFB" || tfDRKINH.name == "DRFT")
                                         {
                                             tfDRKINH.transform.localScale = new Vector3(tfDRKINH.GetComponent<Renderer>().bounds.size.x - moveDis, tfDRKINH.transform.localScale.y, tfDRKINH.transform.localScale.z);
                                             tfDRKINH.transform.position = new Vector3(tfDRKINH.transform.position.x + moveDis / 2, tfDRKINH.transform.position.y, tfDRKINH.transform.position.z);
@@ -986,7 +987,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x + moveDis, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         tfDR.transform.localScale = new Vector3(tfDR.GetComponent<Renderer>().bounds.size.x + moveDis, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x + moveDis / 2, tfDR.transform.position.y, tfDR.transform.position.z);
@@ -1086,7 +1087,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         tfDR.transform.localScale = new Vector3(tfDR.GetComponent<Renderer>().bounds.size.x - moveDis, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x + moveDis / 2, tfDR.transform.position.y, tfDR.transform.position.z);

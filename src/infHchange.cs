@@ -23,6 +23,7 @@ public class infHchange : MonoBehaviour {
 	void  Start () {
 		// The submit event below is created new and assigned whole. Any listeners already on
 		// onEndEdit are replaced, and only changeH1 runs when editing ends.
+		if (gameObject.GetComponent<InputField>() == null) return; // added as a helper elsewhere: keep the field
 		infH =gameObject.GetComponent<InputField>();
 		InputField field = gameObject.GetComponent<InputField>();
 		InputField.SubmitEvent e = new InputField.SubmitEvent();

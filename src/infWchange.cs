@@ -31,6 +31,7 @@ public class infWchange : MonoBehaviour
     void Start()
     {
         // infW is static, so it points at the InputField of whichever instance ran Start last.
+        if (gameObject.GetComponent<InputField>() == null) return; // added as a helper elsewhere: keep the field
         infW = gameObject.GetComponent<InputField>(); 
 
         InputField enter = gameObject.GetComponent<InputField>(); 

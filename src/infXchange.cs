@@ -19,6 +19,7 @@ public class infXchange : MonoBehaviour {
     // Use this for initialization
     void Start ()
     {
+        if (gameObject.GetComponent<InputField>() == null) return; // added as a helper elsewhere: keep the field
         infX = gameObject.GetComponent<InputField>();
         
         InputField mainInputField2 = gameObject.GetComponent<InputField>();

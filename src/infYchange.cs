@@ -20,6 +20,7 @@ public class infYchange : MonoBehaviour
         /// </summary>
         void Start()
         {
+        if (gameObject.GetComponent<InputField>() == null) return; // added as a helper elsewhere: keep the field
         infY = this.gameObject.GetComponent<InputField>();
             InputField mainInputField = this.gameObject.GetComponent<InputField>();
             InputField.SubmitEvent se = new InputField.SubmitEvent();

@@ -246,6 +246,7 @@ namespace UnityEngine
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
+			for (var a = p; a != null; a = a.parentT) if (a == this) return; // no parent under itself: left as it was
 			Vector3 pos = position, scale = lossyScale;
 			Quaternion rot = rotation;
 			if (parentT != null) parentT.children.Remove(this); else Scene.roots.Remove(this);
