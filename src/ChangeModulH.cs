@@ -1097,7 +1097,6 @@ public class ChangeModulH : MonoBehaviour {
 	/// </summary>
 	public void ChangeDoorHdirect(string txt){
 		if (MAIN._issellected && float.Parse (txt) != 0&&!MAIN._issellectedZone&MAIN._issellectedDoor) {
-			MAIN.DOORsellected.transform.parent=null;
 			GO = MAIN.GOsellected;
 			float dist = GO.GetComponent<Panel> ().panelT;
 			float distance = float.Parse (txt) / 1000;

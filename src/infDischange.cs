@@ -1185,7 +1185,7 @@ public class infDischange : MonoBehaviour
                             if (tfCam.tag == "Cam" && tempTop >= -0.0002 && tempTop <= 0.0002)
                             {
                                 tfCam.transform.parent = null;
-                                if (tfCam.name == "camD15FL" || tfCam.name == "camD15BL" || tfCam.name == "camD3FL" || tfCam.name == "camD3BL" || tfCam.name == "camDChotFL" || tfCam.name == "camChotBL" || tfCam.name == "camD5FL" || tfCam.name == "camD5BL")
+                                if (tfCam.name == "camD15FL" || tfCam.name == "camD15BL" || tfCam.name == "camD3FL" || tfCam.name == "camD3BL" || tfCam.name == "camChotFL" || tfCam.name == "camChotBL" || tfCam.name == "camD5FL" || tfCam.name == "camD5BL")
                                 {
                                     tfCam.transform.position = new Vector3(tfCam.transform.position.x + moveDis, tfCam.transform.position.y, tfCam.transform.position.z);
                                 }

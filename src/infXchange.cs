@@ -144,7 +144,7 @@ public class infXchange : MonoBehaviour {
                                 child3.transform.parent = null;
                                 if (child3.name == "camD15FL" || child3.name == "camD15BL"
                                      || child3.name == "camD3FL" || child3.name == "camD3BL"
-                                     || child3.name == "camDChotFL" || child3.name == "camChotBL"
+                                     || child3.name == "camChotFL" || child3.name == "camChotBL"
                                      || child3.name == "camD5FL" || child3.name == "camD5BL")
                                 {
                                     child3.transform.position = new Vector3(child3.transform.position.x + moveDis, child3.transform.position.y, child3.transform.position.z);

@@ -137,6 +137,8 @@ namespace UnityEngine
 				if (!g.activeInHierarchy || (layerMask & (1 << g.layer)) == 0) continue;
 				var c = g.GetComponent<Collider>();
 				if (c == null || !c.enabled) continue;
+				Vector3 ls = g.transform.lossyScale;
+				if (ls.x == 0 || ls.y == 0 || ls.z == 0) continue; // a box of no thickness is not hit
 				Vector3 ext = c.Extents;
 				// The ray in the collider's own frame, where its box is axis-aligned.
 				Vector3 o = g.transform.InverseTransformPoint(ray.origin);
