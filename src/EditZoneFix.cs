@@ -17,6 +17,7 @@ using UnityEngine.UI;
         /// </summary>
         void Start()
         {
+            if (GetComponent<EditZoneFix>() != this) return; // a helper copy (FIX adds one) leaves the toggles as they are
             //find toggle
             togFixW = GameObject.Find("TogFixW");
             togFixW.GetComponent<Toggle>().isOn = false;
