@@ -660,6 +660,12 @@ public class infDischange : MonoBehaviour
                 GOPanel.transform.parent = GOPanel.GetComponent<Panel>().ZoneParent.transform;
                 print("GOpanel");
             }
+            // The sizes changed above are stored again (as infXchange does after a move), so the
+            // zone and divider fields and later edits read the new sizes.
+            foreach (Transform tf in tfs)
+            {
+                if (tf.name == "Zone1" || tf.name == "Zone2" || tf.tag == "HM" || tf.tag == "VM") Panel.addPanelData(tf.gameObject, GO);
+            }
         }
     }
 
