@@ -1,0 +1,248 @@
+using System.Text.RegularExpressions;
+
+// Dividers and panels, resize, move, rename and size locks: each job run from the start through
+// the player, as a user would, reading the sizes and positions (mm) that dump shows.
+public class EditTests
+{
+	// A kitchen base unit without doors (800x700x570 on 100 mm legs, shelf HM at y 450 with
+	// Zone1 below and Zone2 above), picked, with a VM divider splitting Zone1.
+	static readonly string[] OpenUnitWithVM = { "call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call createCube.VM", "click KCB-F" };
+
+	static string[] With(string[] start, params string[] more) => start.Concat(more).ToArray();
+
+	// Every dump line of that name (in scene order) after the last command that matches `after`.
+	static string[] Lines(Player p, string name, string after)
+	{
+		string text = p.Output.Substring(p.Output.LastIndexOf("> " + after));
+		return Regex.Matches(text, @"^\s*" + Regex.Escape(name) + @" [^\n]*", RegexOptions.Multiline).Select(m => m.Value.Trim()).ToArray();
+	}
+
+	[Fact]
+	public void SplitZoneWithVMAndHM()
+	{
+		var p = new Player();
+		p.Run(With(OpenUnitWithVM, "click Zone2", "call createCube.HM", "dump KCB-F"));
+		Assert.Equal(new float[] { 400, 279.2f, 276 }, Player.Pos(p.Line("VM", "dump")));
+		Assert.Equal(new float[] { 374.5f, 324.5f, 552 }, Player.Size(Lines(p, "Zone1", "dump")[1]));
+		var hms = Lines(p, "HM", "dump");
+		Assert.Equal(2, hms.Length);
+		Assert.Equal(new float[] { 400, 620.8f, 276 }, Player.Pos(hms[1]));
+		Assert.Contains("tag=Hide", Lines(p, "Zone2", "dump")[0]);
+		Assert.Equal(new float[] { 766, 153.7f, 552 }, Player.Size(Lines(p, "Zone2", "dump").Last()));
+	}
+
+	[Fact]
+	public void ShelfSetbackAndCount()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "click HM", "type infFrontHM 50", "dump HM", "type infNumberHM 3", "dump KCB-F");
+		// 50 mm more in front, back face kept at 552.
+		var hm = p.Line("HM", "dump HM");
+		Assert.Equal(new float[] { 766, 17, 602 }, Player.Size(hm));
+		Assert.Equal(251, Player.Pos(hm)[2]);
+		var shelves = Lines(p, "HMmul", "dump KCB-F");
+		Assert.Equal(new[] { 279.2f, 450, 620.8f }, shelves.Select(l => Player.Pos(l)[1]));
+		Assert.Equal(4, Lines(p, "Zone1", "dump KCB-F").Count(l => l.Contains("size=(766, 153.7, 552)")));
+	}
+
+	[Fact]
+	public void MoveVMByDistanceRefitsTheDrawer()
+	{
+		var p = new Player();
+		string output = p.Run(With(OpenUnitWithVM, "click VM/Zone1", "call Drawer.DrawerDR", "click KCB-F", "click VM", "type infDis 50", "dump VM"));
+		Assert.DoesNotContain("Exception", output);
+		Assert.Equal(450, Player.Pos(p.Line("VM", "dump"))[0]);
+		Assert.Equal(424.5f, Player.Size(p.Line("Zone1", "dump"))[0]);
+		Assert.Equal(324.5f, Player.Size(p.Line("Zone2", "dump"))[0]);
+		// The drawer in Zone1 grows with it: sides, bottom and both ends (DRFB/DRFT).
+		Assert.Equal(426.5f, Player.Pos(p.Line("DRVR", "dump"))[0]);
+		Assert.Equal(397.5f, Player.Size(p.Line("BDR", "dump"))[0]);
+		Assert.Equal(new float[] { 377.5f, 106, 17 }, Player.Size(p.Line("DRFB", "dump")));
+		Assert.Equal(new float[] { 377.5f, 106, 17 }, Player.Size(p.Line("DRFT", "dump")));
+	}
+
+	[Fact]
+	public void MoveHMAndDrawerByDistance()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "click HM", "type infDis 40", "dump HM");
+		Assert.Equal(490, Player.Pos(p.Line("HM", "dump HM"))[1]);
+		Assert.Equal(364.5f, Player.Size(p.Line("Zone1", "dump HM"))[1]);
+		Assert.Equal(284.5f, Player.Size(p.Line("Zone2", "dump HM"))[1]);
+
+		var drawer = new Player();
+		drawer.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call Drawer.DrawerDR", "click KCB-F", "click DRFB", "type infDis 30", "dump DR");
+		Assert.Equal(new float[] { 400, 220, 250 }, Player.Pos(drawer.Line("DR", "dump DR")));
+	}
+
+	[Fact]
+	public void ZoneSizesAreStoredAfterADividerMove()
+	{
+		// The form shows the moved zone's new width, and a typed width works from it.
+		var p = new Player();
+		p.Run(With(OpenUnitWithVM, "click VM", "type infDis 50", "click KCB-F", "click VM/Zone1", "dump infW", "type infW 400", "dump VM"));
+		Assert.Equal("424.5", Player.Text(p.Line("infW", "dump infW")));
+		Assert.Equal(425.5f, Player.Pos(p.Line("VM", "dump VM"))[0]);
+		Assert.Equal(400, Player.Size(p.Line("Zone1", "dump VM"))[0]);
+	}
+
+	[Fact]
+	public void AddPanelsBesideAndOnTheFrame()
+	{
+		var p = new Player();
+		// 580 360 is left of the frame's centre: the loose panel goes on its left side.
+		p.Run("call Frame.FrameF1", "click 580 360", "call createCube.Create_PH",
+			"click FRAME-F", "click VR", "call createCube.Create_P",
+			"click FRAME-F", "click FT", "call ShowPanel.ShowPnlPHPV", "dump pnlPH", "call P.PH",
+			"click FRAME-F", "click VR", "call ShowPanel.ShowPnlPHPV", "dump pnlPV", "call P.PFV", "dump");
+		Assert.DoesNotContain(" off", p.Line("pnlPH", "dump pnlPH"));
+		Assert.DoesNotContain(" off", p.Line("pnlPV", "dump pnlPV"));
+		var panels = Lines(p, "P", "dump").Where(l => l.Contains("tag=Modul")).ToArray();
+		Assert.Equal(4, panels.Length);
+		Assert.Equal(new float[] { -9, 300, 200 }, Player.Pos(panels[0]));
+		Assert.Equal(new float[] { 18, 600, 400 }, Player.Size(panels[0]));
+		Assert.Equal(new float[] { 809, 300, 200 }, Player.Pos(panels[1]));
+		Assert.Equal(new float[] { 800, 17, 400 }, Player.Size(panels[2]));
+		Assert.Equal(608.5f, Player.Pos(panels[2])[1]);
+		Assert.Equal(new float[] { 50, 600, 17 }, Player.Size(panels[3]));
+		Assert.Equal(new float[] { 825, 300, 8.5f }, Player.Pos(panels[3]));
+	}
+
+	[Fact]
+	public void BuildUpBlocks()
+	{
+		var p = new Player();
+		p.Run("call Frame.FrameF1", "click FRAME-F", "click VL", "call ShowPanel.ShowPnlPHPV", "call P.P34V", "dump BlockP34V",
+			"click FRAME-F", "click FB", "call ShowPanel.ShowPnlPHPV", "call P.P34FullH", "dump BlockP34FullH");
+		var v = Lines(p, "P", "dump BlockP34V").Where(l => l.Contains("tag=Modul")).ToArray();
+		Assert.Equal(new[] { "(-25.5, 300, 200)", "(-8.5, 300, 30)", "(-8.5, 300, 370)" }, v.Take(3).Select(l => Regex.Match(l, @"pos=(\([^)]*\))").Groups[1].Value));
+		Assert.Equal(new float[] { 17, 600, 60 }, Player.Size(v[1]));
+		var h = Lines(p, "P", "dump BlockP34FullH").Where(l => l.Contains("tag=Modul")).ToArray();
+		Assert.Equal(5, h.Length);
+		Assert.Equal(new float[] { 400, -25.5f, 200 }, Player.Pos(h[0]));
+		Assert.Equal(new float[] { 60, 17, 278 }, Player.Size(h[4]));
+		Assert.Equal(770, Player.Pos(h[4])[0]);
+	}
+
+	[Fact]
+	public void PGStripAtTheZoneTop()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone2", "call ShowPanel.ShowPnlPHPV", "dump Zone2");
+		var pg = p.Line("PG", "dump");
+		Assert.Equal(new float[] { 766, 60, 17 }, Player.Size(pg));
+		Assert.Equal(new float[] { 400, 753, 8.5f }, Player.Pos(pg));
+	}
+
+	[Fact]
+	public void WidthOfModuleDoorAndZone()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click KCB-D2", "type infW 1000", "dump KCB-D2");
+		Assert.Equal(new float[] { 1000, 700, 570 }, Player.Size(p.Line("cubeOrigin", "dump")));
+		Assert.Equal(991.5f, Player.Pos(p.Line("VR", "dump"))[0]);
+		Assert.Equal(966, Player.Size(p.Line("HM", "dump"))[0]);
+		Assert.Equal(new float[] { 498, 750 }, new[] { Player.Size(p.Line("D2R", "dump"))[0], Player.Pos(p.Line("D2R", "dump"))[0] });
+
+		var door = new Player();
+		door.Run("call Kitchen.KCB_D2", "click KCB-D2", "click D2L", "type infW 300", "dump D2H");
+		Assert.Equal(new float[] { 300, 151 }, new[] { Player.Size(door.Line("D2L", "dump"))[0], Player.Pos(door.Line("D2L", "dump"))[0] });
+		Assert.Equal(new float[] { 496, 551 }, new[] { Player.Size(door.Line("D2R", "dump"))[0], Player.Pos(door.Line("D2R", "dump"))[0] });
+
+		var zone = new Player();
+		string output = zone.Run(With(OpenUnitWithVM, "click VM/Zone1", "type infW 300", "frame", "dump VM"));
+		Assert.DoesNotContain("Exception", output);
+		Assert.Equal(325.5f, Player.Pos(zone.Line("VM", "dump"))[0]);
+		Assert.Equal(449, Player.Size(zone.Line("Zone2", "dump"))[0]);
+	}
+
+	[Fact]
+	public void HeightOfModuleDoorAndZone()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click KCB-D2", "type infH 900", "dump KCB-D2");
+		Assert.Equal(new float[] { 800, 900, 570 }, Player.Size(p.Line("cubeOrigin", "dump")));
+		Assert.Equal(970, Player.Pos(p.Line("FT1", "dump"))[1]);
+		Assert.Equal(550, Player.Pos(p.Line("HM", "dump"))[1]);
+		Assert.Equal(898, Player.Size(p.Line("D2L", "dump"))[1]);
+
+		// The door keeps its top and its handle is drawn again on it, in its middle.
+		var door = new Player();
+		door.Run("call Kitchen.KCB_D2", "click KCB-D2", "click D2L", "type infH 500", "frame", "dump D2L", "dump D2R");
+		var d2l = door.Line("D2L", "dump D2L");
+		Assert.Equal(new float[] { 200, 549, -8.5f }, Player.Pos(d2l));
+		Assert.Equal(500, Player.Size(d2l)[1]);
+		Assert.Equal(549, Player.Pos(door.Line("HandleCube", "dump D2L"))[1]);
+		Assert.Equal(698, Player.Size(door.Line("D2R", "dump D2R"))[1]);
+
+		var zone = new Player();
+		zone.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "type infH 400", "dump HM");
+		Assert.Equal(525.5f, Player.Pos(zone.Line("HM", "dump"))[1]);
+		Assert.Equal(400, Player.Size(zone.Line("Zone1", "dump"))[1]);
+		Assert.Equal(249, Player.Size(zone.Line("Zone2", "dump"))[1]);
+	}
+
+	[Fact]
+	public void DepthOfModuleWithDividers()
+	{
+		var p = new Player();
+		p.Run(With(OpenUnitWithVM, "type infD 400", "dump KCB-F"));
+		Assert.Equal(new float[] { 800, 700, 400 }, Player.Size(p.Line("cubeOrigin", "dump")));
+		Assert.Equal(384, Player.Pos(p.Line("BA", "dump"))[2]);
+		Assert.Equal(new float[] { 17, 324.5f, 382 }, Player.Size(p.Line("VM", "dump")));
+		Assert.Equal(191, Player.Pos(p.Line("HM", "dump"))[2]);
+		Assert.Equal(350, Player.Pos(p.Line("Foot3", "dump"))[2]);
+	}
+
+	[Fact]
+	public void MoveModuleDividerAndDrawer()
+	{
+		var p = new Player();
+		string output = p.Run(With(OpenUnitWithVM, "click VL", "type infX 100", "type infZ 40", "dump cubeOrigin",
+			"click VM", "type infX 50", "frame", "dump VM",
+			"click HM", "type infY 30", "dump HM"));
+		// The VM move hands the work to an infXchange added to the divider; its Start leaves infX alone.
+		Assert.DoesNotContain("Exception", output);
+		Assert.Equal(new float[] { 500, 450, 325 }, Player.Pos(p.Line("cubeOrigin", "dump cubeOrigin")));
+		Assert.Equal(550, Player.Pos(p.Line("VM", "dump VM"))[0]);
+		Assert.Equal(424.5f, Player.Size(p.Line("Zone1", "dump VM"))[0]);
+		Assert.Equal(480, Player.Pos(p.Line("HM", "dump HM"))[1]);
+		Assert.Equal(354.5f, Player.Size(p.Line("Zone1", "dump HM"))[1]);
+
+		var drawer = new Player();
+		drawer.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call Drawer.DrawerDR", "click KCB-F", "click DRFB", "type infY 30", "dump DR");
+		Assert.Equal(220, Player.Pos(drawer.Line("DR", "dump"))[1]);
+		Assert.Equal(182.7f, Player.Pos(drawer.Line("BDR", "dump"))[1]);
+	}
+
+	[Fact]
+	public void RenameAndFindByAssemblyNumber()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "type infName 7", "dump KCB-F", "click KCB-F", "type infName K1", "dump KCB-F");
+		// Nothing selected: no part has assembly number 7, so all get MAIN.mat.
+		Assert.Contains("mat=trans", p.Line("VL", "type infName 7"));
+		Assert.Contains("mat=trans", p.Line("HM", "type infName 7"));
+		Assert.StartsWith("K1 tag=Modul layer=9", p.Line("K1", "type infName K1"));
+	}
+
+	[Fact]
+	public void ZoneHeightLockHoldsOnModuleResize()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "set TogFixH true", "click VL", "type infH 900", "dump HM");
+		Assert.Equal(450, Player.Pos(p.Line("HM", "dump"))[1]);
+		Assert.Equal(324.5f, Player.Size(p.Line("Zone1", "dump"))[1]);
+		Assert.Equal(524.5f, Player.Size(p.Line("Zone2", "dump"))[1]);
+	}
+
+	[Fact]
+	public void ModuleWidthLockIsKeptOnTheModule()
+	{
+		// The toggle follows the pick: off for a zone, on again for the locked module.
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "set TogFixModulW true", "click Zone1", "dump TogFixModulW", "click VL", "dump TogFixModulW");
+		Assert.Contains("isOn=False", p.Line("TogFixModulW", "click Zone1"));
+		Assert.Contains("isOn=True", p.Line("TogFixModulW", "click VL"));
+	}
+}
