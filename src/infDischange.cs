@@ -39,6 +39,7 @@ public class infDischange : MonoBehaviour
     void Start()
     {
         // Keeps a static reference to this input field so other scripts can reach it.
+        if (gameObject.GetComponent<InputField>() == null) return; // added as a helper elsewhere: keep the field
         infDis = gameObject.GetComponent<InputField>();
         InputField _if = gameObject.GetComponent<InputField>();
         InputField.SubmitEvent se = new InputField.SubmitEvent();
@@ -489,7 +490,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x  +moveDis, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         // Parts spanning the drawer's width grow by moveDis with
                                         // their left end fixed.
@@ -607,7 +608,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         // Width parts shrink by moveDis and keep their right end.
                                         tfDR.transform.localScale = new Vector3(tfDR.GetComponent<Renderer>().bounds.size.x - moveDis, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
@@ -658,6 +659,12 @@ public class infDischange : MonoBehaviour
 
                 GOPanel.transform.parent = GOPanel.GetComponent<Panel>().ZoneParent.transform;
                 print("GOpanel");
+            }
+            // The sizes changed above are stored again (as infXchange does after a move), so the
+            // zone and divider fields and later edits read the new sizes.
+            foreach (Transform tf in tfs)
+            {
+                if (tf.name == "Zone1" || tf.name == "Zone2" || tf.tag == "HM" || tf.tag == "VM") Panel.addPanelData(tf.gameObject, GO);
             }
         }
     }
@@ -804,7 +811,7 @@ public class infDischange : MonoBehaviour
                                             tfDRDoKINH.transform.position = new Vector3(tfDRDoKINH.transform.position.x + moveDis, tfDRDoKINH.transform.position.y, tfDRDoKINH.transform.position.z);
                                         }
 
-                                        if (tfDRDoKINH.name == "HB" || tfDRDoKINH.name == "HT")
+                                        if (tfDRDoKINH.name == "DRFB" || tfDRDoKINH.name == "DRFT")
                                         {
                                             tfDRDoKINH.transform.localScale = new Vector3(tfDRDoKINH.GetComponent<Renderer>().bounds.size.x + moveDis, tfDRDoKINH.transform.localScale.y, tfDRDoKINH.transform.localScale.z);
                                             tfDRDoKINH.transform.position = new Vector3(tfDRDoKINH.transform.position.x + moveDis / 2, tfDRDoKINH.transform.position.y, tfDRDoKINH.transform.position.z);
@@ -869,7 +876,7 @@ public class infDischange : MonoBehaviour
                                             tfDRKINH.transform.position = new Vector3(tfDRKINH.transform.position.x, tfDRKINH.transform.position.y, tfDRKINH.transform.position.z);
                                         }
 
-                                        if (tfDRKINH.name == "HB" || tfDRKINH.name == "HT")
+                                        if (tfDRKINH.name == "DRFB" || tfDRKINH.name == "DRFT")
                                         {
                                             tfDRKINH.transform.localScale = new Vector3(tfDRKINH.GetComponent<Renderer>().bounds.size.x - moveDis, tfDRKINH.transform.localScale.y, tfDRKINH.transform.localScale.z);
                                             tfDRKINH.transform.position = new Vector3(tfDRKINH.transform.position.x + moveDis / 2, tfDRKINH.transform.position.y, tfDRKINH.transform.position.z);
@@ -986,7 +993,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x + moveDis, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         tfDR.transform.localScale = new Vector3(tfDR.GetComponent<Renderer>().bounds.size.x + moveDis, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x + moveDis / 2, tfDR.transform.position.y, tfDR.transform.position.z);
@@ -1086,7 +1093,7 @@ public class infDischange : MonoBehaviour
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x, tfDR.transform.position.y, tfDR.transform.position.z);
                                     }
 
-                                    if (tfDR.name == "HB" || tfDR.name == "HT")
+                                    if (tfDR.name == "DRFB" || tfDR.name == "DRFT")
                                     {
                                         tfDR.transform.localScale = new Vector3(tfDR.GetComponent<Renderer>().bounds.size.x - moveDis, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
                                         tfDR.transform.position = new Vector3(tfDR.transform.position.x + moveDis / 2, tfDR.transform.position.y, tfDR.transform.position.z);
@@ -1184,7 +1191,7 @@ public class infDischange : MonoBehaviour
                             if (tfCam.tag == "Cam" && tempTop >= -0.0002 && tempTop <= 0.0002)
                             {
                                 tfCam.transform.parent = null;
-                                if (tfCam.name == "camD15FL" || tfCam.name == "camD15BL" || tfCam.name == "camD3FL" || tfCam.name == "camD3BL" || tfCam.name == "camDChotFL" || tfCam.name == "camChotBL" || tfCam.name == "camD5FL" || tfCam.name == "camD5BL")
+                                if (tfCam.name == "camD15FL" || tfCam.name == "camD15BL" || tfCam.name == "camD3FL" || tfCam.name == "camD3BL" || tfCam.name == "camChotFL" || tfCam.name == "camChotBL" || tfCam.name == "camD5FL" || tfCam.name == "camD5BL")
                                 {
                                     tfCam.transform.position = new Vector3(tfCam.transform.position.x + moveDis, tfCam.transform.position.y, tfCam.transform.position.z);
                                 }
