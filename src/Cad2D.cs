@@ -55,10 +55,10 @@ public class Cad2D : MonoBehaviour
             allPanel.Add(i);
         }
 
-        foreach (GameObject i in allTagDrawer) //DRVL,DRVR,HT,HB,BDR
+        foreach (GameObject i in allTagDrawer) //DRVL,DRVR,DRFT,DRFB,BDR
         {
             // Only these drawer parts are exported; other Drawer-tagged objects are skipped.
-            if (i.name == "DRVL" || i.name == "DRVR" || i.name == "HT" || i.name == "HB" || i.name == "BDR")
+            if (i.name == "DRVL" || i.name == "DRVR" || i.name == "DRFT" || i.name == "DRFB" || i.name == "BDR")
             {
 
                 allPanel.Add(i);

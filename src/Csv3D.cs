@@ -76,7 +76,7 @@ public class Csv3D : MonoBehaviour
         foreach (GameObject panel in allTagDrawer)
         {
             // Only these drawer parts are exported; any other Drawer-tagged object is left out.
-            if (panel.name == "DRVL" || panel.name == "DRVR" || panel.name == "HT" || panel.name == "HB" || panel.name == "DRFT" || panel.name == "DRFB" || panel.name == "BDR")
+            if (panel.name == "DRVL" || panel.name == "DRVR" || panel.name == "DRFT" || panel.name == "DRFB" || panel.name == "BDR")
             {
                 allPanel.Add(panel);
             }

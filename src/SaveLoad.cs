@@ -934,8 +934,8 @@ public class SaveLoad : MonoBehaviour
 
                     SelectMaterial(obj);
                 }
-                //HT, HB, DRVL, DRVR, BDR
-                if (obj.name == "HT" || obj.name == "HB" ||
+                //DRFT, DRFB, DRVL, DRVR, BDR
+                if (obj.name == "DRFT" || obj.name == "DRFB" ||
                     obj.name == "DRVL" || obj.name == "DRVR" || obj.name == "BDR")
                 {
 
@@ -1638,8 +1638,8 @@ public class SaveLoad : MonoBehaviour
 
                     SelectMaterial(obj);
                 }
-                //HT, HB, DRVL, DRVR, BDR
-                if (obj.name == "HT" || obj.name == "HB" ||
+                //DRFT, DRFB, DRVL, DRVR, BDR
+                if (obj.name == "DRFT" || obj.name == "DRFB" ||
                     obj.name == "DRVL" || obj.name == "DRVR" || obj.name == "BDR")
                 {
 
@@ -2320,8 +2320,8 @@ public class SaveLoad : MonoBehaviour
 
                     SelectMaterial(obj);
                 }
-                //HT, HB, DRVL, DRVR, BDR
-                if (obj.name == "HT" || obj.name == "HB" ||
+                //DRFT, DRFB, DRVL, DRVR, BDR
+                if (obj.name == "DRFT" || obj.name == "DRFB" ||
                     obj.name == "DRVL" || obj.name == "DRVR" || obj.name == "BDR")
                 {
 
@@ -3345,8 +3345,8 @@ public class SaveLoad : MonoBehaviour
 
                     SelectMaterial(obj);
                 }
-                //HT, HB, DRVL, DRVR, BDR
-                if (obj.name == "HT" || obj.name == "HB" ||
+                //DRFT, DRFB, DRVL, DRVR, BDR
+                if (obj.name == "DRFT" || obj.name == "DRFB" ||
                     obj.name == "DRVL" || obj.name == "DRVR" || obj.name == "BDR")
                 {
 

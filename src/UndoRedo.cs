@@ -781,7 +781,7 @@ public class UndoRedo : MonoBehaviour
                 }
 
 
-                if (o.name == "HT" || o.name == "HB" || o.name == "DRVL" || o.name == "DRVR" || o.name == "BDR")
+                if (o.name == "DRFT" || o.name == "DRFB" || o.name == "DRVL" || o.name == "DRVR" || o.name == "BDR")
                 {
 
                     SelectMaterial(o);

@@ -57,6 +57,7 @@ public class FileTests
 		Assert.DoesNotContain("Exception", opened);
 		Assert.Equal("mydesign", Player.Text(p.Line("btnFile1", "dump btnFile1")));
 		AssertSameObjects(saved, opened);
+		Assert.Contains("mat=MS24006H", p.Line("DRFT", "call SaveLoad.btn1"));
 		// The wall unit comes back turned: 330 deep along x, 400 wide along z.
 		var wall = p.Line("cubeOrigin tag=Modul layer=9 pos=(200,", "dump");
 		Assert.Equal(new float[] { 330, 800, 400 }, Player.Size(wall));
