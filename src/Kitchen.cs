@@ -349,7 +349,7 @@ public class Kitchen : MonoBehaviour
     public void KCB_DR1()
     {
         modulNew = new GameObject();
-        modulNew.name = "KCB-D2";
+        modulNew.name = "KCB-DR1";
         modulNew.tag = "ParentModul";
         modulNew.AddComponent<Panel>();
         modulNew.AddComponent<Frame>().FrameType("KCB", "KitchenBase", 0.8f, 0.7f, 0.57f, 0, 0,

@@ -19,7 +19,7 @@ public class Wardrobe : MonoBehaviour
     /// </summary>
     public float t = 0.018f;
     /// <summary>
-    /// Default b for fresh modules only; replacements take panelBack from the selected module.
+    /// Default b for fresh modules only; replacements take modulBack from the selected module.
     /// </summary>
     public float b = 0.006f;
     /// <summary>
@@ -68,7 +68,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 MAIN.GOsellected.GetComponent<Panel>().modulFootHight, //tY
@@ -218,7 +218,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 footHight, //tY
@@ -352,7 +352,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 footHight, //tY
@@ -485,7 +485,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 footHight, //tY
@@ -621,7 +621,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 footHight, //tY
@@ -752,7 +752,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 footHight, //tY
@@ -883,7 +883,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 footHight, //tY
@@ -1011,7 +1011,7 @@ public class Wardrobe : MonoBehaviour
                 0, //S
                 0,
                                                          //Параметры материалов 
-                MAIN.GOsellected.GetComponent<Panel>().panelBack, //b
+                MAIN.GOsellected.GetComponent<Panel>().modulBack, //b
                 MAIN.GOsellected.GetComponent<Panel>().panelT, //t
                                                                //Параметры цоколя
                 footHight, //tY

@@ -418,6 +418,7 @@ public class infDischange : MonoBehaviour
                         tf2.DetachChildren();
 
                         tf2.transform.localScale = new Vector3(tf2.transform.localScale.x + moveDis, tf2.transform.localScale.y, tf2.transform.localScale.z);
+                        tf2.GetComponent<Panel>().panelW = tf2.GetComponent<Panel>().panelW + moveDis;
 
                         tf2.transform.position = new Vector3(tf2.transform.position.x + moveDis / 2, tf2.transform.position.y, tf2.transform.position.z);
 
@@ -548,6 +549,7 @@ public class infDischange : MonoBehaviour
                         tf2.DetachChildren();
 
                         tf2.transform.localScale = new Vector3(tf2.transform.localScale.x - moveDis, tf2.transform.localScale.y, tf2.transform.localScale.z);
+                        tf2.GetComponent<Panel>().panelW = tf2.GetComponent<Panel>().panelW - moveDis;
 
                         tf2.transform.position = new Vector3(tf2.transform.position.x + moveDis / 2, tf2.transform.position.y, tf2.transform.position.z);
 
