@@ -137,10 +137,12 @@ namespace UnityEngine
 				if (!g.activeInHierarchy || (layerMask & (1 << g.layer)) == 0) continue;
 				var c = g.GetComponent<Collider>();
 				if (c == null || !c.enabled) continue;
-				Vector3 ext = c.Extents;
-				// The ray in the collider's own frame, where its box is axis-aligned.
-				Vector3 o = g.transform.InverseTransformPoint(ray.origin);
-				Vector3 d = g.transform.InverseTransformPoint(ray.origin + ray.direction) - o;
+				// The ray in the collider's own (unscaled) frame, where its box is axis-aligned; the
+				// box keeps its world size, so a flat (zero-scale) box is hit only where the ray crosses it.
+				Vector3 ext = Vector3.Scale(c.Extents, g.transform.lossyScale);
+				Quaternion inv = Quaternion.Inverse(g.transform.rotation);
+				Vector3 o = inv * (ray.origin - g.transform.position);
+				Vector3 d = inv * ray.direction;
 				float tMin = 0, tMax = float.MaxValue;
 				bool miss = false;
 				for (int i = 0; i < 3 && !miss; i++)
