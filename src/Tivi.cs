@@ -1240,8 +1240,8 @@ public class Tivi : MonoBehaviour {
             Transform[] transformZone = MAIN.GOsellected.GetComponentsInChildren<Transform>(true);
             foreach (Transform child in transformZone)
             {
-                // Every descendant tagged Zone, at any depth, gets its own drawer.
-                if (child.tag == "Zone")
+                // As in the default path, ZoneFoot and the plain Zone get no drawer.
+                if (child.tag == "Zone" && child.name!= "ZoneFoot" && child.name != "Zone")
                 {
                     MAIN._issellectedZone = true; MAIN.ZONEsellected = child.gameObject;
                     modulNew.AddComponent<Drawer>().DrawerDRB();
