@@ -137,12 +137,12 @@ namespace UnityEngine
 				if (!g.activeInHierarchy || (layerMask & (1 << g.layer)) == 0) continue;
 				var c = g.GetComponent<Collider>();
 				if (c == null || !c.enabled) continue;
-				Vector3 ls = g.transform.lossyScale;
-				if (ls.x == 0 || ls.y == 0 || ls.z == 0) continue; // a box of no thickness is not hit
-				Vector3 ext = c.Extents;
-				// The ray in the collider's own frame, where its box is axis-aligned.
-				Vector3 o = g.transform.InverseTransformPoint(ray.origin);
-				Vector3 d = g.transform.InverseTransformPoint(ray.origin + ray.direction) - o;
+				// The ray in the collider's own (unscaled) frame, where its box is axis-aligned; the
+				// box keeps its world size, so a flat (zero-scale) box is hit only where the ray crosses it.
+				Vector3 ext = Vector3.Scale(c.Extents, g.transform.lossyScale);
+				Quaternion inv = Quaternion.Inverse(g.transform.rotation);
+				Vector3 o = inv * (ray.origin - g.transform.position);
+				Vector3 d = inv * ray.direction;
 				float tMin = 0, tMax = float.MaxValue;
 				bool miss = false;
 				for (int i = 0; i < 3 && !miss; i++)
@@ -154,9 +154,6 @@ namespace UnityEngine
 					miss = tMin > tMax;
 				}
 				if (miss || tMin > best) continue;
-				// A box of no thickness (scale 0 in an axis) is a plane: the hit must lie on it.
-				Vector3 at = ray.GetPoint(tMin);
-				if (Vector3.Distance(g.transform.TransformPoint(g.transform.InverseTransformPoint(at)), at) > 1e-4f) continue;
 				best = tMin;
 				hit = new RaycastHit { collider = c, distance = tMin, point = ray.GetPoint(tMin) };
 			}
