@@ -139,8 +139,8 @@ namespace UnityEngine
 				if (c == null || !c.enabled) continue;
 				Vector3 ext = c.Extents;
 				// The ray in the collider's own frame, where its box is axis-aligned.
-				Vector3 o = g.transform.InverseTransformPoint(ray.origin);
-				Vector3 d = g.transform.InverseTransformPoint(ray.origin + ray.direction) - o;
+				Vector3 o = Local(g.transform, ray.origin);
+				Vector3 d = Local(g.transform, ray.origin + ray.direction) - o;
 				float tMin = 0, tMax = float.MaxValue;
 				bool miss = false;
 				for (int i = 0; i < 3 && !miss; i++)
@@ -156,6 +156,14 @@ namespace UnityEngine
 				hit = new RaycastHit { collider = c, distance = tMin, point = ray.GetPoint(tMin) };
 			}
 			return hit.collider != null;
+		}
+		// A point in the object's own frame; a flat (zero-scale) box is a very thin one, so a ray beside its plane misses it.
+		static Vector3 Local(Transform t, Vector3 p)
+		{
+			if (t.parent != null) p = Local(t.parent, p);
+			p = Quaternion.Inverse(t.localRotation) * (p - t.localPosition);
+			Vector3 s = t.localScale;
+			return new Vector3(p.x / (s.x == 0 ? 1e-6f : s.x), p.y / (s.y == 0 ? 1e-6f : s.y), p.z / (s.z == 0 ? 1e-6f : s.z));
 		}
 	}
 
