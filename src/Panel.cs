@@ -382,6 +382,16 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
         }
 
+        // Rails and the PG strip carry their joint data (as EditFGPG.changeFG1/changeFG2 give it),
+        // which ShowPanel.Edit, CreateCam and EditFGPG read.
+        if ((PanelAdd.name == "FT1" || PanelAdd.name == "FT2" || PanelAdd.name == "FB1" || PanelAdd.name == "FB2" || PanelAdd.name == "PG") && PanelAdd.GetComponent<Cam>() == null)
+        {
+            PanelAdd.AddComponent<Cam>().camFace = PanelAdd.name == "PG" ? "faceFront" : "faceTop";
+            PanelAdd.GetComponent<Cam>().camFromSide = PanelAdd.name == "PG" ? "fromTop" : (PanelAdd.name == "FT2" || PanelAdd.name == "FB2") ? "fromBack" : "fromFront";
+            PanelAdd.GetComponent<Cam>().connectNameLeft = "None";
+            PanelAdd.GetComponent<Cam>().connectNameRight = "None";
+        }
+
         // Side sections only record size and position, and they rely on an existing Panel.
         if(PanelAdd.name == "SecL" || PanelAdd.name == "SecR" || PanelAdd.name == "SecB")
         {
