@@ -994,13 +994,13 @@ public class FrameEdit : MonoBehaviour
                             // Here the groove's new width is taken from W, while the on-branch
                             // used panelW. The two must hold the same value for on then off to
                             // cancel.
-                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().W + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
+                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().panelW + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
                             ra.transform.position = new Vector3(ra.transform.position.x - 0.005f + panelT / 2, ra.transform.position.y, ra.transform.position.z);
                             ra.GetComponent<Panel>().panelW = ra.GetComponent<Panel>().panelW + 0.01f - panelT;
                         }
                         if (ra.name == "camRanhBottom")
                         {
-                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().W + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
+                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().panelW + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
                             ra.transform.position = new Vector3(ra.transform.position.x - 0.005f + panelT / 2, ra.transform.position.y, ra.transform.position.z);
                             ra.GetComponent<Panel>().panelW = ra.GetComponent<Panel>().panelW + 0.01f - panelT;
                         }
@@ -1156,15 +1156,13 @@ public class FrameEdit : MonoBehaviour
                     {
                         if (ra.name == "camRanhTop")
                         {
-                            // As in LeftBack, the off-branch builds the groove width from W rather
-                            // than panelW.
-                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().W + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
+                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().panelW + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
                             ra.transform.position = new Vector3(ra.transform.position.x + 0.005f - panelT / 2, ra.transform.position.y, ra.transform.position.z);
                             ra.GetComponent<Panel>().panelW = ra.GetComponent<Panel>().panelW + 0.01f - panelT;
                         }
                         if (ra.name == "camRanhBottom")
                         {
-                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().W + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
+                            ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().panelW + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
                             ra.transform.position = new Vector3(ra.transform.position.x + 0.005f - panelT / 2, ra.transform.position.y, ra.transform.position.z);
                             ra.GetComponent<Panel>().panelW = ra.GetComponent<Panel>().panelW + 0.01f - panelT;
                         }
