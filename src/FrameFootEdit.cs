@@ -98,10 +98,6 @@ public class FrameFootEdit : MonoBehaviour {
 
       zone.GetComponent<ParentChild>().childID = panel.GetInstanceID();
 
-	    Panel.addPanelData(zone, MAIN.GOsellected);
-
-      zone.GetComponent<Panel>().GoParent = panel;
-
       // The zone is centred half a foot below the frame's lower face, filling the gap down to the
       // foot bottom.
       zone.transform.position = new Vector3(panel.transform.position.x, frame.transform.position.y - depthFrame / 2 - panelFootNew / 2, panel.transform.position.z);
@@ -112,6 +108,10 @@ public class FrameFootEdit : MonoBehaviour {
       zone.GetComponent<Renderer>().enabled = false;
 
       zone.name = "ZoneFoot";
+
+	    Panel.addPanelData(zone, MAIN.GOsellected);
+
+      zone.GetComponent<Panel>().GoParent = panel;
 
       zone.tag = "Zone";
 
