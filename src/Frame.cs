@@ -76,6 +76,7 @@ public class Frame : MonoBehaviour {
 		cubeOrigin.AddComponent<Panel> ();
 			cubeOrigin.GetComponent<Panel> ().modulType = modulType;
 			cubeOrigin.GetComponent<Panel> ().modulFootHight = foot;
+			cubeOrigin.GetComponent<Panel> ().modulTopHight = top;
 			cubeOrigin.GetComponent<Panel> ().panelW = W;
 			cubeOrigin.GetComponent<Panel> ().panelH = H;
 			cubeOrigin.GetComponent<Panel> ().panelD = D;
