@@ -246,6 +246,7 @@ namespace UnityEngine
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
+			for (var c = p; c != null; c = c.parentT) if (c == this) return; // no parent cycles (as the engine)
 			Vector3 pos = position, scale = lossyScale;
 			Quaternion rot = rotation;
 			if (parentT != null) parentT.children.Remove(this); else Scene.roots.Remove(this);
