@@ -188,13 +188,11 @@ public partial class Cam : MonoBehaviour
             posx = camPanelA.transform.position.x;
             if (camEdge == "edgeTop")
             {
-                // For "V" panels the Y offset uses bounds.size.x, not size.y, so the edge distance
-                // follows the panel's X extent.
-                posy = camPanelA.transform.position.y + camPanelA.GetComponent<Renderer>().bounds.size.x / 2 + 0.004f;
+                posy = camPanelA.transform.position.y + camPanelA.GetComponent<Renderer>().bounds.size.y / 2 + 0.004f;
             }
             if (camEdge == "edgeBottom")
             {
-                posy = camPanelA.transform.position.y - camPanelA.GetComponent<Renderer>().bounds.size.x / 2 - 0.004f;
+                posy = camPanelA.transform.position.y - camPanelA.GetComponent<Renderer>().bounds.size.y / 2 - 0.004f;
             }
             if (fromSide == "fromFront")
             {

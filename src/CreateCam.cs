@@ -429,9 +429,7 @@ public class CreateCam : MonoBehaviour
                 foreach (Transform child in recupertab)
                 {
 
-                    // Top and bottom look only for the Cam tag, so CamClone children on those
-                    // edges are not removed.
-                    if (child.tag == "Cam")
+                    if (child.tag == "Cam" || child.tag == "CamClone")
                     {
                         if (child.GetComponent<Cam>().camEdge == "edgeTop")
                         {
@@ -449,7 +447,7 @@ public class CreateCam : MonoBehaviour
                 foreach (Transform child in recupertab)
                 {
 
-                    if (child.tag == "Cam")
+                    if (child.tag == "Cam" || child.tag == "CamClone")
                     {
                         if (child.GetComponent<Cam>().camEdge == "edgeBottom")
                         {
@@ -1448,10 +1446,10 @@ public class CreateCam : MonoBehaviour
                                     print("Tol");
                                     PanelB = child.gameObject;
 
-                                    // Top and bottom edges always get two dowels, from the top and
-                                    // from the bottom, whatever the panel name or direction.
-                                    Cam.addCamChot(PanelA, "Dowel", "edgeTop", "fromTop");
-                                    Cam.addCamChot(PanelA, "Dowel", "edgeTop", "fromBottom");
+                                    // Top and bottom edges always get two dowels, from the front and
+                                    // from the back, whatever the panel name or direction.
+                                    Cam.addCamChot(PanelA, "Dowel", "edgeTop", "fromFront");
+                                    Cam.addCamChot(PanelA, "Dowel", "edgeTop", "fromBack");
                                 }
 
                             }
@@ -1495,8 +1493,8 @@ public class CreateCam : MonoBehaviour
                                     print("Tol");
                                     PanelB = child.gameObject;
 
-                                    Cam.addCamChot(PanelA, "Dowel", "edgeBottom", "fromTop");
-                                    Cam.addCamChot(PanelA, "Dowel", "edgeBottom", "fromBottom");
+                                    Cam.addCamChot(PanelA, "Dowel", "edgeBottom", "fromFront");
+                                    Cam.addCamChot(PanelA, "Dowel", "edgeBottom", "fromBack");
 
                                 }
                             }
