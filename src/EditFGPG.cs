@@ -640,9 +640,7 @@ public class EditFGPG : MonoBehaviour
 				Gofg.transform.position = new Vector3 (Gofg.transform.position.x, Gofg.transform.position.y, Gofg.transform.position.z + kRad2 / 2f);
 				print ("k=" + kRad2);
 				foreach (Transform tran2 in tsa) {
-					// This loop has no Cam tag check, so every child in tsa, the rail included,
-					// must have a Cam component or GetComponent returns null and throws.
-					if (tran2.GetComponent<Cam> ().camFromSide == "fromBack") {
+					if (tran2.tag == "Cam" && tran2.GetComponent<Cam> ().camFromSide == "fromBack") {
 						tran2.transform.position = new Vector3 (tran2.transform.position.x, tran2.transform.position.y, tran2.transform.position.z);
 					}
 				}
@@ -651,7 +649,7 @@ public class EditFGPG : MonoBehaviour
 
 				Gofg.transform.position = new Vector3 (Gofg.transform.position.x, Gofg.transform.position.y, Gofg.transform.position.z - kRad2 / 2f);
 				foreach (Transform tran2 in tsa) {
-					if (tran2.GetComponent<Cam> ().camFromSide == "fromFront") {
+					if (tran2.tag == "Cam" && tran2.GetComponent<Cam> ().camFromSide == "fromFront") {
 						tran2.transform.position = new Vector3 (tran2.transform.position.x, tran2.transform.position.y, tran2.transform.position.z - kRad2);
 					}
 				}
