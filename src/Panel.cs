@@ -263,15 +263,16 @@ public class Panel : MonoBehaviour
                 PanelAdd.GetComponent<Panel>().panelEdge = PanelAdd.GetComponent<Renderer>().bounds.size.x * 2;
             }
 
-            // These rails lie flat: their height (what EditFGPG reads as panelH) runs along Z and
-            // their thickness is Y. A Modul-tagged "PG" also matches the PG block further down,
-            // which adds a second Panel.
+            // A flat rail's height (what EditFGPG reads as panelH) runs along Z and its thickness
+            // is Y; an upright one ("F") the other way round. A Modul-tagged "PG" also matches the
+            // PG block further down, which adds a second Panel.
             if (PanelAdd.name == "FT1" || PanelAdd.name == "FT2" || PanelAdd.name == "FB1" || PanelAdd.name == "FB2" || PanelAdd.name == "PG")
             {
+                bool upright = PanelAdd.GetComponent<Panel>().panelDirection == "F";
                 PanelAdd.GetComponent<Panel>().GoParent = GoParent;
                 PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Renderer>().bounds.size.x;
-                PanelAdd.GetComponent<Panel>().panelH = PanelAdd.GetComponent<Renderer>().bounds.size.z;
-                PanelAdd.GetComponent<Panel>().panelT = PanelAdd.GetComponent<Renderer>().bounds.size.y;
+                PanelAdd.GetComponent<Panel>().panelH = upright ? PanelAdd.GetComponent<Renderer>().bounds.size.y : PanelAdd.GetComponent<Renderer>().bounds.size.z;
+                PanelAdd.GetComponent<Panel>().panelT = upright ? PanelAdd.GetComponent<Renderer>().bounds.size.z : PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;
                 PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
                 PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -370,8 +371,8 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
         }
 
-        // This matches by name alone, whatever the tag. Only panelW and panelT (the upright strip's
-        // Z) are set among the panel sizes; panelH and panelD keep any earlier value.
+        // This matches by name alone, whatever the tag. Only panelW is set among the panel sizes.
+        // panelH, panelD and panelT keep any earlier value.
         if ( PanelAdd.name == "PG")
         {
             PanelAdd.AddComponent<Panel>();
@@ -379,7 +380,6 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
             PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Panel>().W;
-            PanelAdd.GetComponent<Panel>().panelT = PanelAdd.GetComponent<Panel>().D;
             PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
             PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;

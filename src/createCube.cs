@@ -834,6 +834,7 @@ public class createCube : MonoBehaviour
             Panel.addPanelData(cubePG,MAIN.ZONEsellected);
             cubePG.GetComponent<Panel>().panelW = cubePG.GetComponent<Renderer>().bounds.size.x;
             cubePG.GetComponent<Panel>().panelH = cubePG.GetComponent<Renderer>().bounds.size.y;
+            cubePG.GetComponent<Panel>().panelT = t;
             cubePG.GetComponent<Panel>().panelMaterial =MAIN.matMS24006H;
             cubePG.GetComponent<Panel>().panelMat = "MS24006";
             // The strip sits in the zone's front plane, so both front offsets are zero.
