@@ -263,13 +263,16 @@ public class Panel : MonoBehaviour
                 PanelAdd.GetComponent<Panel>().panelEdge = PanelAdd.GetComponent<Renderer>().bounds.size.x * 2;
             }
 
-            // These names get area and edge but no panelT. A Modul-tagged "PG" also matches the PG
-            // block further down, which adds a second Panel.
+            // A flat rail's height (what EditFGPG reads as panelH) runs along Z and its thickness
+            // is Y; an upright one ("F") the other way round. A Modul-tagged "PG" also matches the
+            // PG block further down, which adds a second Panel.
             if (PanelAdd.name == "FT1" || PanelAdd.name == "FT2" || PanelAdd.name == "FB1" || PanelAdd.name == "FB2" || PanelAdd.name == "PG")
             {
+                bool upright = PanelAdd.GetComponent<Panel>().panelDirection == "F";
                 PanelAdd.GetComponent<Panel>().GoParent = GoParent;
                 PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Renderer>().bounds.size.x;
-                PanelAdd.GetComponent<Panel>().panelH = PanelAdd.GetComponent<Renderer>().bounds.size.y;
+                PanelAdd.GetComponent<Panel>().panelH = upright ? PanelAdd.GetComponent<Renderer>().bounds.size.y : PanelAdd.GetComponent<Renderer>().bounds.size.z;
+                PanelAdd.GetComponent<Panel>().panelT = upright ? PanelAdd.GetComponent<Renderer>().bounds.size.z : PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;
                 PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
                 PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -380,6 +383,16 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
             PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
+        }
+
+        // Rails and the PG strip carry their joint data (as EditFGPG.changeFG1/changeFG2 give it),
+        // which ShowPanel.Edit, CreateCam and EditFGPG read.
+        if ((PanelAdd.name == "FT1" || PanelAdd.name == "FT2" || PanelAdd.name == "FB1" || PanelAdd.name == "FB2" || PanelAdd.name == "PG") && PanelAdd.GetComponent<Cam>() == null)
+        {
+            PanelAdd.AddComponent<Cam>().camFace = PanelAdd.name == "PG" ? "faceFront" : "faceTop";
+            PanelAdd.GetComponent<Cam>().camFromSide = PanelAdd.name == "PG" ? "fromTop" : (PanelAdd.name == "FT2" || PanelAdd.name == "FB2") ? "fromBack" : "fromFront";
+            PanelAdd.GetComponent<Cam>().connectNameLeft = "None";
+            PanelAdd.GetComponent<Cam>().connectNameRight = "None";
         }
 
         // Side sections only record size and position, and they rely on an existing Panel.
