@@ -12,7 +12,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); Console.Out.Flush(); }
-		public static void LogError(object message) => Log(message);
 	}
 
 	public enum RuntimePlatform { WindowsEditor, WindowsPlayer, LinuxPlayer, Android, IPhonePlayer }
@@ -28,10 +27,8 @@ namespace UnityEngine
 		public static string persistentDataPath => Directory.CreateDirectory(Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA")
 			?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "FurnitureDesigner")).FullName;
 		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
-		public static readonly List<string> openedURLs = new List<string>();
-		public static bool quitRequested;
-		public static void OpenURL(string url) { openedURLs.Add(url); Debug.Log("OpenURL: " + url); }
-		public static void Quit() { quitRequested = true; Debug.Log("Application.Quit"); }
+		public static void OpenURL(string url) => Debug.Log("OpenURL: " + url);
+		public static void Quit() => Debug.Log("Application.Quit");
 	}
 
 	public static class Resources

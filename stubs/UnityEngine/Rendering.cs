@@ -71,11 +71,8 @@ namespace UnityEngine
 	{
 		public bool useWorldSpace = true;
 		public float startWidth, endWidth;
-		public Color startColor, endColor;
-		public int positionCount;
 		readonly Dictionary<int, Vector3> points = new Dictionary<int, Vector3>();
 		public void SetPosition(int i, Vector3 p) => points[i] = p;
-		public Vector3 GetPosition(int i) => points.TryGetValue(i, out var p) ? p : Vector3.zero;
 	}
 
 	public class Collider : Component
@@ -95,14 +92,12 @@ namespace UnityEngine
 		public string text = "";
 		public Color color = Color.white;
 		public float characterSize = 1;
-		public int fontSize;
 	}
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
+		// Orthographic (the scenes' cameras are): orthographicSize is half the view's height.
 		public float orthographicSize = 5;
-		public float fieldOfView = 60;
 		public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
 
 		float aspect => (float)Screen.width / Screen.height;
@@ -110,22 +105,13 @@ namespace UnityEngine
 		public Ray ScreenPointToRay(Vector3 p)
 		{
 			float nx = p.x / Screen.width * 2 - 1, ny = p.y / Screen.height * 2 - 1;
-			if (orthographic)
-				return new Ray(transform.position + transform.right * (nx * orthographicSize * aspect) + transform.up * (ny * orthographicSize), transform.forward);
-			float h = Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2);
-			return new Ray(transform.position, transform.forward + transform.right * (nx * h * aspect) + transform.up * (ny * h));
+			return new Ray(transform.position + transform.right * (nx * orthographicSize * aspect) + transform.up * (ny * orthographicSize), transform.forward);
 		}
 
 		public Vector3 WorldToScreenPoint(Vector3 w)
 		{
 			Vector3 local = Quaternion.Inverse(transform.rotation) * (w - transform.position);
-			float sx, sy;
-			if (orthographic) { sx = local.x / (orthographicSize * aspect); sy = local.y / orthographicSize; }
-			else
-			{
-				float h = Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2);
-				sx = local.x / (local.z * h * aspect); sy = local.y / (local.z * h);
-			}
+			float sx = local.x / (orthographicSize * aspect), sy = local.y / orthographicSize;
 			return new Vector3((sx + 1) / 2 * Screen.width, (sy + 1) / 2 * Screen.height, local.z);
 		}
 
