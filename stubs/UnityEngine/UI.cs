@@ -13,7 +13,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 		public void AddListener(UnityAction a) => listeners.Add(a);
-		public void RemoveAllListeners() => listeners.Clear();
 		public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
 	}
 
@@ -21,7 +20,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
 		public void AddListener(UnityAction<T0> a) => listeners.Add(a);
-		public void RemoveAllListeners() => listeners.Clear();
 		public void Invoke(T0 arg) { foreach (var l in listeners.ToArray()) l(arg); }
 	}
 }
@@ -61,8 +59,6 @@ namespace UnityEngine.UI
 		public string text = "";
 	}
 
-	public class Image : Graphic { }
-
 	public class CanvasRenderer : Component
 	{
 		public void SetMaterial(Material m, Texture2D t) { }
@@ -76,7 +72,6 @@ namespace UnityEngine.UI
 	public class Selectable : UIBehaviour
 	{
 		public ColorBlock colors = new ColorBlock { normalColor = Color.white, highlightedColor = Color.white };
-		public bool interactable = true;
 	}
 
 	public class Button : Selectable
