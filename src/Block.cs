@@ -147,6 +147,7 @@ public class Block : MonoBehaviour {
         }
         MAIN._issellected = false;
         MAIN.GOsellectedBlock = null;
+        MAIN._issellectedBLOCK = false;
     }
 
     public void EditBlockMode()
