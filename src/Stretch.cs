@@ -879,9 +879,9 @@ public class Stretch : MonoBehaviour {
                 #endregion
             }
         }
-        // This block uses GoStartStr as it was left by an earlier pick. GoStartStr must already be
-        // set when Top is called.
-        if (GoStartStr.name == "PG") {
+        // This block uses GoStartStr as it was left by an earlier pick; on the first use it is not
+        // set yet.
+        if (GoStartStr != null && GoStartStr.name == "PG") {
             #region SELECT TOP START
             if (!_isStretch) {
 
@@ -924,7 +924,7 @@ public class Stretch : MonoBehaviour {
         #region PANEL
         // Panel heights are changed through StretchVM. This block is skipped when the start
         // element is "PG".
-        if (MAIN._issellectedDoor == false && GoStartStr.name != "PG" && MAIN._issellectedPanel) {
+        if (MAIN._issellectedDoor == false && (GoStartStr == null || GoStartStr.name != "PG") && MAIN._issellectedPanel) {
             #region SELECT_TOP_START
             if (!_isStretch) {
 

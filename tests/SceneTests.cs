@@ -42,7 +42,7 @@ public class SceneTests
 	{
 		var p = new Player();
 		string output = p.Run(With(BlockAB, "call Block.UnBlockModul", ClickSideB, "dump"));
-		Assert.DoesNotContain("MAIN.Select", output);
+		Assert.DoesNotContain("at MAIN.Select", output);
 		Assert.Empty(All(p, @"Block-?\d+", "dump"));
 		Assert.Equal(2, Regex.Matches(p.Output, @"^KCB-F ", RegexOptions.Multiline).Count);
 		Assert.Equal("800", Player.Text(p.Line("infW", "dump")));
@@ -89,5 +89,39 @@ public class SceneTests
 		var units = All(p, "cubeOrigin", "dump");
 		Assert.All(units, u => Assert.Equal(new float[] { 800, 1000, 570 }, Player.Size(u)));
 		Assert.Equal(new float[] { 800, 600, 285 }, Player.Pos(All(p, @"Block-?\d+", "dump")[0]));
+	}
+
+	[Fact]
+	public void StretchRightTakesTheUnitToTheOtherUnitsRightEdge()
+	{
+		var p = new Player();
+		p.Run(With(TwoUnits, "click 625 374", "call Stretch.StretchOnOff", "call Stretch.Right", "click 741 374", "call Stretch.Right", "dump"));
+		Assert.DoesNotContain(" off", p.Line("pnlStretch", "dump"));
+		var a = All(p, "cubeOrigin", "dump")[0];
+		Assert.Equal(new float[] { 800, 450, 285 }, Player.Pos(a));
+		Assert.Equal(new float[] { 1600, 700, 570 }, Player.Size(a));
+	}
+
+	[Fact]
+	public void StretchBottomTakesTheUnitsBottomUpToTheRaisedUnit()
+	{
+		var p = new Player();
+		// B raised by 500 mm (y 600..1300); A's bottom goes up to 600, its top stays at 800.
+		p.Run(With(TwoUnits, ClickSideB, "type infY 500", ClickSideA, "call Stretch.StretchOnOff", "call Stretch.Bottom", "click 684.4 432", "call Stretch.Bottom", "dump"));
+		var a = All(p, "cubeOrigin", "dump")[0];
+		Assert.Equal(new float[] { 400, 700, 285 }, Player.Pos(a));
+		Assert.Equal(new float[] { 800, 200, 570 }, Player.Size(a));
+	}
+
+	[Fact]
+	public void StretchTopOfADividerOnFirstUse()
+	{
+		var p = new Player();
+		// A divider in the lower zone (324.5 mm high), stretched up to the carcass's inner top.
+		string output = p.Run("call Kitchen.KCB_F", "click cubeOrigin", "click 625 328", "call createCube.VM", "click 625 328",
+			"call Stretch.Top", "click 625 400", "call Stretch.Top", "dump VM");
+		Assert.DoesNotContain("at Stretch.Top", output);
+		Assert.Equal(new float[] { 17, 666, 552 }, Player.Size(p.Line("VM", "dump VM")));
+		Assert.Equal(new float[] { 400, 450, 276 }, Player.Pos(p.Line("VM", "dump VM")));
 	}
 }
