@@ -18,10 +18,18 @@ public class SceneTests
 	static string[] Lines(string commands) => commands.Split('\n');
 	static string[] With(string first, params string[] more) => Lines(first).Concat(more).ToArray();
 
-	// The dump lines (after the last command matching `after`) whose object name matches the pattern.
+	// The output of the last (or first) command that matches `after`, up to the next command.
+	static string Of(Player p, string after, bool first = false)
+	{
+		string text = p.Output.Substring((first ? p.Output.IndexOf("> " + after) : p.Output.LastIndexOf("> " + after)) + 2);
+		int next = text.IndexOf("\n> ");
+		return next < 0 ? text : text.Substring(0, next);
+	}
+
+	// The dump lines of that command whose object name matches the pattern.
 	static List<string> All(Player p, string pattern, string after)
 	{
-		string text = p.Output.Substring(p.Output.LastIndexOf("> " + after));
+		string text = Of(p, after);
 		return Regex.Matches(text, @"^\s*" + pattern + @" [^\n]*", RegexOptions.Multiline).Select(m => m.Value.Trim()).ToList();
 	}
 
@@ -52,10 +60,9 @@ public class SceneTests
 	public void EditBlockModeDetachesTheUnitsAndPutsThemBack()
 	{
 		var p = new Player();
-		p.Run(With(BlockAB, "call Block.EditBlockMode", "dump", "call Block.EditBlockMode", "dump"));
-		string inEdit = p.Output.Substring(p.Output.IndexOf("> dump"), p.Output.LastIndexOf("> dump") - p.Output.IndexOf("> dump"));
-		Assert.Equal(2, Regex.Matches(inEdit, @"^KCB-F ", RegexOptions.Multiline).Count);
-		Assert.Equal(2, Regex.Matches(p.Output.Substring(p.Output.LastIndexOf("> dump")), @"^  KCB-F ", RegexOptions.Multiline).Count);
+		p.Run(With(BlockAB, "call Block.EditBlockMode", "dump", "call Block.EditBlockMode", "frame", "dump"));
+		Assert.Equal(2, Regex.Matches(Of(p, "dump", true), @"^KCB-F ", RegexOptions.Multiline).Count);
+		Assert.Equal(2, Regex.Matches(Of(p, "dump"), @"^  KCB-F ", RegexOptions.Multiline).Count);
 	}
 
 	[Fact]
@@ -63,7 +70,7 @@ public class SceneTests
 	{
 		var p = new Player();
 		p.Run(With(BlockAB, "call Block.EditBlockMode", ClickB, "call Block.UnBlockModul", ClickSideA, "call Block.EditBlockMode", ClickSideA, "dump"));
-		string last = p.Output.Substring(p.Output.LastIndexOf("> dump"));
+		string last = Of(p, "dump");
 		Assert.Single(Regex.Matches(last, @"^  KCB-F ", RegexOptions.Multiline));
 		Assert.Single(Regex.Matches(last, @"^KCB-F ", RegexOptions.Multiline));
 		// Picking the block refits it around the unit it still holds.
@@ -123,5 +130,67 @@ public class SceneTests
 		Assert.DoesNotContain("at Stretch.Top", output);
 		Assert.Equal(new float[] { 17, 666, 552 }, Player.Size(p.Line("VM", "dump VM")));
 		Assert.Equal(new float[] { 400, 450, 276 }, Player.Pos(p.Line("VM", "dump VM")));
+	}
+
+	[Fact]
+	public void PickingAUnitMarksItsEightCorners()
+	{
+		var p = new Player();
+		p.Run(With(TwoUnits, ClickA, "dump cubeOrigin"));
+		var marks = All(p, "OsnapPoint", "dump cubeOrigin");
+		Assert.Equal(8, marks.Count);
+		var corners = marks.Select(m => string.Join(",", Player.Pos(m).Select(v => v + 0f))).ToList();
+		Assert.Contains("0,100,0", corners);
+		Assert.Contains("800,800,570", corners);
+		Assert.All(marks, m => Assert.Contains("size=(200, 200, 200)", m));
+		Assert.All(marks, m => Assert.Contains("color=RGBA(1.000, 0.922, 0.016", m));
+	}
+
+	[Fact]
+	public void OsnapMovesTheUnitCornerOntoTheOtherUnitsCorner()
+	{
+		var p = new Player();
+		// A's corner (0, 100, 0), then B's corner (1600, 100, 0): A moves 1600 mm along x.
+		p.Run(With(TwoUnits, ClickA, "click 568 302.4", ClickB, "click 798.4 302.4", "dump"));
+		var units = All(p, "cubeOrigin", "dump");
+		Assert.Equal(new float[] { 2000, 450, 285 }, Player.Pos(units[0]));
+		Assert.Equal(new float[] { 1200, 450, 285 }, Player.Pos(units[1]));
+	}
+
+	[Fact]
+	public void OsnapFaceOfAWallStretchesItToTheUnitsCorner()
+	{
+		var p = new Player();
+		// The wall (x -1000..1000) is picked, then its right face marker, the unit, and the unit's
+		// top right front corner at x 800: the wall keeps its left end and ends at 800.
+		p.Run("call Kitchen.KCB_F", "call Wall.CreateWall", "click 496 360", "dump Wall", "click 712 360", "click 625 374", "click 683.2 403.2", "dump P");
+		Assert.Equal(6, All(p, "OsnapPointFace", "dump Wall").Count);
+		Assert.Contains("color=RGBA(1.000, 0.000, 0.000", All(p, "OsnapPointFace", "dump Wall")[0]);
+		var wall = p.Line("P", "dump P");
+		Assert.Equal(new float[] { -100, 500, 1000 }, Player.Pos(wall));
+		Assert.Equal(new float[] { 1800, 1000, 100 }, Player.Size(wall));
+	}
+
+	[Fact]
+	public void DimensionBetweenTwoCornersShowsTheirDistance()
+	{
+		var p = new Player();
+		p.Run(With(TwoUnits, "call MAIN.DrawDimON", "dump txtStatus", ClickA, "call Osnap.osnapP1", ClickB, "call Osnap.osnapP4", "dump Dim"));
+		Assert.Equal("Dim ON", Player.Text(p.Line("txtStatus", "dump txtStatus")));
+		Assert.Contains("mat=DimMat", p.Line("dimLine", "dump Dim"));
+		var label = p.Line("dimtext1", "dump Dim");
+		Assert.Equal(1600, float.Parse(Player.Text(label), System.Globalization.CultureInfo.InvariantCulture), 2);
+		Assert.Equal(new float[] { 800, 250, 0 }, Player.Pos(label).Select(v => v + 0f).ToArray());
+	}
+
+	[Fact]
+	public void DimensionLabelIsDraggedAndDeleted()
+	{
+		var p = new Player();
+		// An x dimension slides up: 100 pixels of 720 are 2 * 100 / 720 m.
+		p.Run(With(TwoUnits, "call MAIN.DrawDimON", ClickA, "call Osnap.osnapP1", ClickB, "call Osnap.osnapP4",
+			"click dimtext1", "drag 0 700 300 700 400", "dump Dim", "call MAIN.Delete", "frame", "dump"));
+		Assert.Equal(new float[] { 800, 527.8f, 0 }, Player.Pos(p.Line("dimtext1", "dump Dim")).Select(v => v + 0f).ToArray());
+		Assert.DoesNotContain("dimtext1", Of(p, "dump"));
 	}
 }
