@@ -26,6 +26,10 @@ public class SceneTests
 		return next < 0 ? text : text.Substring(0, next);
 	}
 
+	// The first line of that text for an object of that name.
+	static string Line(string text, string name) =>
+		Regex.Match(text, @"^\s*" + Regex.Escape(name) + @" [^\n]*", RegexOptions.Multiline).Value.Trim();
+
 	// The dump lines of that command whose object name matches the pattern.
 	static List<string> All(Player p, string pattern, string after)
 	{
@@ -192,5 +196,97 @@ public class SceneTests
 			"click dimtext1", "drag 0 700 300 700 400", "dump Dim", "call MAIN.Delete", "frame", "dump"));
 		Assert.Equal(new float[] { 800, 527.8f, 0 }, Player.Pos(p.Line("dimtext1", "dump Dim")).Select(v => v + 0f).ToArray());
 		Assert.DoesNotContain("dimtext1", Of(p, "dump"));
+	}
+
+	[Fact]
+	public void RotateTurnsTheUnitByQuarterTurnsAndBack()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click cubeOrigin", "call Rotate.RotateLeft", "dump cubeOrigin",
+			"call Rotate.RotateRight", "call Rotate.RotateRight", "dump cubeOrigin", "call Rotate.RotateNomal", "dump KCB-D2");
+		string turned = Of(p, "dump cubeOrigin", true);
+		Assert.Contains("rot=(0, 90, 0)", Line(turned, "cubeOrigin"));
+		Assert.Equal(new float[] { 570, 700, 800 }, Player.Size(Line(turned, "cubeOrigin")));
+		Assert.Equal(new float[] { 400, 450, 676.5f }, Player.Pos(Line(turned, "VL")));
+		Assert.Contains("rot=(0, 270, 0)", Line(Of(p, "dump cubeOrigin"), "cubeOrigin"));
+		var back = p.Line("cubeOrigin", "dump KCB-D2");
+		Assert.DoesNotContain("rot=", back);
+		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(back));
+	}
+
+	[Fact]
+	public void CopyPutsTheUnitOneWidthAlongX()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click cubeOrigin", "call MAIN.Copy", "dump");
+		Assert.Contains("Save stackUndo Done", Of(p, "call MAIN.Copy"));
+		var units = All(p, "cubeOrigin", "dump");
+		Assert.Equal(2, units.Count);
+		Assert.Equal(new float[] { 1200, 450, 285 }, Player.Pos(units[1]));
+		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(units[1]));
+		Assert.Equal(new float[] { 1000, 450, -8.5f }, Player.Pos(All(p, "D2L", "dump")[1]));
+	}
+
+	[Fact]
+	public void CopyOfABlockGoesOneBlockWidthAlongX()
+	{
+		var p = new Player();
+		p.Run(With(BlockAB, "call MAIN.Copy", "dump"));
+		var blocks = All(p, @"Block-?\d+", "dump");
+		Assert.Equal(2, blocks.Count);
+		Assert.Equal(new float[] { 2400, 450, 285 }, Player.Pos(blocks[1]));
+		Assert.Equal(new float[] { 2000, 2800 }, All(p, "cubeOrigin", "dump").Skip(2).Select(u => Player.Pos(u)[0]).ToArray());
+	}
+
+	[Fact]
+	public void DeleteRemovesTheBackThenTheUnit()
+	{
+		var p = new Player();
+		// The first pick inside the open unit reaches its back BA, the next one its left side VL.
+		p.Run("call Kitchen.KCB_F", "click 625 374", "call MAIN.Delete", "frame", "dump KCB-F", ClickSideA, "call MAIN.Delete", "frame", "dump");
+		string noBack = Of(p, "dump KCB-F");
+		Assert.DoesNotContain(" BA ", noBack);
+		Assert.Contains(" VL ", noBack);
+		Assert.DoesNotContain("KCB-F", Of(p, "dump"));
+	}
+
+	[Fact]
+	public void DeleteRemovesOneDoorOfAPair()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click 596.8 353", "call MAIN.Delete", "frame", "dump D2H");
+		Assert.DoesNotContain("D2L", Of(p, "dump D2H"));
+		Assert.Equal(new float[] { 600, 450, -8.5f }, Player.Pos(p.Line("D2R", "dump D2H")));
+	}
+
+	[Fact]
+	public void DeleteRemovesTheBlockWithItsUnits()
+	{
+		var p = new Player();
+		p.Run(With(BlockAB, "call MAIN.Delete", "frame", "dump"));
+		Assert.Empty(All(p, @"Block-?\d+", "dump"));
+		Assert.Empty(All(p, "cubeOrigin", "dump"));
+	}
+
+	[Fact]
+	public void NewClearsTheDesignAndKeepsTheSceneBase()
+	{
+		var p = new Player();
+		p.Run(With(TwoUnits, "call ShowPanel.New", "frame", "dump", "call Kitchen.KCB_F", "dump"));
+		string cleared = Of(p, "dump", true);
+		Assert.DoesNotContain("KCB-F", cleared);
+		Assert.Contains("Main Camera", cleared);
+		Assert.Contains("NativeBridge", cleared);
+		Assert.Equal("File name", Player.Text(Line(cleared, "txtStatus1")));
+		// Nothing is selected any more: the next unit is a new one, not a replacement.
+		Assert.Single(All(p, "cubeOrigin", "dump"));
+		Assert.Equal(new float[] { 400, 450, 285 }, Player.Pos(All(p, "cubeOrigin", "dump")[0]));
+	}
+
+	[Fact]
+	public void ExitQuitsTheApplication()
+	{
+		var p = new Player();
+		Assert.Contains("Application.Quit", p.Run("call MAIN.Exit"));
 	}
 }
