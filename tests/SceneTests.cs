@@ -289,4 +289,34 @@ public class SceneTests
 		var p = new Player();
 		Assert.Contains("Application.Quit", p.Run("call MAIN.Exit"));
 	}
+
+	[Fact]
+	public void UndoTakesBackACopy()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click cubeOrigin", "call MAIN.Copy", "call UndoRedo.Undo", "frame", "dump");
+		var unit = Assert.Single(All(p, "cubeOrigin", "dump"));
+		Assert.Equal(new float[] { 400, 450, 285 }, Player.Pos(unit));
+		Assert.Equal(new float[] { 398, 698, 17 }, Player.Size(Line(Of(p, "dump"), "D2R")));
+	}
+
+	[Fact]
+	public void UndoTakesBackAResize()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", ClickSideA, "type infW 1000", "dump cubeOrigin", "call UndoRedo.Undo", "frame", "dump");
+		Assert.Equal(new float[] { 1000, 700, 570 }, Player.Size(p.Line("cubeOrigin", "dump cubeOrigin")));
+		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(p.Line("cubeOrigin", "dump")));
+		Assert.Equal(new float[] { 766, 17, 552 }, Player.Size(p.Line("HM", "dump")));
+	}
+
+	[Fact]
+	public void UndoBringsBackADeletedUnitThatCanBePicked()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", ClickSideA, "call MAIN.Delete", "frame", "dump", "call UndoRedo.Undo", "frame", ClickSideA, "dump");
+		Assert.DoesNotContain("KCB-F tag", Of(p, "dump", true));
+		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(p.Line("cubeOrigin", "dump")));
+		Assert.Equal("800", Player.Text(p.Line("infW", "dump")));
+	}
 }
