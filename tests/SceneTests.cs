@@ -319,4 +319,46 @@ public class SceneTests
 		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(p.Line("cubeOrigin", "dump")));
 		Assert.Equal("800", Player.Text(p.Line("infW", "dump")));
 	}
+
+	[Fact]
+	public void HideModulHidesThePickedDoorAndUnHideModulShowsIt()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click 596.8 353", "call Hide.HideModul", "dump D2H", "call Hide.UnHideModul", "dump D2L");
+		string hidden = Of(p, "dump D2H");
+		Assert.Contains("D2L tag=Invisible layer=12", Line(hidden, "D2L"));
+		Assert.Contains(" hidden", Line(hidden, "D2L"));
+		Assert.Contains(" hidden", Line(hidden, "Handle"));
+		Assert.DoesNotContain(" hidden", Line(hidden, "D2R"));
+		var shown = p.Line("D2L", "dump D2L");
+		Assert.Contains("D2L tag=Door layer=8", shown);
+		Assert.DoesNotContain(" hidden", shown);
+	}
+
+	[Fact]
+	public void HideModulHidesTheBackButItsGrooves()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "click 625 374", "call Hide.HideModul", "dump BA", "call Hide.UnHideModul", "dump cubeOrigin");
+		string hidden = Of(p, "dump BA");
+		Assert.Contains("BA tag=Invisible layer=12", Line(hidden, "BA"));
+		Assert.Contains(" hidden", Line(hidden, "BA"));
+		Assert.DoesNotContain(" hidden", Line(hidden, "camRanhLeft"));
+		var shown = p.Line("BA", "dump cubeOrigin");
+		Assert.Contains("BA tag=Modul layer=8", shown);
+		Assert.DoesNotContain(" hidden", shown);
+	}
+
+	[Fact]
+	public void HideSectionHidesSectionPartsAndUnHideSectionShowsThem()
+	{
+		var p = new Player();
+		// Nothing in src builds section parts (they come from loaded files): a unit named SecL
+		// through the name field stands for one.
+		p.Run("call Kitchen.KCB_F", ClickSideA, "type infName SecL", "call Hide.HideSection", "dump SecL", "call Hide.UnHideSection", "dump SecL");
+		Assert.StartsWith("SecL tag=Invisible layer=12", Line(Of(p, "dump SecL", true), "SecL"));
+		var shown = p.Line("SecL", "dump SecL");
+		Assert.StartsWith("SecL tag=Modul layer=8", shown);
+		Assert.DoesNotContain(" hidden", shown);
+	}
 }
