@@ -361,4 +361,52 @@ public class SceneTests
 		Assert.StartsWith("SecL tag=Modul layer=8", shown);
 		Assert.DoesNotContain(" hidden", shown);
 	}
+
+	[Fact]
+	public void TopViewAndFrontViewPlaceTheCamera()
+	{
+		var p = new Player();
+		p.Run("call View.TopView", "dump \"Main Camera\"", "dump btnRotateCam", "call View.FrontView", "dump \"Main Camera\"");
+		var top = Line(Of(p, "dump \"Main Camera\"", true), "Main Camera");
+		Assert.Equal(new float[] { 500, 3000, 500 }, Player.Pos(top));
+		Assert.Contains("rot=(90, 0, 0)", top);
+		Assert.Equal("Rotate", Player.Text(p.Line("btnRotateCam")));
+		var front = p.Line("Main Camera", "call View.FrontView");
+		Assert.Equal(new float[] { 500, 500, -3000 }, Player.Pos(front));
+		Assert.DoesNotContain("rot=", front);
+	}
+
+	[Fact]
+	public void LeftDragOrbitsTheCameraAboutThePickedUnit()
+	{
+		var p = new Player();
+		// 100 pixels to the left, in 5 frames of 0.02 s, each turning by its distance from the
+		// press: 6 degrees about the unit's centre (400, 450, 285). A click held still afterwards
+		// ends the orbit, so it picks again.
+		p.Run("call Kitchen.KCB_F", ClickSideA, "drag 0 640 100 540 100", "dump \"Main Camera\"", "drag 0 625 353 625 353", "dump infW");
+		var cam = p.Line("Main Camera", "dump \"Main Camera\"");
+		Assert.Equal(new float[] { 842.8f, 500, -2971.6f }, Player.Pos(cam));
+		Assert.Contains("rot=(0, 354, 0)", cam);
+		Assert.Equal("766", Player.Text(p.Line("infW", "dump infW")));
+	}
+
+	[Fact]
+	public void MiddleDragPansTheCamera()
+	{
+		var p = new Player();
+		// 100 pixels of 1280 to the right move the camera 2 * 100 / 1280 m to the left.
+		p.Run("drag 2 640 360 740 360", "dump \"Main Camera\"");
+		Assert.Equal(new float[] { 343.8f, 500, -3000 }, Player.Pos(p.Line("Main Camera", "dump")));
+	}
+
+	[Fact]
+	public void ZoomClickAndWheelSetTheOrthographicSize()
+	{
+		var p = new Player();
+		// The corner markers are 0.15 of the orthographic size: 1 after ZoomClickCameraOrtho,
+		// then 1 - 0.5 * (0.005 + 0.5) after the wheel.
+		p.Run("call Kitchen.KCB_F", "call ZoomPanPC.ZoomClickCameraOrtho", "click cubeOrigin", "dump OsnapPoint", "wheel 0.5", "click cubeOrigin", "dump OsnapPoint");
+		Assert.Equal(new float[] { 150, 150, 150 }, Player.Size(Line(Of(p, "dump OsnapPoint", true), "OsnapPoint")));
+		Assert.Equal(new float[] { 112.1f, 112.1f, 112.1f }, Player.Size(p.Line("OsnapPoint", "dump OsnapPoint")));
+	}
 }
