@@ -18,10 +18,11 @@ public class SceneTests
 	static string[] Lines(string commands) => commands.Split('\n');
 	static string[] With(string first, params string[] more) => Lines(first).Concat(more).ToArray();
 
-	// The output of the last (or first) command that matches `after`, up to the next command.
+	// The output of the last (or first) command `after`, up to the next command.
 	static string Of(Player p, string after, bool first = false)
 	{
-		string text = p.Output.Substring((first ? p.Output.IndexOf("> " + after) : p.Output.LastIndexOf("> " + after)) + 2);
+		string command = "> " + after + "\n";
+		string text = p.Output.Substring((first ? p.Output.IndexOf(command) : p.Output.LastIndexOf(command)) + 2);
 		int next = text.IndexOf("\n> ");
 		return next < 0 ? text : text.Substring(0, next);
 	}
@@ -408,5 +409,30 @@ public class SceneTests
 		p.Run("call Kitchen.KCB_F", "call ZoomPanPC.ZoomClickCameraOrtho", "click cubeOrigin", "dump OsnapPoint", "wheel 0.5", "click cubeOrigin", "dump OsnapPoint");
 		Assert.Equal(new float[] { 150, 150, 150 }, Player.Size(Line(Of(p, "dump OsnapPoint", true), "OsnapPoint")));
 		Assert.Equal(new float[] { 112.1f, 112.1f, 112.1f }, Player.Size(p.Line("OsnapPoint", "dump OsnapPoint")));
+	}
+
+	[Fact]
+	public void WallsAreBuiltByBothButtons()
+	{
+		var p = new Player();
+		p.Run("call Wall.CreateWall", "call createCube.CreateWall", "dump", "click 496 360", "dump infD");
+		var walls = All(p, "cubeOrigin", "dump");
+		Assert.Equal(2, walls.Count);
+		Assert.All(walls, w => Assert.Equal(new float[] { 0, 500, 1000 }, Player.Pos(w)));
+		Assert.All(walls, w => Assert.Equal(new float[] { 2000, 1000, 100 }, Player.Size(w)));
+		Assert.All(All(p, "P", "dump"), w => Assert.Contains("mat=MS101G", w));
+		Assert.Equal("100", Player.Text(p.Line("infD", "dump infD")));
+	}
+
+	[Fact]
+	public void FloorIsBuiltAndIsNotRotated()
+	{
+		var p = new Player();
+		p.Run("call Wall.CreateFloor", "click 712 280.8", "call Rotate.RotateLeft", "dump Wall");
+		var floor = p.Line("cubeOrigin", "dump Wall");
+		Assert.Equal(new float[] { 1000, -50, 1000 }, Player.Pos(floor));
+		Assert.Equal(new float[] { 2000, 100, 2000 }, Player.Size(floor));
+		Assert.DoesNotContain("rot=", floor);
+		Assert.Contains("mat=MS101G", p.Line("P", "dump Wall"));
 	}
 }
