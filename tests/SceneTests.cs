@@ -435,4 +435,82 @@ public class SceneTests
 		Assert.DoesNotContain("rot=", floor);
 		Assert.Contains("mat=MS101G", p.Line("P", "dump Wall"));
 	}
+
+	static bool Shown(string text, string panel) => !Line(text, panel).Contains(" off");
+
+	[Fact]
+	public void MenusAndPickersShowTheirPanels()
+	{
+		var p = new Player();
+		p.Run("call ShowPanel.MenuPanel", "call ShowPanel.Add", "call ShowPanel.selectLibrary", "call ShowPanel.KitchenPanel",
+			"call ShowPanel.DoorPanel", "call ShowPanel.DrawerPanel", "call ShowPanel.btnShowPnlBlock", "call ShowPanel.btnShowPnlView",
+			"call ShowPanel.ShowPnlWall", "call ShowPanel.SectionPanel", "call ShowPanel.ShowPnlOption", "dump Canvas", "call ShowPanel.MenuPanel", "dump pnlMenu");
+		string ui = Of(p, "dump Canvas");
+		foreach (var on in new[] { "pnlMenu", "pnlKitchen", "pnlDrawer", "pnlView", "pnlWall", "pnlSection", "pnlOption" })
+			Assert.True(Shown(ui, on), on);
+		foreach (var off in new[] { "pnlPrice", "pnlCube", "pnlSelect", "pnlSelectLibrary", "pnlDoor", "pnlBlock" })
+			Assert.False(Shown(ui, off), off);
+		Assert.Contains(" off", p.Line("pnlMenu", "dump pnlMenu"));
+	}
+
+	[Fact]
+	public void DrawTogglesTheDrawPanel()
+	{
+		var p = new Player();
+		p.Run("call ShowPanel.Draw", "dump pnlDraw", "call ShowPanel.Draw", "frame", "dump pnlDraw");
+		Assert.DoesNotContain(" off", Line(Of(p, "dump pnlDraw", true), "pnlDraw"));
+		Assert.Contains(" off", Line(Of(p, "dump pnlDraw"), "pnlDraw"));
+	}
+
+	[Fact]
+	public void EditFillsTheDoorFormAndItsHandleAndHingeForms()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click 596.8 353", "call ShowPanel.Edit", "dump Canvas", "call ShowPanel.pnlDoorEditHand", "frame", "dump Canvas",
+			"call ShowPanel.pnlDoorEditHingle", "dump pnlDoorEditHingle");
+		string form = Of(p, "dump Canvas", true);
+		Assert.True(Shown(form, "pnlDoorEdit"));
+		Assert.Equal(new[] { "398", "698", "17" }, new[] { "infW", "infH", "infD" }.Select(f => Player.Text(Line(form, f))));
+		Assert.Contains("value=1", Line(form, "DropDoorType"));
+		Assert.Contains("value=1", Line(form, "DropHandType"));
+		string hand = Of(p, "dump Canvas");
+		Assert.True(Shown(hand, "pnlDoorEditHand"));
+		Assert.False(Shown(hand, "pnlDoorEdit"));
+		// The 128 mm handle in the middle of the right edge, upright.
+		Assert.Contains("value=6", Line(hand, "DropHandPos"));
+		Assert.Contains("value=1", Line(hand, "DropHandRot"));
+		Assert.Contains("value=2", Line(hand, "DropHandLen"));
+		Assert.DoesNotContain(" off", p.Line("pnlDoorEditHingle", "dump pnlDoorEditHingle"));
+	}
+
+	[Fact]
+	public void EditFillsTheSideAndShelfForms()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", ClickSideA, "call ShowPanel.Edit", "dump Canvas", ClickA, "call ShowPanel.Edit", "frame", "dump Canvas");
+		string side = Of(p, "dump Canvas", true);
+		Assert.True(Shown(side, "pnlEditVL"));
+		Assert.Equal(new[] { "17", "700", "570", "0" }, new[] { "infW", "infH", "infD", "infLeftFront" }.Select(f => Player.Text(Line(side, f))));
+		string shelf = Of(p, "dump Canvas");
+		Assert.True(Shown(shelf, "pnlEditHM"));
+		Assert.Equal(new[] { "766", "17", "552", "0" }, new[] { "infW", "infH", "infD", "infFrontHM" }.Select(f => Player.Text(Line(shelf, f))));
+		// The shelf's multi-cam joints are the fifth entry.
+		Assert.Contains("value=4", Line(shelf, "DropCamLeftHM"));
+		Assert.Contains("value=4", Line(shelf, "DropCamRightHM"));
+	}
+
+	[Fact]
+	public void EditFillsTheDrawerForm()
+	{
+		var p = new Player();
+		// A drawer in the lower space; showing its 500 mm depth runs the depth list's own handler.
+		string output = p.Run("call Kitchen.KCB_F", "click cubeOrigin", "click 625 328", "call Drawer.DrawerDR", "call ShowPanel.Edit", "dump Canvas", "dump DR");
+		string form = Of(p, "dump Canvas");
+		Assert.True(Shown(form, "pnlEditDrawer"));
+		Assert.Equal("20", Player.Text(Line(form, "infDrDist")));
+		Assert.Equal("7.5", Player.Text(Line(form, "infDrBack")));
+		Assert.Equal(106, float.Parse(Player.Text(Line(form, "infDrHeight")), System.Globalization.CultureInfo.InvariantCulture), 3);
+		Assert.Contains("value=6", Line(form, "dropDrDepth"));
+		Assert.Equal(new float[] { 753, 106, 500 }, Player.Size(p.Line("DR", "dump DR")));
+	}
 }

@@ -246,6 +246,8 @@ namespace UnityEngine
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
+			// A transform is never put under itself or one of its own children (the hierarchy stays a tree).
+			for (var t = p; t != null; t = t.parentT) if (t == this) return;
 			Vector3 pos = position, scale = lossyScale;
 			Quaternion rot = rotation;
 			if (parentT != null) parentT.children.Remove(this); else Scene.roots.Remove(this);
