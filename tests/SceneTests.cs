@@ -10,7 +10,7 @@ public class SceneTests
 	// An open 800 mm kitchen unit A (x 0..800) and its copy B (x 800..1600), B selected.
 	const string TwoUnits = "call Kitchen.KCB_F\nclick cubeOrigin\ncall MAIN.Copy";
 	// Clicks: A and B at their middles (y 450: the shelf of an open unit), A's and B's left
-	// sides (x 8.5 and 808.5 mm, y 600: the side board).
+	// sides (x 8.5 and 808.5 mm, y 597: the side board).
 	const string ClickA = "click 625 353", ClickB = "click 741 353";
 	const string ClickSideA = "click 569.2 374", ClickSideB = "click 684.4 374";
 	const string BlockAB = TwoUnits + "\n" + ClickA + "\ncall Block.BlockModul\n" + ClickB + "\ncall Block.BlockModul\n" + ClickB;
@@ -174,6 +174,16 @@ public class SceneTests
 		var wall = p.Line("P", "dump P");
 		Assert.Equal(new float[] { -100, 500, 1000 }, Player.Pos(wall));
 		Assert.Equal(new float[] { 1800, 1000, 100 }, Player.Size(wall));
+	}
+
+	[Fact]
+	public void OsnapCornerButtonsMoveTheUnitOntoTheOtherUnitsCorner()
+	{
+		var p = new Player();
+		// Corner buttons (osnapP1..P8, a button's call each): A's (0, 100, 0), then B's (1600, 100, 0).
+		p.Run(With(TwoUnits, ClickA, "call Osnap.osnapP1", ClickB, "call Osnap.osnapP4", "dump"));
+		Assert.Equal(new float[] { 2000, 450, 285 }, Player.Pos(All(p, "cubeOrigin", "dump")[0]));
+		Assert.DoesNotContain("Dim ", p.Output);
 	}
 
 	[Fact]
