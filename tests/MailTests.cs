@@ -112,27 +112,11 @@ public class MailTests : IClassFixture<MailServerFixture>
 	}
 }
 
-// The player with the setting MAIL_HOST in its environment (Player.Run, plus that one variable).
+// The player with the setting MAIL_HOST in its environment.
 public class MailPlayer : Player
 {
-	public string Host = "localhost";
-
-	public new string Run(params string[] commands)
-	{
-		var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"))
-		{
-			WorkingDirectory = Root, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
-		};
-		start.Environment["UNITY_PERSISTENT_DATA"] = DataPath;
-		start.Environment["MAIL_HOST"] = Host;
-		using var p = Process.Start(start);
-		var stderr = p.StandardError.ReadToEndAsync();
-		p.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
-		p.StandardInput.Close();
-		Output = p.StandardOutput.ReadToEnd();
-		p.WaitForExit();
-		return Output + stderr.Result;
-	}
+	public string Host { set => Environment["MAIL_HOST"] = value; }
+	public MailPlayer() => Host = "localhost";
 }
 
 // Starts the stand-in mail server (its build output beside this one's) writing to a folder of its

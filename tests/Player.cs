@@ -9,6 +9,8 @@ public class Player
 	public static readonly string Root = FindRoot();
 	public readonly string DataPath = Directory.CreateTempSubdirectory("fd-test-").FullName;
 	public string Output = "";
+	// Settings for the program's environment, beside its data folder.
+	public readonly Dictionary<string, string> Environment = new();
 
 	static string FindRoot()
 	{
@@ -24,6 +26,7 @@ public class Player
 			WorkingDirectory = Root, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
 		};
 		start.Environment["UNITY_PERSISTENT_DATA"] = DataPath;
+		foreach (var (key, value) in Environment) start.Environment[key] = value;
 		using var p = Process.Start(start);
 		var stderr = p.StandardError.ReadToEndAsync();
 		p.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
