@@ -494,6 +494,25 @@ public class SceneTests
 	}
 
 	[Fact]
+	public void HandleFormShowsA224mmHandle()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click KCB-D2", "click D2L", "set DropHandLen 5", "click D2R", "call ShowPanel.Edit", "call ShowPanel.pnlDoorEditHand",
+			"dump DropHandLen", "click D2L", "call ShowPanel.Edit", "call ShowPanel.pnlDoorEditHand", "dump DropHandLen");
+		Assert.Contains("value=2", p.Line("DropHandLen", "click D2R"));
+		Assert.Contains("value=5", p.Line("DropHandLen", "click D2L"));
+	}
+
+	[Fact]
+	public void FrameEditPanelOpensAgainAfterADeselect()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "click KCB-D2", "call ShowPanel.FrameEditPanel", "click 50 50", "dump pnlFrame", "call ShowPanel.FrameEditPanel", "dump pnlFrame");
+		Assert.Contains(" off", p.Line("pnlFrame", "click 50 50"));
+		Assert.DoesNotContain(" off", p.Line("pnlFrame", "call ShowPanel.FrameEditPanel"));
+	}
+
+	[Fact]
 	public void EditFillsTheSideAndShelfForms()
 	{
 		var p = new Player();
