@@ -14,7 +14,7 @@ namespace UnityEngine
 		public static void Log(object message) { Console.WriteLine(message); Console.Out.Flush(); }
 	}
 
-	public enum RuntimePlatform { WindowsEditor, WindowsPlayer, LinuxPlayer, Android, IPhonePlayer }
+	public enum RuntimePlatform { WindowsEditor, WindowsPlayer, Android }
 
 	public static class Application
 	{
@@ -26,7 +26,8 @@ namespace UnityEngine
 		// The environment variable UNITY_PERSISTENT_DATA points it elsewhere; made when first asked for.
 		public static string persistentDataPath => Directory.CreateDirectory(Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA")
 			?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "FurnitureDesigner")).FullName;
-		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
+		// The desktop player that the program is built for.
+		public static RuntimePlatform platform => RuntimePlatform.WindowsPlayer;
 		public static void OpenURL(string url) => Debug.Log("OpenURL: " + url);
 		public static void Quit() => Debug.Log("Application.Quit");
 	}
