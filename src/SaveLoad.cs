@@ -119,6 +119,18 @@ public class SaveLoad : MonoBehaviour
 
     }
 
+    // The loaded modules take their saved rotation again: Save stores them unrotated.
+    static void RotateLoadedModulsBack()
+    {
+        foreach (GameObject obj in allObjectLoad)
+        {
+            if (obj.layer == 9)
+            {
+                obj.transform.Rotate(Vector3.down, obj.GetComponent<Panel>().modulRotateAngle);
+            }
+        }
+    }
+
     public void SaveBase(string txt)
     {
         string FILE_NAME = txt;
@@ -1166,13 +1178,7 @@ public class SaveLoad : MonoBehaviour
             }
 
             //saved rotation back
-            foreach (GameObject obj in allObjectLoad)
-            {
-                if (obj.layer == 9)
-                {
-                    obj.transform.Rotate(Vector3.down, obj.GetComponent<Panel>().modulRotateAngle);
-                }
-            }
+            RotateLoadedModulsBack();
 
             //remove the previous scene content
             for (int hhh = 0; hhh < tmpObjDestroy.Length; hhh++)
@@ -1874,13 +1880,7 @@ public class SaveLoad : MonoBehaviour
             }
 
             //saved rotation back
-            foreach (GameObject obj in allObjectLoad)
-            {
-                if (obj.layer == 9)
-                {
-                    obj.transform.Rotate(Vector3.down, obj.GetComponent<Panel>().modulRotateAngle);
-                }
-            }
+            RotateLoadedModulsBack();
 
             MAIN.pnlOpen.SetActive(false);
 
@@ -2556,13 +2556,7 @@ public class SaveLoad : MonoBehaviour
             }
 
             //saved rotation back
-            foreach (GameObject obj in allObjectLoad)
-            {
-                if (obj.layer == 9)
-                {
-                    obj.transform.Rotate(Vector3.down, obj.GetComponent<Panel>().modulRotateAngle);
-                }
-            }
+            RotateLoadedModulsBack();
 
             File.Delete(path);
 
