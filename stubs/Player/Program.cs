@@ -46,8 +46,8 @@ static class Program
 		switch (t[0])
 		{
 			case "call":
-				var parameters = typeof(MAIN).Assembly.GetTypes().Concat(typeof(GameObject).Assembly.GetTypes())
-					.Where(x => x.Name == t[1].Split('.')[0]).SelectMany(x => x.GetMethods()).Where(m => m.Name == t[1].Split('.')[1])
+				string[] cm = t[1].Split('.');
+				int parameters = SceneFile.FindType(cm[0]).GetMethods().Where(m => m.Name == cm[1])
 					.Select(m => m.GetParameters().Length).DefaultIfEmpty(0).Max();
 				// A single text argument keeps its spaces.
 				object[] a = parameters == 1 && t.Count > 3 ? new object[] { Rest(line, 2) } : t.Skip(2).ToArray<object>();

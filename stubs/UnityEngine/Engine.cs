@@ -52,13 +52,6 @@ namespace UnityEngine
 			? File.ReadAllLines(file).Where(l => l.Contains('=')).ToDictionary(l => l.Substring(0, l.IndexOf('=')), l => l.Substring(l.IndexOf('=') + 1))
 			: new Dictionary<string, string>();
 		public static string GetString(string key) => Read().TryGetValue(key, out var v) ? v : "";
-		public static void SetString(string key, string value)
-		{
-			var d = Read();
-			d[key] = value;
-			Directory.CreateDirectory(Application.persistentDataPath);
-			File.WriteAllLines(file, d.Select(p => p.Key + "=" + p.Value));
-		}
 	}
 
 	public static class Time
@@ -102,7 +95,6 @@ namespace UnityEngine
 			axes["Mouse X"] = delta.x * 0.1f;
 			axes["Mouse Y"] = delta.y * 0.1f;
 			mousePosition = position;
-			if (button < 0) return;
 			down[button] = press && !held[button];
 			up[button] = release;
 			held[button] = press || held[button] && !release;
@@ -159,14 +151,11 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None }
-
 	// The scene: its root objects, the frame loop and the destroy queue.
 	public static class Scene
 	{
 		internal static readonly List<Transform> roots = new List<Transform>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
-		public static int frameCount;
 
 		public static IEnumerable<GameObject> AllObjects()
 		{
@@ -180,14 +169,14 @@ namespace UnityEngine
 			foreach (var c in t.children) Walk(c, list);
 		}
 
-		public static void Invoke(Component c, string method, params object[] args)
+		public static void Invoke(Component c, string method)
 		{
 			var m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 			if (m == null) return;
 			try
 			{
 				// A Start that is a coroutine runs to its first yield now, the rest a frame at a time.
-				if (m.Invoke(c, args) is System.Collections.IEnumerator routine && routine.MoveNext()) coroutines.Add(routine);
+				if (m.Invoke(c, null) is System.Collections.IEnumerator routine && routine.MoveNext()) coroutines.Add(routine);
 			}
 			catch (TargetInvocationException e) { LogException(e.InnerException); }
 		}
@@ -198,7 +187,6 @@ namespace UnityEngine
 		// One frame: Start where due, Update, LateUpdate, OnGUI, then the queued destroys.
 		public static void Frame()
 		{
-			frameCount++;
 			foreach (var phase in new[] { "Start", "Update", "LateUpdate", "OnGUI" })
 				foreach (var g in AllObjects())
 					foreach (var c in g.components.OfType<Behaviour>().ToList())
@@ -242,7 +230,7 @@ namespace UnityEngine
 		}
 
 		// Instantiate: the hierarchy with its components' fields, references into it pointing into the copy.
-		internal static Object Clone(Object original, Transform parent)
+		internal static Object Clone(Object original)
 		{
 			GameObject src = original is GameObject go ? go : ((Component)original).gameObject;
 			var map = new Dictionary<Object, Object>();

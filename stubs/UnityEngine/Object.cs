@@ -30,15 +30,7 @@ namespace UnityEngine
 			if (!IsNull(o)) Scene.destroyQueue.Add(o);
 		}
 
-		public static T Instantiate<T>(T original) where T : Object => (T)Scene.Clone(original, null);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-		{
-			var copy = (T)Scene.Clone(original, null);
-			Transform t = copy is GameObject g ? g.transform : ((Component)(Object)copy).transform;
-			t.position = position;
-			t.rotation = rotation;
-			return copy;
-		}
+		public static T Instantiate<T>(T original) where T : Object => (T)Scene.Clone(original);
 		public static T[] FindObjectsOfType<T>() where T : Object =>
 			Scene.AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.Cast<Object>().Prepend(g)).OfType<T>().ToArray();
 	}
@@ -103,7 +95,6 @@ namespace UnityEngine
 		public Component[] GetComponents(Type type) => components.Where(type.IsInstanceOfType).ToArray();
 		public T GetComponentInChildren<T>() => transform.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => transform.GetComponentsInChildren<T>(includeInactive);
-		public bool CompareTag(string t) => tag == t;
 
 		public static GameObject CreatePrimitive(PrimitiveType type)
 		{
@@ -161,7 +152,6 @@ namespace UnityEngine
 			list.AddRange(t.gameObject.components.OfType<T>());
 			foreach (var c in t.children) Collect(c, inactive, list);
 		}
-		public bool CompareTag(string t) => go.tag == t;
 
 		// Awake once, when the object is (or becomes) active.
 		internal void Wake()
@@ -233,11 +223,13 @@ namespace UnityEngine
 				for (int i = 0; i < 3; i++)
 				{
 					var e = Vector3.zero; e[i] = 1;
-					s[i] = (TransformPoint(e) - TransformPoint(Vector3.zero)).magnitude;
+					s[i] = WorldLength(e);
 				}
 				return s;
 			}
 		}
+		// Length in the world of a step v in this transform's own space.
+		float WorldLength(Vector3 v) => (TransformPoint(v) - TransformPoint(Vector3.zero)).magnitude;
 
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
@@ -253,13 +245,8 @@ namespace UnityEngine
 			position = pos;
 			for (int i = 0; i < 3; i++)
 			{
-				float parentLen = 1;
-				if (p != null)
-				{
-					var e = Vector3.zero; e[i] = 1;
-					parentLen = (p.TransformPoint(localRotation * e) - p.TransformPoint(Vector3.zero)).magnitude;
-				}
-				localScale[i] = Div(scale[i], parentLen);
+				var e = Vector3.zero; e[i] = 1;
+				localScale[i] = Div(scale[i], p == null ? 1 : p.WorldLength(localRotation * e));
 			}
 		}
 
@@ -279,13 +266,6 @@ namespace UnityEngine
 			return t;
 		}
 
-		public void Rotate(Vector3 euler, Space space = Space.Self) => Rotate(euler.x, euler.y, euler.z, space);
-		public void Rotate(float x, float y, float z, Space space = Space.Self)
-		{
-			Quaternion q = Quaternion.Euler(x, y, z);
-			if (space == Space.Self) localRotation = localRotation * q;
-			else rotation = q * rotation;
-		}
 		public void Rotate(Vector3 axis, float angle, Space space = Space.Self)
 		{
 			if (space == Space.Self) localRotation = localRotation * Quaternion.AngleAxis(angle, axis);

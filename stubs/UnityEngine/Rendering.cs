@@ -71,8 +71,7 @@ namespace UnityEngine
 	{
 		public bool useWorldSpace = true;
 		public float startWidth, endWidth;
-		readonly Dictionary<int, Vector3> points = new Dictionary<int, Vector3>();
-		public void SetPosition(int i, Vector3 p) => points[i] = p;
+		public void SetPosition(int i, Vector3 p) { }
 	}
 
 	public class Collider : Component
@@ -132,13 +131,8 @@ namespace UnityEngine
 
 	public static class GUILayout
 	{
-		public static readonly List<string> shown = new List<string>();
 		public static void Label(string text, params GUILayoutOption[] o) { }
-		public static bool Button(string text, params GUILayoutOption[] o)
-		{
-			shown.Add(text);
-			return GUI.clicked == text;
-		}
+		public static bool Button(string text, params GUILayoutOption[] o) => GUI.clicked == text;
 		public static void FlexibleSpace() { }
 		public static void BeginHorizontal(params GUILayoutOption[] o) { }
 		public static void EndHorizontal() { }

@@ -5,10 +5,9 @@
 // (a token may be quoted "like this"):
 //   off               the object starts inactive
 //   tag=T  layer=N    its tag and layer
-//   pos=x,y,z  rot=x,y,z  its local position and rotation (Euler angles)
+//   pos=x,y,z         its local position
 //   Name              a component: an engine type or one of the project's classes
-//   Name.member=value a field or property of that component (numbers, true/false, text, or the
-//                     path of another object for a reference)
+//   Name.member=value a field or property of that component (numbers, true/false, text, x,y,z)
 //   on=Name.method    a persistent listener of the object's Button, Toggle, Dropdown or InputField:
 //                     the first Name in the scene is called, with the new value where the method takes one
 using System;
@@ -59,14 +58,13 @@ namespace UnityEngine
 					else if (key == "tag") g.tag = value;
 					else if (key == "layer") g.layer = int.Parse(value);
 					else if (key == "pos") g.transform.localPosition = Vec(value);
-					else if (key == "rot") g.transform.localRotation = Quaternion.Euler(Vec(value));
 					else if (key == "on") Listen(g, value);
 					else if (value == null) g.AddComponent(FindType(key));
 					else
 					{
 						string[] cm = key.Split('.');
 						var c = g.GetComponent(FindType(cm[0]));
-						Set(c, cm[1], value, made);
+						Set(c, cm[1], value);
 					}
 				}
 				active.Add((g, on));
@@ -83,21 +81,18 @@ namespace UnityEngine
 			return new Vector3(v[0], v[1], v[2]);
 		}
 
-		static void Set(Component c, string member, string value, Dictionary<string, GameObject> made)
+		static void Set(Component c, string member, string value)
 		{
 			var f = c.GetType().GetField(member);
 			var p = c.GetType().GetProperty(member);
 			Type type = f?.FieldType ?? p.PropertyType;
-			object v = type == typeof(string) ? value
-				: type == typeof(GameObject) ? made[value]
-				: typeof(Component).IsAssignableFrom(type) ? made[value].GetComponent(type)
-				: type == typeof(Vector3) ? Vec(value)
+			object v = type == typeof(Vector3) ? Vec(value)
 				: Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
 			if (f != null) f.SetValue(c, v); else p.SetValue(c, v);
 		}
 
 		// The call that a persistent listener makes: the first such component in the scene.
-		public static object Call(string target, params object[] args)
+		public static void Call(string target, params object[] args)
 		{
 			string[] cm = target.Split('.');
 			Type type = FindType(cm[0]);
@@ -110,8 +105,8 @@ namespace UnityEngine
 			object[] values = ps.Select((p, i) => i >= args.Length ? null
 				: args[i] is string s && p.ParameterType != typeof(string) ? Convert.ChangeType(s, p.ParameterType, CultureInfo.InvariantCulture)
 				: args[i]).ToArray();
-			try { return m.Invoke(m.IsStatic ? null : c, values); }
-			catch (TargetInvocationException e) { Scene.LogException(e.InnerException); return null; }
+			try { m.Invoke(m.IsStatic ? null : c, values); }
+			catch (TargetInvocationException e) { Scene.LogException(e.InnerException); }
 		}
 
 		static void Listen(GameObject g, string target)
