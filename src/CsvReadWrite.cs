@@ -73,6 +73,11 @@ public class CsvReadWrite : MonoBehaviour
             }
         }
         
+        // Boards are measured with the modules turned back to 0, as SaveLoad.Save does.
+        foreach (GameObject modul in allTagModul)
+        {
+            if (modul.layer == 9) modul.transform.Rotate(Vector3.down, -modul.GetComponent<Panel>().modulRotateAngle);
+        }
         foreach (GameObject panel in allPanel)
         {
             // Each listed panel must already carry a Panel component, or this line throws.
@@ -135,6 +140,10 @@ public class CsvReadWrite : MonoBehaviour
             rowDataTemp[11] = System.Math.Round(allPanel[i].transform.position.y * 1000,2).ToString();
             rowDataTemp[12] = System.Math.Round(allPanel[i].transform.position.z * 1000,2).ToString();
             rowData.Add(rowDataTemp);
+        }
+        foreach (GameObject modul in allTagModul)
+        {
+            if (modul.layer == 9) modul.transform.Rotate(Vector3.down, modul.GetComponent<Panel>().modulRotateAngle);
         }
         if (File.Exists(Application.persistentDataPath + "/Saved_Panel_data.csv"))
         {

@@ -100,6 +100,7 @@ public class OpenAndroid : MonoBehaviour
         this.fullPath = path;
         Debug.Log("Returned full path: " + this.fullPath);
         this.m_textPath = Path.GetFileNameWithoutExtension(this.fullPath);
+        SaveLoad.Load(this.m_textPath);
     }
 
     public void CheckOpenDialogAndroid()

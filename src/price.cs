@@ -151,9 +151,16 @@ public class price : MonoBehaviour
         }
         //hết panel ốp
      
+        // Boards are measured with the modules turned back to 0, as SaveLoad.Save does.
+        foreach (GameObject Modul in allTagModul) {
+            if (Modul.layer == 9) Modul.transform.Rotate (Vector3.down, -Modul.GetComponent<Panel> ().modulRotateAngle);
+        }
         foreach (GameObject p in allPanel) {
             var ParentObject = p.GetComponent<Panel> ().GoParent;
             Panel.addPanelData (p, ParentObject);
+        }
+        foreach (GameObject Modul in allTagModul) {
+            if (Modul.layer == 9) Modul.transform.Rotate (Vector3.down, Modul.GetComponent<Panel> ().modulRotateAngle);
         }
 		if (rowData != null) {
 			rowData.Clear ();

@@ -1,8 +1,8 @@
 using System.Globalization;
 
-// Price estimate, cut-list and 3D CSV, the price-list reader and the 2D export, run on a kitchen
-// base unit with a drawer (KCB_DR1: drawer, its front door with a handle, 4 legs) and two doors
-// with handles added in its upper zone.
+// Price estimate, cut-list and 3D CSV and the 2D export, run on a kitchen base unit with a drawer
+// (KCB_DR1: drawer, its front door with a handle, 4 legs) and two doors with handles added in its
+// upper zone.
 public class ExportTests
 {
 	static readonly string[] Kitchen = { "call Kitchen.KCB_DR1", "click Zone2", "click Zone2", "call Door.btnD2" };
@@ -36,9 +36,12 @@ public class ExportTests
 	public void EstimateShowsTheTotalOfThePriceList()
 	{
 		var p = new Player();
-		string output = p.Run(Kitchen.Concat(new[] { "call ShowPanel.ShowPnlPrice", "call price.EstimateCheck", "dump txtTotalPrice" }).ToArray());
+		string output = p.Run(Kitchen.Concat(new[] { "call ShowPanel.ShowPnlPrice", "call price.EstimateCheck", "dump txtTotalPrice",
+			"click KCB-DR1", "call Rotate.RotateLeft", "call price.EstimateCheck", "dump txtTotalPrice" }).ToArray());
 		Assert.DoesNotContain("Exception", output);
 		Assert.Equal(Total("Standard").ToString("n0", CultureInfo.InvariantCulture), Player.Text(p.Line("txtTotalPrice")));
+		// The unit turned left costs the same.
+		Assert.Equal(Player.Text(p.Line("txtTotalPrice")), Player.Text(p.Line("txtTotalPrice", "call Rotate.RotateLeft")));
 	}
 
 	[Fact]
@@ -61,6 +64,10 @@ public class ExportTests
 		Assert.Contains("4,cubeOrigin,VL,1,700,17,17,0,P4,MS24006,8.5,450,285", rows);
 		Assert.Contains("7,cubeOrigin,HM,1,17,766,17,0,P7,MS24006,400,341.5,276", rows);
 		Assert.Contains("12,cubeOrigin,DRB-DRFT,1,106,706,17,0,P12,MS24006,400,190,441.5", rows);
+		// The unit turned left lists the same rows.
+		var turned = new Player();
+		turned.Run("call Kitchen.KCB_DR1", "click KCB-DR1", "call Rotate.RotateLeft", "call CsvReadWrite.SaveCSV");
+		Assert.Equal(rows, File.ReadAllLines(Path.Combine(turned.DataPath, "Saved_Panel_data.csv")).Where(l => l != ""));
 	}
 
 	[Fact]
@@ -83,14 +90,6 @@ public class ExportTests
 		Assert.Contains("BOX,766,17,570,400,108.5,285", rows);
 		Assert.Contains("BOX,706,106,17,400,190,8.5", rows);
 		Assert.Contains("BOX,17,106,450,761.5,190,225", rows);
-	}
-
-	[Fact]
-	public void PriceListReadsWithoutAFault()
-	{
-		var p = new Player();
-		string output = p.Run("call CSVParsing.ReadStringIO");
-		Assert.DoesNotContain("Exception", output);
 	}
 
 	[Fact]

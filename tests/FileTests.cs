@@ -159,13 +159,14 @@ public class FileTests
 	}
 
 	[Fact]
-	public void AndroidOpenDialogListsOnlyDesignsAndReturnsTheChosenOne()
+	public void AndroidOpenDialogListsOnlyDesignsAndOpensTheChosenOne()
 	{
 		var p = new Player();
 		p.Run("call Kitchen.KCB_D2", "type infFileName mydesign");
 		File.WriteAllText(Path.Combine(p.DataPath, "note.txt"), "");
-		string output = p.Run("call OpenAndroid.CheckOpenDialogAndroid", "gui ...", "gui note.txt", "gui mydesign.mf");
+		string output = p.Run("call OpenAndroid.CheckOpenDialogAndroid", "gui ...", "gui note.txt", "gui mydesign.mf", "dump KCB-D2");
 		Assert.Single(Regex.Matches(output, "Returned full path: "));
 		Assert.Contains("Returned full path: " + Path.Combine(p.DataPath, "mydesign.mf"), output);
+		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(p.Line("cubeOrigin", "dump KCB-D2")));
 	}
 }
