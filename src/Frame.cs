@@ -1556,6 +1556,8 @@ public class Frame : MonoBehaviour {
 		Zone.tag = "Zone";
 		Zone.layer = 11;
 		Zone.transform.parent = cubeOrigin.transform;
+		Panel.addPanelData (Zone, cubeOrigin);
+		Zone.GetComponent<Panel> ().GoParent = cubeOrigin;
 	}	
 	
 

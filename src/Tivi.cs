@@ -39,7 +39,7 @@ public class Tivi : MonoBehaviour {
     private float t = Frame.t;
     /// <summary>
     /// Passed as the tenth FrameType argument only when a module is built from scratch. The replace
-    /// paths pass 0 in that place.
+    /// paths pass the selected module's modulBack in that place.
     /// </summary>
     private float b = 0.0075f;
     /// <summary>
@@ -139,9 +139,9 @@ public class Tivi : MonoBehaviour {
             Vector3 Vitri = MAIN.GOsellected.transform.position;
             // Size and material are read from the old cube before MAIN.GOsellected is overwritten
             // two lines down. Reading them afterwards would copy the new cube instead. The four
-            // front offsets come from chooseFrameType. The tenth argument is 0 here, while the
-            // default path passes b.
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            // front offsets come from chooseFrameType. The tenth argument is the old cube's back,
+            // while the default path passes b.
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             // The selected cube must sit under a parent object and carry a Panel, or the lines
             // above and this one throw. Destroying the parent removes the whole old module with
             // its doors, drawers and dividers. Unity carries out Destroy at the end of the frame,
@@ -171,9 +171,9 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCB-F";
             modulNew.tag = "ParentModul";
             
-            // The default module is 0.8 wide, 0.6 high and 0.4 deep, with no front offsets and the
-            // current static foot.
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            // The default module is 0.8 wide, 0.6 high and 0.4 deep, with the chosen front
+            // offsets and the current static foot.
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
             modulNew.GetComponent<Frame>().cubeOrigin.transform.parent = modulNew.transform;
@@ -201,7 +201,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -236,7 +236,7 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCW-FV2";
             modulNew.tag = "ParentModul";
            
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
             // Only this default path adds the foot, built from the static foot and the new cube.
@@ -279,7 +279,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -341,7 +341,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
             
             // This default path passes 0 for foot, where TCW_F and TCW_FV2 pass the static foot.
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, 0, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, 0, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
             MAIN._issellectedZone = true; MAIN.ZONEsellected = modulNew.GetComponent<Frame>().Zone;
@@ -394,7 +394,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
             
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -416,7 +416,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D1L";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             modulNew.AddComponent<Door>().btnD1L();
@@ -440,7 +440,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -458,7 +458,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D1R";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
            
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
@@ -483,7 +483,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
             
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -501,7 +501,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D2";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
            
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
@@ -529,7 +529,7 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCW-D1F";
             modulNew.tag = "ParentModul";
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -550,7 +550,7 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCW-D1F";
             modulNew.tag = "ParentModul";
             // Foot is passed as 0 here, so this default module is built without the static foot.
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, 0, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, 0, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             
 
@@ -575,7 +575,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -609,7 +609,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D2F";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, 0, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, 0, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
            
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
@@ -651,7 +651,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
             
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true;
             MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
@@ -700,7 +700,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D3F";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, 0, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F1", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, 0, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
             MAIN._issellectedZone = true; MAIN.ZONEsellected = modulNew.GetComponent<Frame>().Zone;
@@ -756,7 +756,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -806,7 +806,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D3L";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
            
@@ -864,7 +864,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -909,7 +909,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D3R";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
            
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
            
@@ -967,7 +967,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
             
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -999,7 +999,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-D4";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             modulNew.AddComponent<Door>().btnD4();
             MAIN._issellectedZone = true; MAIN.ZONEsellected = modulNew.GetComponent<Frame>().Zone;
@@ -1036,7 +1036,7 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCW-DR1";
             modulNew.tag = "ParentModul";
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -1070,7 +1070,7 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCW-DR1";
             modulNew.tag = "ParentModul";
             // The default drawer module is 0.3 high instead of 0.6.
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.3f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.3f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
             modulNew.AddComponent<Door>().btnD1V();
@@ -1106,7 +1106,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
             
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -1147,7 +1147,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-DR2H";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.3f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.3f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
            
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
@@ -1196,7 +1196,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(Vitri.x, Vitri.y, Vitri.z);
@@ -1255,7 +1255,7 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCW-DR3H";
             modulNew.tag = "ParentModul";
             // The default module is 1.2 wide and 0.3 high.
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 1.2f, 0.3f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 1.2f, 0.3f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
             MAIN._issellectedZone = true; MAIN.ZONEsellected = modulNew.GetComponent<Frame>().Zone;
@@ -1323,7 +1323,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true;
             MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
@@ -1353,7 +1353,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-DR2V";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
             MAIN._issellectedZone = true;    MAIN.ZONEsellected = modulNew.GetComponent<Frame>().Zone;
@@ -1389,7 +1389,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
             
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true;
             MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
@@ -1423,7 +1423,7 @@ public class Tivi : MonoBehaviour {
             modulNew = new GameObject();
             modulNew.name = "TCW-DR3V";
             modulNew.tag = "ParentModul";
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 0.6f, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
            
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);
@@ -1464,7 +1464,7 @@ public class Tivi : MonoBehaviour {
             modulNew.tag = "ParentModul";
            
             Vector3 Vitri = MAIN.GOsellected.transform.position;
-            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, 0, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
+            modulNew.AddComponent<Frame>().FrameType("TCW", "F2", MAIN.GOsellected.transform.localScale.x, MAIN.GOsellected.transform.localScale.y, MAIN.GOsellected.transform.localScale.z, topFront, bottomFront, leftFront, rightFront, MAIN.GOsellected.GetComponent<Panel>().modulBack, t, foot, 0, MAIN.GOsellected.GetComponent<Panel>().panelMat);
             GameObject goParent = MAIN.GOsellected.transform.parent.gameObject; Destroy(goParent);
             MAIN._issellected = true;
             MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
@@ -1503,7 +1503,7 @@ public class Tivi : MonoBehaviour {
             modulNew.name = "TCW-DR4V";
             modulNew.tag = "ParentModul";
             // The default four-drawer module is 1 high.
-            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 1, 0.4f, 0, 0, 0, 0, b, t, foot, 0, "MS24006");
+            modulNew.AddComponent<Frame>().FrameType("TCB", "F2", 0.8f, 1, 0.4f, topFront, bottomFront, leftFront, rightFront, b, t, foot, 0, "MS24006");
             MAIN._issellected = true; MAIN.GOsellected = modulNew.GetComponent<Frame>().cubeOrigin;
            
             MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z);

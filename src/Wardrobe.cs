@@ -23,9 +23,8 @@ public class Wardrobe : MonoBehaviour
     /// </summary>
     public float b = 0.006f;
     /// <summary>
-    /// This is a plinth height for fresh floor modules, but every replacement overwrites it. WCB
-    /// replacements copy it from the selected module, and WCW calls set it to 0. A fresh WCB module
-    /// uses whatever the last call left here, for example 0 after any WCW call rather than 0.064.
+    /// This is the plinth height for fresh floor modules. Replacements use a local of the same
+    /// name (WCB: the selected module's, WCW: 0), so a fresh WCB module always stands on 0.064.
     /// </summary>
     public float footHight = 0.064f; // Высота модуля на Ножках
     /// <summary>
@@ -40,9 +39,9 @@ public class Wardrobe : MonoBehaviour
         {
             // Everything the new module inherits is read from the old cubeOrigin before
             // GOsellected is repointed below. That is its plinth height, its outer size from
-            // localScale, panelBack, panelT, panelMat and its world position. Writing the field
-            // means a later fresh WCB module also uses this plinth height.
-            footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
+            // localScale, panelBack, panelT, panelMat and its world position. A local holds the
+            // plinth, so a later fresh WCB module keeps the field's.
+            float footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCB-F";
@@ -193,8 +192,8 @@ public class Wardrobe : MonoBehaviour
         if (MAIN._issellected)
         {
             // Same inheritance as WCB_F, except that the plinth height reaches FrameType through
-            // this field.
-            footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
+            // this local.
+            float footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCB-D1R";
@@ -327,8 +326,8 @@ public class Wardrobe : MonoBehaviour
         //если есть выделенный объект, то заменить его новым модулем и добавить к нему компоненты
         if (MAIN._issellected)
         {
-            // Same inheritance as WCB_F; the plinth height reaches FrameType through this field.
-            footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
+            // Same inheritance as WCB_F; the plinth height reaches FrameType through this local.
+            float footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCB-D1L";
@@ -460,8 +459,8 @@ public class Wardrobe : MonoBehaviour
 
         if (MAIN._issellected)
         {
-            // Same inheritance as WCB_F; the plinth height reaches FrameType through this field.
-            footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
+            // Same inheritance as WCB_F; the plinth height reaches FrameType through this local.
+            float footHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCB-D2";
@@ -597,7 +596,7 @@ public class Wardrobe : MonoBehaviour
         {
             // Wall cabinets get no plinth even when they replace a floor module; the selected
             // module's modulFootHight is ignored.
-            footHight = 0f;
+            float footHight = 0f;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCW-F";
@@ -728,7 +727,7 @@ public class Wardrobe : MonoBehaviour
         if (MAIN._issellected)
         {
             // Wall cabinets get no plinth even when they replace a floor module.
-            footHight = 0f;
+            float footHight = 0f;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCW-D1R";
@@ -859,7 +858,7 @@ public class Wardrobe : MonoBehaviour
         if (MAIN._issellected)
         {
             // Wall cabinets get no plinth even when they replace a floor module.
-            footHight = 0f;
+            float footHight = 0f;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCW-D1L";
@@ -987,7 +986,7 @@ public class Wardrobe : MonoBehaviour
         if (MAIN._issellected)
         {
             // Wall cabinets get no plinth even when they replace a floor module.
-            footHight = 0f;
+            float footHight = 0f;
             //Добавление пустого игрового объекта
             modulNew = new GameObject();
             modulNew.name = "WCW-D2";

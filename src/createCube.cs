@@ -445,8 +445,8 @@ public class createCube : MonoBehaviour
         cubeOrigin =  GameObject.CreatePrimitive(PrimitiveType.Cube);
         cubeOrigin.AddComponent<ParentChild>().isParent = true;
         cubeOrigin.GetComponent<ParentChild>().isChild = true;
-        cubeOrigin.GetComponent<ParentChild>().parentID = ObjectParent.GetInstanceID();
-        cubeOrigin.GetComponent<ParentChild>().childID = cubeOrigin.GetInstanceID();
+        cubeOrigin.GetComponent<ParentChild>().parentID = cubeOrigin.GetInstanceID();
+        cubeOrigin.GetComponent<ParentChild>().childID = ObjectParent.GetInstanceID();
         cubeOrigin.transform.parent = ObjectParent.transform;
         //add parent
         cubeOrigin.AddComponent<Panel>().GoParent = ObjectParent;

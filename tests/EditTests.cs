@@ -94,7 +94,7 @@ public class EditTests
 		p.Run("call Frame.FrameF1", "click 580 360", "call createCube.Create_PH",
 			"click FRAME-F", "click VR", "call createCube.Create_P",
 			"click FRAME-F", "click FT", "call ShowPanel.ShowPnlPHPV", "dump pnlPH", "call P.PH",
-			"click FRAME-F", "click VR", "call ShowPanel.ShowPnlPHPV", "dump pnlPV", "call P.PFV", "dump");
+			"click FRAME-F", "click VR", "call ShowPanel.ShowPnlPHPV", "dump pnlPV", "call P.PFV", "type infFileName ph", "dump");
 		Assert.DoesNotContain(" off", p.Line("pnlPH", "dump pnlPH"));
 		Assert.DoesNotContain(" off", p.Line("pnlPV", "dump pnlPV"));
 		var panels = Lines(p, "P", "dump").Where(l => l.Contains("tag=Modul")).ToArray();
@@ -106,6 +106,9 @@ public class EditTests
 		Assert.Equal(608.5f, Player.Pos(panels[2])[1]);
 		Assert.Equal(new float[] { 50, 600, 17 }, Player.Size(panels[3]));
 		Assert.Equal(new float[] { 825, 300, 8.5f }, Player.Pos(panels[3]));
+		// Saved and opened again: the loose panel's board is back in its box.
+		Assert.DoesNotContain("Exception", p.Run("call ShowPanel.OpenPanel", "call SaveLoad.btn1", "dump"));
+		Assert.Equal(new float[] { -9, 300, 200 }, Player.Pos(Lines(p, "P", "dump").Where(l => l.Contains("tag=Modul")).First()));
 	}
 
 	[Fact]

@@ -56,7 +56,7 @@ public class ModuleTests
 	{
 		var p = new Player();
 		p.Run("call Wardrobe.WCB_D2", "call Wardrobe.WCW_D1R", "dump WCB-D2", "dump WCW-D1R",
-			"click WCB-D2", "call Wardrobe.WCW_D2", "dump WCW-D2");
+			"click WCB-D2", "call Wardrobe.WCW_D2", "dump WCW-D2", "call Wardrobe.WCB_F", "dump WCB-F");
 		Box(p.Line("cubeOrigin", "dump WCB-D2"), new float[] { 800, 2300, 570 }, new float[] { 400, 1150, 285 });
 		Box(p.Line("FootFront", "dump WCB-D2"), new float[] { 764, 64, 18 });
 		Box(p.Line("HM", "dump WCB-D2"), new float[] { 764, 18, 552 });
@@ -66,6 +66,8 @@ public class ModuleTests
 		Box(p.Line("cubeOrigin", "dump WCW-D2"), new float[] { 800, 2300, 570 }, new float[] { 400, 1150, 285 });
 		Box(p.Line("BA", "dump WCW-D2"), new float[] { 784, 2284, 6 });
 		Box(p.Line("D2R", "dump WCW-D2"), new float[] { 398, 2298, 18 });
+		// The wall unit that replaced a floor one leaves the next new floor unit its plinth.
+		Box(p.Line("FootFront", "dump WCB-F"), new float[] { 764, 64, 18 });
 	}
 
 	[Fact]
@@ -78,6 +80,7 @@ public class ModuleTests
 		Box(p.Line("D2L", "dump TCW-D2"), new float[] { 398, 548, 17 }, new float[] { 200, 325, -8.5f });
 		Box(p.Line("cubeOrigin", "dump TCW-DR2H"), new float[] { 800, 600, 400 }, new float[] { 400, 300, 200 });
 		Box(p.Line("VM", "dump TCW-DR2H"), new float[] { 17, 516, 382 }, new float[] { 400, 325, 191 });
+		Box(p.Line("BA", "dump TCW-DR2H"), new float[] { 786, 536, 7.5f });
 		Assert.Equal(2, All(p, "DRB", "dump TCW-DR2H").Length);
 		Assert.All(All(p, "DRB", "dump TCW-DR2H"), l => Assert.Equal(new float[] { 348.5f, 106, 350 }, Player.Size(l)));
 		Box(p.Line("D2HR", "dump TCW-DR2H"), new float[] { 398, 548, 17 });
@@ -112,6 +115,11 @@ public class ModuleTests
 		Box(p.Line("FT", "dump TCW-D1L"), new float[] { 800, 17, 420 }, new float[] { 400, 591.5f, 190 });
 		Box(p.Line("VL", "dump TCW-D1L"), new float[] { 17, 583, 420 });
 		Assert.DoesNotContain(" off", p.Line("pnlTivi", "dump pnlTivi"));
+		// F4 on a new unit: the 50 mm foot and the boards 20 mm proud.
+		p.Run("call ShowPanel.TiviFramePanel", "call ShowPanel.TiviPanelF4", "call Tivi.TCW_D2", "dump TCW-D2");
+		Box(p.Line("ZoneFoot", "dump TCW-D2"), new float[] { 766, 50, 400 });
+		Box(p.Line("FB", "dump TCW-D2"), new float[] { 766, 17, 420 }, new float[] { 400, 58.5f, 190 });
+		Box(p.Line("VL", "dump TCW-D2"), new float[] { 17, 583, 420 });
 	}
 
 	[Fact]
@@ -134,10 +142,13 @@ public class ModuleTests
 	public void SimpleCarcassesStandOnTheirFootAndHaveRails()
 	{
 		var p = new Player();
-		p.Run("call Frame.FrameTCB_F", "call Frame.FrameFG2", "dump TCB-F", "dump FG2");
+		string output = p.Run("call Frame.FrameTCB_F", "click TCB-F", "click TCB-F/cubeOrigin/Zone", "call Door.btnD1L",
+			"call Frame.FrameFG2", "dump TCB-F", "dump FG2");
+		Assert.DoesNotContain("Exception", output);
 		Box(p.Line("FB", "dump TCB-F"), new float[] { 766, 17, 400 }, new float[] { 400, 58.5f, 200 });
 		Box(p.Line("VL", "dump TCB-F"), new float[] { 18, 583, 400 });
 		Box(p.Line("Zone", "dump TCB-F"), new float[] { 766, 516, 400 }, new float[] { 400, 325, 200 });
+		Box(p.Line("D1L", "dump TCB-F"), new float[] { 762, 512, 17 }, new float[] { 400, 325, -8.5f });
 		Box(p.Line("FT1", "dump FG2"), new float[] { 766, 17, 74 }, new float[] { 400, 591.5f, 37 });
 		Box(p.Line("FT2", "dump FG2"), new float[] { 766, 17, 106 }, new float[] { 400, 591.5f, 347 });
 		Box(p.Line("FB1", "dump FG2"), new float[] { 766, 17, 106 }, new float[] { 400, 8.5f, 53 });
