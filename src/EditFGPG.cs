@@ -239,12 +239,12 @@ public class EditFGPG : MonoBehaviour
 					foreach (Transform tRanh in tsBack) {
 						if (tRanh.gameObject.name == "camRanhLeft" || tRanh.gameObject.name == "camRanhRight") {
 							// The side grooves grow by the same amount and move the same way as
-							// the back panel. Their height is set from panelW, not from their
+							// the back panel. Their height is set from panelH, not from their
 							// current scale.
-							tRanh.transform.localScale = new Vector3 (tRanh.transform.localScale.x, tRanh.GetComponent<Panel> ().panelW - 0.01f + PanelTb, tRanh.transform.localScale.z);
+							tRanh.transform.localScale = new Vector3 (tRanh.transform.localScale.x, tRanh.GetComponent<Panel> ().panelH - 0.01f + PanelTb, tRanh.transform.localScale.z);
 							tRanh.transform.position = new Vector3 (tRanh.transform.position.x, tRanh.transform.position.y - 0.005f + PanelTb / 2, tRanh.transform.position.z);
-							tRanh.GetComponent<Panel> ().panelW = tRanh.GetComponent<Panel> ().panelW - 0.01f + PanelTb;
-							tRanh.GetComponent<Panel> ().H = tRanh.GetComponent<Panel> ().panelW;
+							tRanh.GetComponent<Panel> ().panelH = tRanh.GetComponent<Panel> ().panelH - 0.01f + PanelTb;
+							tRanh.GetComponent<Panel> ().H = tRanh.GetComponent<Panel> ().panelH;
 						}
 						if (tRanh.gameObject.name == "camRanhTop") {
 							// The top groove moves up by the full amount, so it stays at the new
@@ -363,10 +363,10 @@ public class EditFGPG : MonoBehaviour
 					//ranh
 					foreach (Transform tRanh in tsBack) {
 						if (tRanh.gameObject.name == "camRanhLeft" || tRanh.gameObject.name == "camRanhRight") {
-							tRanh.transform.localScale = new Vector3 (tRanh.transform.localScale.x, tRanh.GetComponent<Panel> ().panelW - 0.01f + PanelTb, tRanh.transform.localScale.z);
+							tRanh.transform.localScale = new Vector3 (tRanh.transform.localScale.x, tRanh.GetComponent<Panel> ().panelH - 0.01f + PanelTb, tRanh.transform.localScale.z);
 							tRanh.transform.position = new Vector3 (tRanh.transform.position.x, tRanh.transform.position.y + 0.005f - PanelTb / 2, tRanh.transform.position.z);
-							tRanh.GetComponent<Panel> ().panelW = tRanh.GetComponent<Panel> ().panelW - 0.01f + PanelTb;
-							tRanh.GetComponent<Panel> ().H = tRanh.GetComponent<Panel> ().panelW;
+							tRanh.GetComponent<Panel> ().panelH = tRanh.GetComponent<Panel> ().panelH - 0.01f + PanelTb;
+							tRanh.GetComponent<Panel> ().H = tRanh.GetComponent<Panel> ().panelH;
 						}
 						if (tRanh.gameObject.name == "camRanhBottom") {
 							// The bottom groove moves down by the full growth, so it stays at the

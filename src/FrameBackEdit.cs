@@ -161,14 +161,14 @@ public class FrameBackEdit : MonoBehaviour
 
 
                 // These frames move only when they are marked as being affected by the back
-                // recess; their panel data is refreshed either way.
+                // recess; they go back under the unit and their panel data is refreshed either way.
                 if (td.name == "FT2" || td.name == "FB2")
                 {
                     if (td.GetComponent<Panel>().panelBackOver)
                     {
                         td.transform.position = new Vector3(td.transform.position.x, td.transform.position.y, td.transform.position.z + panelbAckLength);
-                        td.transform.parent = td.GetComponent<Panel>().GoParent.transform;
                     }
+                    td.transform.parent = td.GetComponent<Panel>().GoParent.transform;
                     Panel.addPanelData(td.gameObject, GO);
                 }
                 if (td.name == "FT1" || td.name == "FB1")

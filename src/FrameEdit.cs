@@ -101,6 +101,8 @@ public class FrameEdit : MonoBehaviour
             // renderer keeps matMS24006H.
             ft.GetComponent<Panel>().panelMaterial = MAIN.GOsellected.GetComponent<Panel>().panelMaterial;
             ft.GetComponent<Panel>().panelMat = MAIN.GOsellected.GetComponent<Panel>().panelMat;
+            ft.GetComponent<Panel>().FG1 = true;
+            ft.GetComponent<Panel>().panelDirection = "H";
 
             GameObject fb = GameObject.CreatePrimitive(PrimitiveType.Cube);
             fb.transform.localScale = new Vector3(width - 2 * thick, thick, 0.106f);
@@ -122,6 +124,8 @@ public class FrameEdit : MonoBehaviour
             Panel.addPanelData(fb , goSelected);
             fb.GetComponent<Panel>().panelMaterial = MAIN.GOsellected.GetComponent<Panel>().panelMaterial;
             fb.GetComponent<Panel>().panelMat = MAIN.GOsellected.GetComponent<Panel>().panelMat;
+            fb.GetComponent<Panel>().FG2 = true;
+            fb.GetComponent<Panel>().panelDirection = "H";
 
             //Delete toàn bộ Tầng chứa FT
             Transform[] clTs = MAIN.GOsellected.GetComponentsInChildren<Transform>(true);
@@ -214,6 +218,8 @@ public class FrameEdit : MonoBehaviour
             // bottom.
             fb1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
             fb1.GetComponent<Panel>().panelMat = "MS24006";
+            fb1.GetComponent<Panel>().FG1 = true;
+            fb1.GetComponent<Panel>().panelDirection = "H";
 
             GameObject fb2 = GameObject.CreatePrimitive(PrimitiveType.Cube);
             fb2.AddComponent<ParentChild>();
@@ -233,6 +239,8 @@ public class FrameEdit : MonoBehaviour
             Panel.addPanelData(fb2, MAIN.GOsellected);
             fb2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
             fb2.GetComponent<Panel>().panelMat = "MS24006";
+            fb2.GetComponent<Panel>().FG2 = true;
+            fb2.GetComponent<Panel>().panelDirection = "H";
 
             //Delete toàn bộ Tầng chứa FB
             Transform[] clTs = MAIN.GOsellected.GetComponentsInChildren<Transform>(true);

@@ -43,8 +43,9 @@ public class FrameTests
 			"click FT", "call EditFGPG.changeFG1", "dump BA",
 			"click cubeOrigin", "click FT1", "type infHeightFG 80", "type infFrontFG 20", "dump FRAME-F", "set DropDirectionFG 1", "dump FT1"));
 		Assert.DoesNotContain("Exception", output);
-		// The back grows by 17 - 10 mm to reach the top; the back rail sits 18 mm in front of the back.
+		// The back and its side grooves grow by 17 - 10 mm to reach the top; the back rail sits 18 mm in front of the back.
 		AssertPart(p, "BA", "dump BA", new float[] { 400, 303.5f, 385.5f }, new float[] { 786, 593, 7 });
+		Assert.Equal(new float[] { 12, 593, 7 }, Player.Size(p.Line("camRanhLeft", "dump BA")));
 		// 80 mm high keeps the front face; 20 mm more front brings it forward; upright it hangs from the top.
 		AssertPart(p, "FT1", "dump FRAME-F", new float[] { 400, 591.5f, 20 }, new float[] { 766, 17, 80 });
 		AssertPart(p, "FT2", "dump FRAME-F", new float[] { 400, 591.5f, 329 }, new float[] { 766, 17, 106 });
@@ -87,7 +88,8 @@ public class FrameTests
 	{
 		var p = new Player();
 		string output = p.Run(With("type infFrameBack 8", "dump BA", "type infBackOver 30", "dump Zone",
-			"call MAIN.Delete", "click Zone", "call Frame.AddBack", "dump cubeOrigin"));
+			"call MAIN.Delete", "click Zone", "call Frame.AddBack", "dump cubeOrigin",
+			"click cubeOrigin", "set TogFG1 true", "type infBackOver 20", "dump FRAME-F"));
 		Assert.DoesNotContain("Exception", output);
 		// The front face stays at 382 mm; then the back moves 12 mm forward and the zone gets shallower.
 		AssertPart(p, "BA", "dump BA", new float[] { 400, 300, 386 }, new float[] { 786, 586, 8 });
@@ -95,6 +97,8 @@ public class FrameTests
 		// Rebuilt from the stored thickness and recess, with its grooves.
 		AssertPart(p, "BA", "dump cubeOrigin", new float[] { 400, 300, 374 }, new float[] { 786, 586, 8 });
 		Assert.Equal(new float[] { 766, 12, 8 }, Player.Size(p.Line("camRanhTop", "dump cubeOrigin")));
+		// With rails, a recess leaves the back rail part of the unit.
+		Assert.Equal(new float[] { 400, 591.5f, 347 }, Player.Pos(p.Line("FT2", "dump FRAME-F")));
 	}
 
 	[Fact]
@@ -200,12 +204,15 @@ public class FrameTests
 	public void RailsMadeByTheToggleTakeEdgeJoints()
 	{
 		var p = new Player();
-		string output = p.Run(With("set TogFG1 true", "click FT1", "call ShowPanel.Edit", "dump infHeightFG", "set DropCamLeftFG 1", "dump FT1"));
+		string output = p.Run(With("set TogFG1 true", "click FT1", "call ShowPanel.Edit", "dump infHeightFG", "set DropCamLeftFG 1", "dump FT1",
+			"type infHeightFG 80", "dump FRAME-F"));
 		Assert.DoesNotContain("Exception", output);
 		Assert.Equal("106", Player.Text(p.Line("infHeightFG", "dump infHeightFG")));
 		// Cam body 34 mm in from the left end, 5 mm under the top face; dowel 4 mm out at mid-thickness.
 		Assert.Equal(new float[] { 51, 595, 37 }, Player.Pos(p.Line("camD15FL", "dump FT1")));
 		Assert.Equal(new float[] { 13, 591.5f, 37 }, Player.Pos(p.Line("camD10FL", "dump FT1")));
+		// 80 mm high, it keeps its front face.
+		AssertPart(p, "FT1", "dump FRAME-F", new float[] { 400, 591.5f, 40 }, new float[] { 766, 17, 80 });
 	}
 
 	[Fact]
