@@ -235,10 +235,10 @@ public class Door : MonoBehaviour
 
         GameObject panel = GameObject.CreatePrimitive(PrimitiveType.Cube);
         panel.AddComponent<Panel>();
-        // The leaf's centre sits half the zone depth plus half the leaf thickness in front of the
-        // zone centre, so its back face touches the zone's front face. For example, zone depth
-        // 0.56 and thickness 0.018 give zPoint = z - 0.289.
-        float zPoint = DoorPosition.z - (zw / 2 + doorThickness / 2);
+        // Over a cabinet the leaf's back face touches the zone's front face (zone depth 0.56 and
+        // thickness 0.018 give zPoint = z - 0.289); made on a zone it sits inset, its front face
+        // flush with the zone's front face (z - 0.271).
+        float zPoint = DoorPosition.z - (zw / 2 + (MAIN._issellectedZone ? -doorThickness : doorThickness) / 2);
         // When a selected door is being replaced, DoorPosition is already that door's own
         // position. That position is already at the front, so it is used unchanged.
         if (MAIN._issellectedDoor)

@@ -235,12 +235,14 @@ public class HandleEdit : MonoBehaviour
         // The old length must be read before it is overwritten, because the shift uses the
         // difference between the two.
         float prevLenght = t.GetComponent<Panel>().handleLenght;
+        // The length goes on the cube's longer local axis, the one it runs along as it stands: a
+        // turn (HandleHorizon/HandleVertical) rotates the cube and leaves its scale as it was.
+        t.transform.localScale = t.transform.localScale.x > t.transform.localScale.y ? new Vector3(lenght, t.transform.localScale.y, t.transform.localScale.z) : new Vector3(t.transform.localScale.x, lenght, t.transform.localScale.z);
 
         if (t.GetComponent<Panel>().handleRotation == "Vertical")
         {
           if (t.GetComponent<Panel>().handleLocation == "UpLeft" || t.GetComponent<Panel>().handleLocation == "UpRight" || t.GetComponent<Panel>().handleLocation == "CenterTop")
           {
-            t.transform.localScale = new Vector3(t.transform.localScale.x, lenght, t.transform.localScale.z);
             // A handle set vertically at the top keeps its upper end fixed, so it moves down by
             // half the growth. Going from 0.128 to 0.16 moves it 0.016 down.
             t.transform.position = new Vector3(t.transform.position.x, t.transform.position.y - (lenght - prevLenght) / 2, t.transform.position.z);
@@ -249,7 +251,6 @@ public class HandleEdit : MonoBehaviour
           }
           if (t.GetComponent<Panel>().handleLocation == "DownLeft" || t.GetComponent<Panel>().handleLocation == "DownRight" || t.GetComponent<Panel>().handleLocation == "CenterBottom")
           {
-            t.transform.localScale = new Vector3(t.transform.localScale.x, lenght, t.transform.localScale.z);
             // A handle at the bottom keeps its lower end fixed and moves up by half the growth.
             t.transform.position = new Vector3(t.transform.position.x, t.transform.position.y + (lenght - prevLenght) / 2, t.transform.position.z);
             t.GetComponent<Panel>().handleLenght = lenght;
@@ -258,7 +259,6 @@ public class HandleEdit : MonoBehaviour
           // Handles on the centre lines grow equally both ways, so only the scale changes.
           if (t.GetComponent<Panel>().handleLocation == "CenterLeft" || t.GetComponent<Panel>().handleLocation == "CenterRight" || t.GetComponent<Panel>().handleLocation == "Center")
           {
-            t.transform.localScale = new Vector3(t.transform.localScale.x, lenght, t.transform.localScale.z);
             t.GetComponent<Panel>().handleLenght = lenght;
             MAIN.DOORsellected.GetComponent<Panel>().handleLenght = lenght;
           }
@@ -267,7 +267,6 @@ public class HandleEdit : MonoBehaviour
         {
           if (t.GetComponent<Panel>().handleLocation == "UpLeft" || t.GetComponent<Panel>().handleLocation == "DownLeft" || t.GetComponent<Panel>().handleLocation == "CenterLeft")
           {
-            t.transform.localScale = new Vector3(lenght, t.transform.localScale.y, t.transform.localScale.z);
             // A horizontal handle on the left keeps its left end fixed and moves right by half the
             // growth; on the right it moves left.
             t.transform.position = new Vector3(t.transform.position.x + (lenght - prevLenght) / 2, t.transform.position.y, t.transform.position.z);
@@ -276,14 +275,12 @@ public class HandleEdit : MonoBehaviour
           }
           if (t.GetComponent<Panel>().handleLocation == "UpRight" || t.GetComponent<Panel>().handleLocation == "DownRight" || t.GetComponent<Panel>().handleLocation == "CenterRight")
           {
-            t.transform.localScale = new Vector3(lenght, t.transform.localScale.y, t.transform.localScale.z);
             t.transform.position = new Vector3(t.transform.position.x - (lenght - prevLenght) / 2, t.transform.position.y, t.transform.position.z);
             t.GetComponent<Panel>().handleLenght = lenght;
             MAIN.DOORsellected.GetComponent<Panel>().handleLenght = lenght;
           }
           if (t.GetComponent<Panel>().handleLocation == "Center" || t.GetComponent<Panel>().handleLocation == "CenterTop" || t.GetComponent<Panel>().handleLocation == "CenterBottom")
           {
-            t.transform.localScale = new Vector3(lenght, t.transform.localScale.y, t.transform.localScale.z);
             t.GetComponent<Panel>().handleLenght = lenght;
             MAIN.DOORsellected.GetComponent<Panel>().handleLenght = lenght;
           }
@@ -367,9 +364,10 @@ public class HandleEdit : MonoBehaviour
       MAIN.DOORsellected.GetComponent<Panel>().handleType = "HandleU";
           MAIN.DOORsellected.AddComponent<Handle>().HandleCylinder("HandleU", "Top", MAIN.DOORsellected.GetComponent<Renderer>().bounds.size.x, handleBarH, MAIN.DOORsellected.GetComponent<Panel>().panelT, 0f, MAIN.DOORsellected);
       MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.transform;
-      // panelW is taken from the renderer's height after the shrink, so it records the shortened
+      // panelH is taken from the renderer's height after the shrink, so it records the shortened
       // panel.
-      MAIN.DOORsellected.GetComponent<Panel>().panelW = MAIN.DOORsellected.GetComponent<Renderer>().bounds.size.y;
+      MAIN.DOORsellected.GetComponent<Panel>().panelH = MAIN.DOORsellected.GetComponent<Renderer>().bounds.size.y;
+      MAIN.DOORsellected.GetComponent<Panel>().H = MAIN.DOORsellected.GetComponent<Panel>().panelH;
       MAIN.DOORsellected.GetComponent<Panel>().handleRotation = "Horizon";
       MAIN.DOORsellected.GetComponent<Panel>().panelTaynamSL = 1;
       // The part code uses panelH in millimetres rounded to one decimal, for example 0.7 gives
@@ -412,7 +410,8 @@ public class HandleEdit : MonoBehaviour
           // gives up the full handleBarH (0.03) strip at the top.
           MAIN.DOORsellected.AddComponent<Handle>().HandleCylinder("HandleV", "Top", MAIN.DOORsellected.GetComponent<Renderer>().bounds.size.x, handleBarD, MAIN.DOORsellected.GetComponent<Panel>().panelT, 0f, MAIN.DOORsellected);
       MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.transform;
-      MAIN.DOORsellected.GetComponent<Panel>().panelW = MAIN.DOORsellected.GetComponent<Renderer>().bounds.size.y;
+      MAIN.DOORsellected.GetComponent<Panel>().panelH = MAIN.DOORsellected.GetComponent<Renderer>().bounds.size.y;
+      MAIN.DOORsellected.GetComponent<Panel>().H = MAIN.DOORsellected.GetComponent<Panel>().panelH;
       MAIN.DOORsellected.GetComponent<Panel>().panelTaynamMa = "";
       MAIN.DOORsellected.GetComponent<Panel>().panelTaynamSL = 0;
 

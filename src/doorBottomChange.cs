@@ -58,6 +58,8 @@ public class doorBottomChange : MonoBehaviour
             // Y scale is set from world height plus del, which matches only when the unparented
             // door's scale equals its mesh height in world units.
             MAIN.DOORsellected.transform.localScale = new Vector3(MAIN.DOORsellected.transform.localScale.x, szz + del, MAIN.DOORsellected.transform.localScale.z);
+            MAIN.DOORsellected.GetComponent<Panel>().panelH = szz + del;
+            MAIN.DOORsellected.GetComponent<Panel>().H = MAIN.DOORsellected.GetComponent<Panel>().panelH;
             // Moving down by half of del keeps the top edge fixed and extends the bottom by del.
             MAIN.DOORsellected.transform.position = new Vector3(MAIN.DOORsellected.transform.position.x, MAIN.DOORsellected.transform.position.y - del / 2, MAIN.DOORsellected.transform.position.z);
             MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().GoParent.transform;

@@ -63,6 +63,8 @@ public class doorRightChange : MonoBehaviour {
             // With no parent, localScale equals world size only for a unit mesh; then 500 mm on a
             // 0.6 wide door gives 1.1.
             MAIN.DOORsellected.transform.localScale = new Vector3(maxx + decreaseLength, MAIN.DOORsellected.transform.localScale.y, MAIN.DOORsellected.transform.localScale.z);
+            MAIN.DOORsellected.GetComponent<Panel>().panelW = maxx + decreaseLength;
+            MAIN.DOORsellected.GetComponent<Panel>().W = MAIN.DOORsellected.GetComponent<Panel>().panelW;
             // Half the change moves the centre, so the left edge stays fixed and only the right
             // edge moves, e.g. 0.6 to 1.1 shifts the centre 0.25.
             MAIN.DOORsellected.transform.position = new Vector3(MAIN.DOORsellected.transform.position.x + decreaseLength/2, MAIN.DOORsellected.transform.position.y, MAIN.DOORsellected.transform.position.z);

@@ -59,6 +59,8 @@ public class doorTopChange : MonoBehaviour {
             // Height goes into localScale.y, e.g. 0.7 plus 300 mm gives 1.0, which holds only for
             // a unit mesh with no parent.
             MAIN.DOORsellected.transform.localScale = new Vector3(MAIN.DOORsellected.transform.localScale.x , maxx + decreaseLength, MAIN.DOORsellected.transform.localScale.z);
+            MAIN.DOORsellected.GetComponent<Panel>().panelH = maxx + decreaseLength;
+            MAIN.DOORsellected.GetComponent<Panel>().H = MAIN.DOORsellected.GetComponent<Panel>().panelH;
             // The centre rises by half, so the bottom edge stays fixed.
             MAIN.DOORsellected.transform.position = new Vector3(MAIN.DOORsellected.transform.position.x , MAIN.DOORsellected.transform.position.y+decreaseLength/2, MAIN.DOORsellected.transform.position.z);
 

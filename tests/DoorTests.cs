@@ -285,30 +285,34 @@ public class DoorTests
 	[Fact]
 	public void Top_GrowsTheLeafAndShrinksTheOneAboveInsideTheirHolder()
 	{
-		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "type infDoorTop 20", "dump cubeOrigin");
+		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "type infDoorTop 20", "dump cubeOrigin", "click D2B", "dump infH");
 		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 300, 17 }, new float[] { 409.5f, 169, 8.5f });
 		Box(p, "D2T", "dump cubeOrigin", new float[] { 762, 260, 17 }, new float[] { 409.5f, 451, 8.5f });
 		string holder = TreeUnder(p, "D2V", "dump cubeOrigin");
 		Assert.Contains("  D2B ", holder);
 		Assert.Contains("  D2T ", holder);
+		// Picked again, the form shows the new height.
+		Assert.Equal("300", Player.Text(p.Line("infH", "dump infH")));
 	}
 
 	[Fact]
 	public void Bottom_GrowsTheLeafAndShrinksTheOneBelow()
 	{
-		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2T", "type infDoorBottom 30", "dump D2V");
+		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2T", "type infDoorBottom 30", "dump D2V", "click D2T", "dump infH");
 		Box(p, "D2T", "dump D2V", new float[] { 762, 310, 17 }, new float[] { 409.5f, 426, 8.5f });
 		Box(p, "D2B", "dump D2V", new float[] { 762, 250, 17 }, new float[] { 409.5f, 144, 8.5f });
+		Assert.Equal("310", Player.Text(p.Line("infH", "dump infH")));
 	}
 
 	[Fact]
 	public void Right_GrowsTheLeafAndShrinksItsNeighbourWithTheirHandles()
 	{
-		var p = Run(Zone, "call DDDDD.DoorD2", "click D2L", "type infDoorRight 15", "dump D2");
+		var p = Run(Zone, "call DDDDD.DoorD2", "click D2L", "type infDoorRight 15", "dump D2", "click D2L", "dump infW");
 		Box(p, "D2L", "dump D2", new float[] { 395, 562, 17 }, new float[] { 226, 300, 8.5f });
 		Box(p, "D2R", "dump D2", new float[] { 365, 562, 17 }, new float[] { 608, 300, 8.5f });
 		Assert.Equal(393.5f, HandlePos(p, "D2L", "dump D2")[0]);
 		Assert.Equal(455.5f, HandlePos(p, "D2R", "dump D2")[0]);
+		Assert.Equal("395", Player.Text(p.Line("infW", "dump infW")));
 	}
 
 	[Fact]

@@ -152,15 +152,15 @@ public class ModuleTests
 			"click FRAME-F", "click FRAME-F/cubeOrigin/Zone", "call Door.btnD1L", "dump D1L",
 			"click KCW-F", "call Door.btnD1F", "dump D1F",
 			"click FRAME-F", "click D1L", "call Door.btnD1R", "dump FRAME-F");
-		// Inset: the zone less 2 mm on each side, handle 30 mm from the free edge.
-		Box(p.Line("D1L", "dump D1L"), new float[] { 762, 562, 17 }, new float[] { 400, 300, -8.5f });
-		Box(p.Line("Handle", "dump D1L"), new float[] { 10, 128, 10 }, new float[] { 751, 300, -27.5f });
+		// Inset in the opening: the zone less 2 mm on each side, handle 30 mm from the free edge.
+		Box(p.Line("D1L", "dump D1L"), new float[] { 762, 562, 17 }, new float[] { 400, 300, 8.5f });
+		Box(p.Line("Handle", "dump D1L"), new float[] { 10, 128, 10 }, new float[] { 751, 300, -10.5f });
 		// Overlay: the cabinet less 1 mm on each side; a flap has its handle across the bottom.
 		Box(p.Line("D1F", "dump D1F"), new float[] { 398, 798, 17 }, new float[] { 200, 1800, 231.5f });
 		Box(p.Line("Handle", "dump D1F"), new float[] { 128, 10, 10 }, new float[] { 200, 1431, 212.5f });
 		// In place of the door: same size and place, handle on the other side.
-		Box(p.Line("D1R", "dump FRAME-F"), new float[] { 762, 562, 17 }, new float[] { 400, 300, -8.5f });
-		Box(p.Line("Handle", "dump FRAME-F"), new float[] { 10, 128, 10 }, new float[] { 49, 300, -27.5f });
+		Box(p.Line("D1R", "dump FRAME-F"), new float[] { 762, 562, 17 }, new float[] { 400, 300, 8.5f });
+		Box(p.Line("Handle", "dump FRAME-F"), new float[] { 10, 128, 10 }, new float[] { 49, 300, -10.5f });
 		Assert.Empty(All(p, "D1L", "dump FRAME-F"));
 	}
 
@@ -172,12 +172,12 @@ public class ModuleTests
 			"click KCB-F", "click KCB-F/cubeOrigin/HM/Zone1", "call Door.btnD2",
 			"click KCW-F", "call Door.btnD4V",
 			"click KCB-F", "click D2L", "call Door.btnD3V", "dump KCB-F", "dump KCW-F");
-		// Two leaves side by side in the zone (766 x 324.5): (762 / 2 - 1) wide, 2 mm apart.
-		Box(p.Line("D2R", "dump KCB-F"), new float[] { 380, 320.5f, 17 }, new float[] { 591, 279.2f, -8.5f });
+		// Two leaves side by side in the zone (766 x 324.5): (762 / 2 - 1) wide, 2 mm apart, inset.
+		Box(p.Line("D2R", "dump KCB-F"), new float[] { 380, 320.5f, 17 }, new float[] { 591, 279.2f, 8.5f });
 		// The left leaf replaced by three stacked ones: (320.5 - 2 x 2) / 3 high.
 		Assert.Empty(All(p, "D2L", "dump KCB-F"));
-		Box(p.Line("D3VT", "dump KCB-F"), new float[] { 380, 105.5f, 17 }, new float[] { 209, 386.7f, -8.5f });
-		Box(p.Line("D3VB", "dump KCB-F"), new float[] { 380, 105.5f, 17 }, new float[] { 209, 171.7f, -8.5f });
+		Box(p.Line("D3VT", "dump KCB-F"), new float[] { 380, 105.5f, 17 }, new float[] { 209, 386.7f, 8.5f });
+		Box(p.Line("D3VB", "dump KCB-F"), new float[] { 380, 105.5f, 17 }, new float[] { 209, 171.7f, 8.5f });
 		// Four stacked leaves over the wall unit (398 x 798): (798 - 3 x 2) / 4 high.
 		Box(p.Line("D4VT", "dump KCW-F"), new float[] { 398, 198, 17 }, new float[] { 200, 2100, 231.5f });
 		Box(p.Line("D4VM1", "dump KCW-F"), new float[] { 398, 198, 17 }, new float[] { 200, 1900, 231.5f });
@@ -243,10 +243,15 @@ public class ModuleTests
 	{
 		var p = new Player();
 		p.Run("call Kitchen.KCB_D1L", "click KCB-D1L", "click D1L",
-			"set DropHandType 2", "dump D1L", "set DropHandType 0", "dump D1L", "set DropHandType 1", "dump D1L");
+			"set DropHandType 2", "dump D1L", "click D1L", "dump infW", "dump infH", "set DropHandType 0", "dump D1L", "set DropHandType 1", "dump D1L",
+			"set DropHandType 3", "click D1L", "dump infH");
 		// U profile: the door 30 mm shorter on the same lower edge, the profile along its top.
 		Box(p.Line("D1L", "set DropHandType 2"), new float[] { 798, 668, 17 }, new float[] { 400, 435, -8.5f });
 		Box(p.Line("HandleCube", "set DropHandType 2"), new float[] { 798, 30, 17 }, new float[] { 400, 784, -10.5f });
+		// Picked again, the form shows the shortened door (798 x 668; a V profile later takes 30 mm more).
+		Assert.Equal("798", Player.Text(p.Line("infW", "set DropHandType 2")));
+		Assert.Equal("668", Player.Text(p.Line("infH", "set DropHandType 2")));
+		Assert.Equal("638", Player.Text(p.Line("infH", "set DropHandType 3")));
 		// None: the handle is gone.
 		Assert.Empty(All(p, "HandleCube", "set DropHandType 0"));
 		// Surface handle again, lying (the profile turned the door's handle horizontal).
@@ -260,12 +265,14 @@ public class ModuleTests
 		var p = new Player();
 		p.Run("call Kitchen.KCB_D1L", "click KCB-D1L", "click D1L",
 			"set DropHandPos 8", "dump HandleCube", "set DropHandLen 4", "dump HandleCube",
-			"set DropHandRot 1", "set DropHandRot 0", "dump HandleCube");
+			"set DropHandRot 1", "set DropHandRot 0", "dump HandleCube", "set DropHandLen 5", "dump HandleCube");
 		// Bottom centre: its lower end 30 mm above the door's lower edge (101).
 		Box(p.Line("HandleCube", "set DropHandPos 8"), new float[] { 10, 128, 10 }, new float[] { 400, 195, -27.5f });
 		// 192 mm long, the lower end kept.
 		Box(p.Line("HandleCube", "set DropHandLen 4"), new float[] { 10, 192, 10 }, new float[] { 400, 227, -27.5f });
 		// Turned across, 30 mm above the lower edge.
 		Box(p.Line("HandleCube", "set DropHandRot 0"), new float[] { 192, 10, 10 }, new float[] { 400, 131, -27.5f });
+		// Turned, it takes a new length along itself: 224 mm across, still centred.
+		Box(p.Line("HandleCube", "set DropHandLen 5"), new float[] { 224, 10, 10 }, new float[] { 400, 131, -27.5f });
 	}
 }
