@@ -210,16 +210,17 @@ public partial class DDDDD : MonoBehaviour
     {
         if (MAIN._issellected && MAIN._issellectedDoor)
         {
-            // The door branch reads the old door's sizes and offsets from the holder that is the
-            // door's parent, and its hinge, handle and material from the door itself.
+            // The door branch reads the old door's size and left offset from its holder (the door
+            // itself when it hangs directly in its zone), and the rest from the door itself.
             GameObject DOOR = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject;
-            float door = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorW;
-            float doorH = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorH;
-            float doorFront = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorFront;
-            float doorLeft = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
-            float doorRight = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorRight;
-            float doorTop = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorTop;
-            float doorBottom = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorBottom;
+            GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == DOOR ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+            float door = holder.GetComponent<Panel>().doorW;
+            float doorH = holder.GetComponent<Panel>().doorH;
+            float doorFront = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
+            float doorLeft = holder.GetComponent<Panel>().doorLeft;
+            float doorRight = MAIN.DOORsellected.GetComponent<Panel>().doorRight;
+            float doorTop = MAIN.DOORsellected.GetComponent<Panel>().doorTop;
+            float doorBottom = MAIN.DOORsellected.GetComponent<Panel>().doorBottom;
 
             string doorHingle = MAIN.DOORsellected.GetComponent<Panel>().hingleType;
             int doorHingleCount = MAIN.DOORsellected.GetComponent<Panel>().hingleNumber;
@@ -229,9 +230,9 @@ public partial class DDDDD : MonoBehaviour
             Material doormat = MAIN.DOORsellected.GetComponent<Panel>().doorMaterial;
             float doorT = MAIN.DOORsellected.GetComponent<Panel>().panelT;
 
-
-            // Destroying the parent removes the old holder together with the door and its handle.
-            Destroy(MAIN.DOORsellected.transform.parent.gameObject);
+            DoorBaseCreate(DOOR, DOOR, "D1L", door, doorH, doorFront, doorLeft, doorRight, doorTop, doorBottom, doorHingle, "Left", doorHingleCount, doorHandle, "CenterRight", doorHandleRotation, doormat, doorT);
+            // Destroying the holder removes it together with the door and its handle; the zone stays.
+            Destroy(holder);
             // Clearing the flags stops the zone and cabinet branches below from also running in
             // this call.
             MAIN._issellected = false;
@@ -240,13 +241,13 @@ public partial class DDDDD : MonoBehaviour
         if (MAIN._issellected && MAIN._issellectedZone && !MAIN._issellectedDoor)
         {
             GameObject DOOR = MAIN.ZONEsellected;
-            // The zone branch subtracts gap2 on each side. The offsets also subtract the panel
-            // thickness, so the door covers the frame edges.
+            // The zone branch subtracts gap2 on each side, so the door is centred in the zone
+            // (doorLeft 0: it reaches no further left than right).
             float zoneW = MAIN.ZONEsellected.GetComponent<Renderer>().bounds.size.x - 2 * gap2;
             float zoneH = MAIN.ZONEsellected.GetComponent<Renderer>().bounds.size.y - 2 * gap2;
             string type = "D1L";
             float doorFront = 0;
-            float doorLeft = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
+            float doorLeft = 0;
             float doorRight = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
             float doorTop = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
             float doorBottom = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
@@ -269,7 +270,7 @@ public partial class DDDDD : MonoBehaviour
             float zoneH = MAIN.GOsellected.GetComponent<Panel>().panelH - 2 * gap1;
             string type = "D1L";
             float depth = MAIN.GOsellected.GetComponent<Panel>().panelT;
-            float doorLeft = -gap1;
+            float doorLeft = 0;
             float doorRight = -gap1;
             float doorTop = -gap1;
             float doorBottom = -gap1;
@@ -313,13 +314,14 @@ public partial class DDDDD : MonoBehaviour
             DOOR.AddComponent<Panel>();
 
             GameObject DOORSellected = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject;
-            float door = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorW;
-            float doorH = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorH;
-            float doorFront = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorFront;
-            float doorLeft = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
-            float doorRight = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorRight;
-            float doorTop = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorTop;
-            float doorBottom = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorBottom;
+            GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == DOORSellected ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+            float door = holder.GetComponent<Panel>().doorW;
+            float doorH = holder.GetComponent<Panel>().doorH;
+            float doorFront = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
+            float doorLeft = holder.GetComponent<Panel>().doorLeft;
+            float doorRight = MAIN.DOORsellected.GetComponent<Panel>().doorRight;
+            float doorTop = MAIN.DOORsellected.GetComponent<Panel>().doorTop;
+            float doorBottom = MAIN.DOORsellected.GetComponent<Panel>().doorBottom;
 
             string doorHingle = MAIN.DOORsellected.GetComponent<Panel>().hingleType;
             int doorHingleCount = MAIN.DOORsellected.GetComponent<Panel>().hingleNumber;
@@ -330,10 +332,12 @@ public partial class DDDDD : MonoBehaviour
             float t = MAIN.DOORsellected.GetComponent<Panel>().panelT;
 
             DoorBaseCreate(DOOR, DOORSellected, "D1R", door, doorH, doorFront, doorLeft, doorRight, doorTop, doorBottom, doorHingle, "Right", doorHingleCount, doorHandle, "CenterLeft", doorHandleRotation, doormat, t);
+            DOOR.GetComponent<Panel>().doorW = door;
+            DOOR.GetComponent<Panel>().doorH = doorH;
 
             // The old holder is destroyed only after DoorBaseCreate has used its values. The
             // destroy is deferred to the end of the frame in any case.
-            Destroy(MAIN.DOORsellected.transform.parent.gameObject);
+            Destroy(holder);
 
         }
         if (MAIN._issellected && MAIN._issellectedZone && !MAIN._issellectedDoor)
@@ -343,7 +347,7 @@ public partial class DDDDD : MonoBehaviour
             float zoneH = MAIN.ZONEsellected.GetComponent<Renderer>().bounds.size.y - 2 * gap2;
             string type = "D1R";
             float doorFront = 0;
-            float doorLeft = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
+            float doorLeft = 0;
             float doorRight = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
             float doorTop = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
             float doorBottom = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
@@ -366,7 +370,7 @@ public partial class DDDDD : MonoBehaviour
             float zoneH = MAIN.GOsellected.GetComponent<Panel>().panelH - 2 * gap1;
             string type = "D1R";
             float depth = MAIN.GOsellected.GetComponent<Panel>().panelT;
-            float doorLeft = -gap1;
+            float doorLeft = 0;
             float doorRight = -gap1;
             float doorTop = -gap1;
             float doorBottom = -gap1;
@@ -406,10 +410,11 @@ public partial class DDDDD : MonoBehaviour
             DOOR.AddComponent<Panel>();
 
             GameObject DOORSellected = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject;
-            float door = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorW;
-            float doorH = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorH;
+            GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == DOORSellected ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+            float door = holder.GetComponent<Panel>().doorW;
+            float doorH = holder.GetComponent<Panel>().doorH;
             float doorFront = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
-            float doorLeft = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
+            float doorLeft = holder.GetComponent<Panel>().doorLeft;
             float doorRight = MAIN.DOORsellected.GetComponent<Panel>().doorRight;
             float doorTop = MAIN.DOORsellected.GetComponent<Panel>().doorTop;
             float doorBottom = MAIN.DOORsellected.GetComponent<Panel>().doorBottom;
@@ -430,7 +435,7 @@ public partial class DDDDD : MonoBehaviour
             DOOR.GetComponent<Panel>().doorH = doorH;
             DOOR.GetComponent<Panel>().doorT = t;
 
-            Destroy(MAIN.DOORsellected.transform.parent.gameObject);
+            Destroy(holder);
         }
         if (MAIN._issellected && MAIN._issellectedZone && !MAIN._issellectedDoor)
         {
@@ -448,7 +453,7 @@ public partial class DDDDD : MonoBehaviour
             float zoneH = MAIN.ZONEsellected.GetComponent<Renderer>().bounds.size.y - 2 * gap2;
             string type = "D1V";
             float doorFront = 0;
-            float doorLeft = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
+            float doorLeft = 0;
             float doorRight = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
             float doorTop = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
             float doorBottom = -gap2 - MAIN.GOsellected.GetComponent<Panel>().panelT;
@@ -482,7 +487,7 @@ public partial class DDDDD : MonoBehaviour
             float zoneH = MAIN.GOsellected.GetComponent<Panel>().panelH - 2 * gap1;
             string type = "D1V";
             float doorFront = MAIN.GOsellected.GetComponent<Panel>().panelT;
-            float doorLeft = -gap1;
+            float doorLeft = 0;
             float doorRight = -gap1;
             float doorTop = -gap1;
             float doorBottom = -gap1;

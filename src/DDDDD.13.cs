@@ -25,17 +25,18 @@ public partial class DDDDD : MonoBehaviour {
 
 			//sizes
 			GameObject modul = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject; 
+			GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == modul ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
 			// Each half takes half the old holder's doorW less gap1. For example, doorW 0.6 with
 			// gap1 0.002 gives 0.298 per door.
-			float DLW = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorW / 2 - gap1;
-			float DLH = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorH;
+			float DLW = holder.GetComponent<Panel>().doorW / 2 - gap1;
+			float DLH = holder.GetComponent<Panel>().doorH;
 
 
 			// Gap and offsets come from the old door so the new pair sits where it did, and the
 			// left offset is read from the old holder.
 			float DLGap = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
 			float DLtop = MAIN.DOORsellected.GetComponent<Panel>().doorTop;
-			float DLleft = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
+			float DLleft = holder.GetComponent<Panel>().doorLeft;
 			float DLright = MAIN.DOORsellected.GetComponent<Panel>().doorRight;
 			float DLdown = MAIN.DOORsellected.GetComponent<Panel>().doorBottom;
 			//door
@@ -56,12 +57,12 @@ public partial class DDDDD : MonoBehaviour {
 
 			// The holder keeps the full width of the holder it replaces, not the sum of the two
 			// halves.
-			myBox.GetComponent<Panel>().doorW = MAIN.DOORsellected.transform.parent.gameObject.GetComponent<Panel>().doorW;
+			myBox.GetComponent<Panel>().doorW = holder.GetComponent<Panel>().doorW;
 			myBox.GetComponent<Panel>().doorH = DLH;
 			myBox.GetComponent<Panel>().doorT = DpanelT;
 			// The old holder is destroyed only after every value has been read from it and its
 			// children. Moving this earlier would leave the reads pointing at a dying object.
-			Destroy (MAIN.DOORsellected.transform.parent.gameObject);
+			Destroy (holder);
 
 		}
 
@@ -89,7 +90,7 @@ public partial class DDDDD : MonoBehaviour {
 			float DLGap = 0;
 			//gap
 			float DLtop = -gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
-			float DLleft = -gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
+			float DLleft = 0;
 			float DLright =-gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
 			float DLdown = -gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
 			//door
@@ -141,7 +142,7 @@ public partial class DDDDD : MonoBehaviour {
 			float DLGap = MAIN.GOsellected.GetComponent<Panel>().panelT;
 			//gap
 			float DLtop = -gap1;
-			float DLleft = -gap1;
+			float DLleft = 0;
 			float DLright =-gap1;
 			float DLdown = -gap1;
 			//door
@@ -203,14 +204,15 @@ public partial class DDDDD : MonoBehaviour {
 
 			//sizes
 			GameObject modul = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject; 
-			float DLW = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorW;
+			GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == modul ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+			float DLW = holder.GetComponent<Panel>().doorW;
 			// Each door keeps the full width and takes half the height less gap1.
-			float DLH = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorH / 2 - gap1;
+			float DLH = holder.GetComponent<Panel>().doorH / 2 - gap1;
 
 
 			float DLGap = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
 			float DLtop = MAIN.DOORsellected.GetComponent<Panel>().doorTop;
-			float DLleft = MAIN.DOORsellected.transform.parent.GetComponent<Panel>().doorLeft;
+			float DLleft = holder.GetComponent<Panel>().doorLeft;
 			float DLright = MAIN.DOORsellected.GetComponent<Panel>().doorRight;
 			float DLdown = MAIN.DOORsellected.GetComponent<Panel>().doorBottom;
 			//door
@@ -229,11 +231,11 @@ public partial class DDDDD : MonoBehaviour {
 
 			// Width is stored from DLW, which in this branch equals the old holder's doorW.
 			myBox.GetComponent<Panel>().doorW = DLW;
-			myBox.GetComponent<Panel>().doorH = MAIN.DOORsellected.transform.parent.gameObject.GetComponent<Panel>().doorH;
+			myBox.GetComponent<Panel>().doorH = holder.GetComponent<Panel>().doorH;
 			myBox.GetComponent<Panel>().doorT = DpanelT;
 			// The old holder is destroyed only after its sizes and its door's settings have been
 			// read.
-			Destroy (MAIN.DOORsellected.transform.parent.gameObject);
+			Destroy (holder);
 
 		}
 
@@ -261,7 +263,7 @@ public partial class DDDDD : MonoBehaviour {
 			float DLGap = 0;
 			//gap
 			float DLtop = -gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
-			float DLleft = -gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
+			float DLleft = 0;
 			float DLright =-gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
 			float DLdown = -gap2-MAIN.GOsellected.GetComponent<Panel>().panelT;
 			//door
@@ -309,7 +311,7 @@ public partial class DDDDD : MonoBehaviour {
 			float DLGap = MAIN.GOsellected.GetComponent<Panel>().panelT;
 			//gap
 			float DLtop = -gap1;
-			float DLleft = -gap1;
+			float DLleft = 0;
 			float DLright =-gap1;
 			float DLdown = -gap1;
 			//door

@@ -36,18 +36,23 @@ public class DoorTests
 	[Fact]
 	public void BtnD1L_OnAZone_BuildsALeftHungDoorInsetInTheZone()
 	{
-		var p = Run(Zone, "call DDDDD.btnD1L", "dump Zone");
-		// 766 - 2 * 2 gap; shifted by -doorLeft/2 = (2 + 17) / 2; handle at the right edge.
-		Box(p, "D1L", "dump Zone", new float[] { 762, 562, 17 }, new float[] { 409.5f, 300, 8.5f });
-		Assert.Equal(760.5f, HandlePos(p, "D1L", "dump Zone")[0]);
+		var p = Run(Zone, "call DDDDD.btnD1L", "dump Zone", "click D1L", "call DDDDD.btnD1R", "click D1R", "call DDDDD.btnD1L", "dump cubeOrigin");
+		// 766 - 2 * 2 gap, centred in the zone; handle at the right edge.
+		Box(p, "D1L", "dump Zone", new float[] { 762, 562, 17 }, new float[] { 400, 300, 8.5f });
+		Assert.Equal(751, HandlePos(p, "D1L", "dump Zone")[0]);
+		// In place of it a D1R (in a holder), then a D1L again: each takes the old one's box and
+		// only the old door or its holder goes, the zone stays.
+		Box(p, "D1L", "dump cubeOrigin", new float[] { 762, 562, 17 }, new float[] { 400, 300, 8.5f });
+		Assert.Contains("  D1L ", TreeUnder(p, "Zone", "dump cubeOrigin"));
+		Assert.DoesNotContain("D1R", p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin")));
 	}
 
 	[Fact]
 	public void BtnD1R_OverACabinet_CoversTheCarcassWithTheHandleLeft()
 	{
 		var p = Run(Cabinet, "call DDDDD.btnD1R", "dump Zone");
-		Box(p, "D1R", "dump Zone", new float[] { 798, 598, 17 }, new float[] { 400.5f, 300, -8.5f });
-		Assert.Equal(31.5f, HandlePos(p, "D1R", "dump Zone")[0]);
+		Box(p, "D1R", "dump Zone", new float[] { 798, 598, 17 }, new float[] { 400, 300, -8.5f });
+		Assert.Equal(31, HandlePos(p, "D1R", "dump Zone")[0]);
 	}
 
 	[Fact]
@@ -173,7 +178,7 @@ public class DoorTests
 		Assert.Contains(" hidden", p.Line("D1V", "dump cubeOrigin"));
 		var door = tree.Split('\n')[1];
 		Assert.Equal(new float[] { 762, 562, 17 }, Player.Size(door));
-		Assert.Equal(new float[] { 409.5f, 300, 8.5f }, Player.Pos(door));
+		Assert.Equal(new float[] { 400, 300, 8.5f }, Player.Pos(door));
 	}
 
 	[Fact]
@@ -192,19 +197,19 @@ public class DoorTests
 	public void DoorD2V_OverACabinet_StacksTwoDoorsInAHolder()
 	{
 		var p = Run(Cabinet, "call DDDDD.DoorD2V", "dump cubeOrigin");
-		Box(p, "D2T", "dump cubeOrigin", new float[] { 798, 298, 17 }, new float[] { 400.5f, 450, -8.5f });
-		Box(p, "D2B", "dump cubeOrigin", new float[] { 798, 298, 17 }, new float[] { 400.5f, 150, -8.5f });
+		Box(p, "D2T", "dump cubeOrigin", new float[] { 798, 298, 17 }, new float[] { 400, 450, -8.5f });
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 798, 298, 17 }, new float[] { 400, 150, -8.5f });
 		Assert.Contains("  D2T ", TreeUnder(p, "D2V", "dump cubeOrigin"));
 	}
 
 	[Fact]
-	public void DoorD1L_InPlaceOfAHolderDoor_DeletesIt()
+	public void DoorD1L_InPlaceOfAHolderDoor_TakesItsPlace()
 	{
-		var p = Run(Zone, "call DDDDD.DoorD1V", "click Handle", "call DDDDD.btnD1L", "dump cubeOrigin");
+		var p = Run(Cabinet, "call DDDDD.DoorD1V", "click Handle", "call DDDDD.btnD1L", "dump cubeOrigin");
 		string after = p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin"));
 		Assert.DoesNotContain("D1V", after);
-		Assert.DoesNotContain("D1L", after);
-		Assert.Contains("  Zone ", after);
+		Box(p, "D1L", "dump cubeOrigin", new float[] { 798, 598, 17 }, new float[] { 400, 300, -8.5f });
+		Assert.Contains("  D1L ", TreeUnder(p, "Zone", "dump cubeOrigin"));
 	}
 
 	// ---- Door editing ----
@@ -231,8 +236,8 @@ public class DoorTests
 	public void DoorLeft_GrowsTheLeftEdgeAndKeepsARightHandle()
 	{
 		var p = Run(Zone, "call DDDDD.btnD1L", "type infDoorLeft 20", "click Handle", "call DoorEdit.DoorLeft 20", "dump Zone", "dump infDoorLeft");
-		Box(p, "D1L", "dump Zone", new float[] { 782, 562, 17 }, new float[] { 399.5f, 300, 8.5f });
-		Assert.Equal(760.5f, HandlePos(p, "D1L", "dump Zone")[0]);
+		Box(p, "D1L", "dump Zone", new float[] { 782, 562, 17 }, new float[] { 390, 300, 8.5f });
+		Assert.Equal(751, HandlePos(p, "D1L", "dump Zone")[0]);
 		Assert.Equal("", Player.Text(p.Line("infDoorLeft", "dump infDoorLeft")));
 	}
 
@@ -242,7 +247,7 @@ public class DoorTests
 		var p = Run(Zone, "call DDDDD.DoorD1V", "click Handle", "type infDoorLeft 10", "dump cubeOrigin");
 		var door = TreeUnder(p, "D1V", "dump cubeOrigin").Split('\n')[1];
 		Assert.Equal(new float[] { 772, 562, 17 }, Player.Size(door));
-		Assert.Equal(new float[] { 404.5f, 300, 8.5f }, Player.Pos(door));
+		Assert.Equal(new float[] { 395, 300, 8.5f }, Player.Pos(door));
 	}
 
 	// DoorEdit.DoorLeft/DoorRight/DoorTop/DoorBottom read the fields that infDoorLeft and the door*Change handlers own:
@@ -251,25 +256,25 @@ public class DoorTests
 	public void DoorRight_GrowsTheRightEdgeAndMovesACentredHandleHalfway()
 	{
 		var p = Run(Zone, "call DDDDD.DoorD2V", "type infDoorRight 10", "click D2T", "call DoorEdit.DoorRight 10", "dump D2V");
-		Box(p, "D2T", "dump D2V", new float[] { 772, 280, 17 }, new float[] { 414.5f, 441, 8.5f });
-		Assert.Equal(414.5f, HandlePos(p, "D2T", "dump D2V")[0]);
+		Box(p, "D2T", "dump D2V", new float[] { 772, 280, 17 }, new float[] { 405, 441, 8.5f });
+		Assert.Equal(405, HandlePos(p, "D2T", "dump D2V")[0]);
 		// DoorEdit leaves the neighbour alone and the leaf in its holder.
-		Box(p, "D2B", "dump D2V", new float[] { 762, 280, 17 }, new float[] { 409.5f, 159, 8.5f });
+		Box(p, "D2B", "dump D2V", new float[] { 762, 280, 17 }, new float[] { 400, 159, 8.5f });
 	}
 
 	[Fact]
 	public void DoorTop_GrowsTheTopEdgeAndMovesASideHandleHalfway()
 	{
 		var p = Run(Zone, "call DDDDD.btnD1L", "type infDoorTop 10", "click Handle", "call DoorEdit.DoorTop 10", "dump Zone");
-		Box(p, "D1L", "dump Zone", new float[] { 762, 572, 17 }, new float[] { 409.5f, 305, 8.5f });
-		Assert.Equal(new float[] { 760.5f, 305, -10.5f }, HandlePos(p, "D1L", "dump Zone"));
+		Box(p, "D1L", "dump Zone", new float[] { 762, 572, 17 }, new float[] { 400, 305, 8.5f });
+		Assert.Equal(new float[] { 751, 305, -10.5f }, HandlePos(p, "D1L", "dump Zone"));
 	}
 
 	[Fact]
 	public void DoorBottom_GrowsTheBottomEdgeAndMovesTheHandleDown()
 	{
 		var p = Run(Zone, "call DDDDD.DoorD2V", "type infDoorBottom 10", "click D2B", "call DoorEdit.DoorBottom 10", "dump D2V");
-		Box(p, "D2B", "dump D2V", new float[] { 762, 290, 17 }, new float[] { 409.5f, 154, 8.5f });
+		Box(p, "D2B", "dump D2V", new float[] { 762, 290, 17 }, new float[] { 400, 154, 8.5f });
 		Assert.Equal(154, HandlePos(p, "D2B", "dump D2V")[1]);
 	}
 
@@ -279,15 +284,15 @@ public class DoorTests
 		var p = Run(Zone, "call DDDDD.DoorD1V", "click Handle", "call DoorEdit.DoorTopBase -62", "dump D1V");
 		var door = TreeUnder(p, "D1V", "dump D1V").Split('\n')[1];
 		Assert.Equal(new float[] { 762, 500, 17 }, Player.Size(door));
-		Assert.Equal(new float[] { 409.5f, 269, 8.5f }, Player.Pos(door));
+		Assert.Equal(new float[] { 400, 269, 8.5f }, Player.Pos(door));
 	}
 
 	[Fact]
 	public void Top_GrowsTheLeafAndShrinksTheOneAboveInsideTheirHolder()
 	{
 		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "type infDoorTop 20", "dump cubeOrigin");
-		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 300, 17 }, new float[] { 409.5f, 169, 8.5f });
-		Box(p, "D2T", "dump cubeOrigin", new float[] { 762, 260, 17 }, new float[] { 409.5f, 451, 8.5f });
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 300, 17 }, new float[] { 400, 169, 8.5f });
+		Box(p, "D2T", "dump cubeOrigin", new float[] { 762, 260, 17 }, new float[] { 400, 451, 8.5f });
 		string holder = TreeUnder(p, "D2V", "dump cubeOrigin");
 		Assert.Contains("  D2B ", holder);
 		Assert.Contains("  D2T ", holder);
@@ -297,18 +302,18 @@ public class DoorTests
 	public void Bottom_GrowsTheLeafAndShrinksTheOneBelow()
 	{
 		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2T", "type infDoorBottom 30", "dump D2V");
-		Box(p, "D2T", "dump D2V", new float[] { 762, 310, 17 }, new float[] { 409.5f, 426, 8.5f });
-		Box(p, "D2B", "dump D2V", new float[] { 762, 250, 17 }, new float[] { 409.5f, 144, 8.5f });
+		Box(p, "D2T", "dump D2V", new float[] { 762, 310, 17 }, new float[] { 400, 426, 8.5f });
+		Box(p, "D2B", "dump D2V", new float[] { 762, 250, 17 }, new float[] { 400, 144, 8.5f });
 	}
 
 	[Fact]
 	public void Right_GrowsTheLeafAndShrinksItsNeighbourWithTheirHandles()
 	{
 		var p = Run(Zone, "call DDDDD.DoorD2", "click D2L", "type infDoorRight 15", "dump D2");
-		Box(p, "D2L", "dump D2", new float[] { 395, 562, 17 }, new float[] { 226, 300, 8.5f });
-		Box(p, "D2R", "dump D2", new float[] { 365, 562, 17 }, new float[] { 608, 300, 8.5f });
-		Assert.Equal(393.5f, HandlePos(p, "D2L", "dump D2")[0]);
-		Assert.Equal(455.5f, HandlePos(p, "D2R", "dump D2")[0]);
+		Box(p, "D2L", "dump D2", new float[] { 395, 562, 17 }, new float[] { 216.5f, 300, 8.5f });
+		Box(p, "D2R", "dump D2", new float[] { 365, 562, 17 }, new float[] { 598.5f, 300, 8.5f });
+		Assert.Equal(384, HandlePos(p, "D2L", "dump D2")[0]);
+		Assert.Equal(446, HandlePos(p, "D2R", "dump D2")[0]);
 	}
 
 	[Fact]
@@ -327,7 +332,7 @@ public class DoorTests
 	public void ZeroInTheEdgeFieldsChangesNothing()
 	{
 		var p = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "type infDoorTop 0", "type infDoorRight 0", "dump cubeOrigin", "dump infDoorTop");
-		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 280, 17 }, new float[] { 409.5f, 159, 8.5f });
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 280, 17 }, new float[] { 400, 159, 8.5f });
 		Assert.Equal("0", Player.Text(p.Line("infDoorTop", "dump infDoorTop")));
 	}
 
