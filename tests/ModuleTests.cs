@@ -148,7 +148,7 @@ public class ModuleTests
 		Box(p.Line("FB", "dump TCB-F"), new float[] { 766, 17, 400 }, new float[] { 400, 58.5f, 200 });
 		Box(p.Line("VL", "dump TCB-F"), new float[] { 18, 583, 400 });
 		Box(p.Line("Zone", "dump TCB-F"), new float[] { 766, 516, 400 }, new float[] { 400, 325, 200 });
-		Box(p.Line("D1L", "dump TCB-F"), new float[] { 762, 512, 17 }, new float[] { 400, 325, -8.5f });
+		Box(p.Line("D1L", "dump TCB-F"), new float[] { 762, 512, 17 }, new float[] { 400, 325, 8.5f });
 		Box(p.Line("FT1", "dump FG2"), new float[] { 766, 17, 74 }, new float[] { 400, 591.5f, 37 });
 		Box(p.Line("FT2", "dump FG2"), new float[] { 766, 17, 106 }, new float[] { 400, 591.5f, 347 });
 		Box(p.Line("FB1", "dump FG2"), new float[] { 766, 17, 106 }, new float[] { 400, 8.5f, 53 });
