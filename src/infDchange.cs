@@ -288,7 +288,7 @@ public class infDchange : MonoBehaviour
 
         if (MAIN._issellectedBLOCK && !Block.editBlockMode)
         {
-            print("changeBlockD");
+            gameObject.AddComponent<BlockDchange>().ChangeBlockD(txt);
         }
     }
     /// <summary>

@@ -249,9 +249,10 @@ public class infWchange : MonoBehaviour
                         MAIN._issellected = true;
                         MAIN._issellectedPanel = true;
                         MAIN.PANELsellected = go0.gameObject;
-                        // A single middle divider (VM2) moves by half the change. The value is
-                        // passed in millimetres: k = -0.09 sends "-45".
-                        go0.gameObject.AddComponent<infDischange>().MoveVMnew((k / 2 * 1000).ToString());
+                        // A single middle divider (VM2) moves by half the change, by none with its
+                        // left zone locked (FIXdistLeftVM) and by all of it with its right zone
+                        // locked. The value is passed in millimetres: k = -0.09 sends "-45".
+                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((go0.GetComponent<Panel>().FIXdistLeftVM ? 0 : go0.GetComponent<Panel>().FIXdistRightVM ? k : k / 2) * 1000).ToString());
                         print("VM2");
                     }
 
@@ -261,9 +262,10 @@ public class infWchange : MonoBehaviour
                         MAIN._issellected = true;
                         MAIN._issellectedPanel = true;
                         MAIN.PANELsellected = go0.gameObject;
-                        // The first of two dividers (VM3L) moves by a third of the change.
-                        // Dividers tagged Osnap are skipped.
-                        go0.gameObject.AddComponent<infDischange>().MoveVMnew((k / 3 * 1000).ToString());
+                        // The first of two dividers (VM3L) moves by a third of the change. A locked
+                        // zone beside a divider makes it move as its neighbour on that side (the
+                        // module's side or the other divider). Dividers tagged Osnap are skipped.
+                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((go0.GetComponent<Panel>().FIXdistLeftVM ? 0 : go0.GetComponent<Panel>().FIXdistRightVM ? k / 3 + k / 3 : k / 3) * 1000).ToString());
                     }
 
 
@@ -279,7 +281,7 @@ public class infWchange : MonoBehaviour
                         // The second of two dividers moves by two thirds of the change. With k =
                         // -0.09, VM3L moves -30 mm and VM3R moves -60 mm, keeping three equal
                         // bays.
-                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((k / 3 + k / 3) * 1000).ToString());
+                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((go0.GetComponent<Panel>().FIXdistLeftVM ? k / 3 : go0.GetComponent<Panel>().FIXdistRightVM ? k : k / 3 + k / 3) * 1000).ToString());
                     }
 
 
@@ -825,7 +827,7 @@ GO.transform.position.z);
 
 
             }
-            // Growth case: dividers move after the resize, using the same 1/2, 1/3 and 2/3 splits.
+            // Growth case: dividers move after the resize, using the same splits and zone locks.
             // Osnap is not checked here.
             if (k >= 0)  //vm khi mo rong
             {
@@ -836,7 +838,7 @@ GO.transform.position.z);
                         MAIN._issellected = true;
                         MAIN._issellectedPanel = true;
                         MAIN.PANELsellected = go0.gameObject;
-                        go0.gameObject.AddComponent<infDischange>().MoveVMnew((k / 2 * 1000).ToString());
+                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((go0.GetComponent<Panel>().FIXdistLeftVM ? 0 : go0.GetComponent<Panel>().FIXdistRightVM ? k : k / 2) * 1000).ToString());
                         print("VM2");
                     }
 
@@ -846,7 +848,7 @@ GO.transform.position.z);
                         MAIN._issellected = true;
                         MAIN._issellectedPanel = true;
                         MAIN.PANELsellected = go0.gameObject;
-                        go0.gameObject.AddComponent<infDischange>().MoveVMnew((k / 3 * 1000).ToString());
+                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((go0.GetComponent<Panel>().FIXdistLeftVM ? 0 : go0.GetComponent<Panel>().FIXdistRightVM ? k / 3 + k / 3 : k / 3) * 1000).ToString());
                     }
 
 
@@ -858,7 +860,7 @@ GO.transform.position.z);
                         MAIN._issellected = true;
                         MAIN._issellectedPanel = true;
                         MAIN.PANELsellected = go0.gameObject;
-                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((k / 3 + k / 3) * 1000).ToString());
+                        go0.gameObject.AddComponent<infDischange>().MoveVMnew(((go0.GetComponent<Panel>().FIXdistLeftVM ? k / 3 : go0.GetComponent<Panel>().FIXdistRightVM ? k : k / 3 + k / 3) * 1000).ToString());
                     }
 
 
@@ -967,9 +969,9 @@ GO.transform.position.z);
                 }
 
                 MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().GoParent.transform;
-                // For doors, width is stored in panelH. W is kept equal to it.
-                MAIN.DOORsellected.GetComponent<Panel>().panelH = MAIN.DOORsellected.GetComponent<Panel>().panelH + k;
-                MAIN.DOORsellected.GetComponent<Panel>().W = MAIN.DOORsellected.GetComponent<Panel>().panelH;
+                // The door's width is stored in panelW. W is kept equal to it.
+                MAIN.DOORsellected.GetComponent<Panel>().panelW = MAIN.DOORsellected.GetComponent<Panel>().panelW + k;
+                MAIN.DOORsellected.GetComponent<Panel>().W = MAIN.DOORsellected.GetComponent<Panel>().panelW;
 
                 foreach (Transform childD in childrenD)
                 {
@@ -1039,8 +1041,8 @@ GO.transform.position.z);
                                 // takes 50 mm off it.
                                 child.transform.localScale = new Vector3(WdoorChild - k, child.transform.localScale.y, child.transform.localScale.z);
                                 child.transform.position = new Vector3(child.transform.position.x + k / 2, child.transform.position.y, child.transform.position.z);
-                                child.GetComponent<Panel>().panelH = child.GetComponent<Panel>().panelH - k;
-                                child.GetComponent<Panel>().W = child.GetComponent<Panel>().panelH;
+                                child.GetComponent<Panel>().panelW = child.GetComponent<Panel>().panelW - k;
+                                child.GetComponent<Panel>().W = child.GetComponent<Panel>().panelW;
 
                                 foreach (Transform childC in childrenDoorChild)
                                 {
@@ -1077,8 +1079,8 @@ GO.transform.position.z);
                                 // stays fixed.
                                 child.transform.localScale = new Vector3(WdoorChild - k, child.transform.localScale.y, child.transform.localScale.z);
                                 child.transform.position = new Vector3(child.transform.position.x - k / 2, child.transform.position.y, child.transform.position.z);
-                                child.GetComponent<Panel>().panelH = child.GetComponent<Panel>().panelH - k;
-                                child.GetComponent<Panel>().W = child.GetComponent<Panel>().panelH;
+                                child.GetComponent<Panel>().panelW = child.GetComponent<Panel>().panelW - k;
+                                child.GetComponent<Panel>().W = child.GetComponent<Panel>().panelW;
 
                                 foreach (Transform childC in childrenDoorChild)
                                 {

@@ -752,7 +752,7 @@ public class infXchange : MonoBehaviour {
     /// Resizes doors whose edge lies on the selected divider before the divider moves. A door whose
     /// left edge is inside the divider shrinks by k, and one whose right edge is inside grows by k.
     /// In both cases the centre moves by k/2, so the far edge stays fixed. It only acts when the
-    /// selected panel is named "VM".
+    /// selected panel is named "VM"; doors in its own zones are left to SubmitName's zone branches.
     /// </summary>
     public void ChangeDoorWhenMoveVM(float k)
     {
@@ -769,7 +769,7 @@ public class infXchange : MonoBehaviour {
             foreach (Transform child2 in childrenPanel)
             {
                 
-                if(child2.tag == "Door")
+                if(child2.tag == "Door" && System.Array.IndexOf(GOsellectedPanel.GetComponentsInChildren<Transform>(true), child2) < 0)
                 {
                     float yUpDoor = child2.transform.position.y + (child2.GetComponent<Panel>().H / 2);
                     float yDownDoor = child2.transform.position.y - (child2.GetComponent<Panel>().H / 2);
@@ -790,8 +790,8 @@ public class infXchange : MonoBehaviour {
                         // handle is not stretched with it.
                         child2.transform.localScale = new Vector3(doorWidthX - k, child2.transform.localScale.y, child2.transform.localScale.z);
                         child2.transform.position = new Vector3(child2.transform.position.x + (k / 2), child2.transform.position.y, child2.transform.position.z);
-                        child2.GetComponent<Panel>().panelH = child2.GetComponent<Panel>().panelH - k;
-                        child2.GetComponent<Panel>().W = child2.GetComponent<Panel>().panelH;
+                        child2.GetComponent<Panel>().panelW = child2.GetComponent<Panel>().panelW - k;
+                        child2.GetComponent<Panel>().W = child2.GetComponent<Panel>().panelW;
                         foreach (Transform child5 in children7)
                         {
                             if (child5.name == "HandleCube")
@@ -830,8 +830,8 @@ public class infXchange : MonoBehaviour {
                         child2.transform.parent = null;
                         child2.transform.localScale = new Vector3(doorWidthX + k, child2.transform.localScale.y, child2.transform.localScale.z);
                         child2.transform.position = new Vector3(child2.transform.position.x + (k / 2), child2.transform.position.y, child2.transform.position.z);
-                        child2.GetComponent<Panel>().panelH = child2.GetComponent<Panel>().panelH + k;
-                        child2.GetComponent<Panel>().W = child2.GetComponent<Panel>().panelH;
+                        child2.GetComponent<Panel>().panelW = child2.GetComponent<Panel>().panelW + k;
+                        child2.GetComponent<Panel>().W = child2.GetComponent<Panel>().panelW;
                         foreach (Transform child5 in children7)
                         {
                             if (child5.name == "HandleCube")

@@ -145,15 +145,24 @@ public class EditTests
 		Assert.Equal(new float[] { 498, 750 }, new[] { Player.Size(p.Line("D2R", "dump"))[0], Player.Pos(p.Line("D2R", "dump"))[0] });
 
 		var door = new Player();
-		door.Run("call Kitchen.KCB_D2", "click KCB-D2", "click D2L", "type infW 300", "dump D2H");
-		Assert.Equal(new float[] { 300, 151 }, new[] { Player.Size(door.Line("D2L", "dump"))[0], Player.Pos(door.Line("D2L", "dump"))[0] });
-		Assert.Equal(new float[] { 496, 551 }, new[] { Player.Size(door.Line("D2R", "dump"))[0], Player.Pos(door.Line("D2R", "dump"))[0] });
+		door.Run("call Kitchen.KCB_D2", "click KCB-D2", "click D2L", "type infW 300", "dump D2H", "click KCB-D2", "click D2R", "dump infW", "type infW 400", "dump KCB-D2");
+		Assert.Equal(new float[] { 300, 151 }, new[] { Player.Size(door.Line("D2L", "dump D2H"))[0], Player.Pos(door.Line("D2L", "dump D2H"))[0] });
+		Assert.Equal(new float[] { 496, 551 }, new[] { Player.Size(door.Line("D2R", "dump D2H"))[0], Player.Pos(door.Line("D2R", "dump D2H"))[0] });
+		// A second edit, on the other door, starts from its stored width.
+		Assert.Equal("496", Player.Text(door.Line("infW", "dump infW")));
+		Assert.Equal(new float[] { 400, 599 }, new[] { Player.Size(door.Line("D2R", "dump KCB-D2"))[0], Player.Pos(door.Line("D2R", "dump KCB-D2"))[0] });
+		Assert.Equal(396, Player.Size(door.Line("D2L", "dump KCB-D2"))[0]);
 
 		var zone = new Player();
 		string output = zone.Run(With(OpenUnitWithVM, "click VM/Zone1", "type infW 300", "frame", "dump VM"));
 		Assert.DoesNotContain("Exception", output);
 		Assert.Equal(325.5f, Player.Pos(zone.Line("VM", "dump"))[0]);
 		Assert.Equal(449, Player.Size(zone.Line("Zone2", "dump"))[0]);
+
+		// A TV unit split by VM2 with Zone1 locked: Zone2 takes the whole 400 mm.
+		var locked = new Player();
+		locked.Run("call Tivi.TCW_FV2", "click TCW-FV2", "click Zone1", "set TogFixW true", "click VL", "type infW 1200", "dump VM");
+		Assert.Equal(new[] { 374.5f, 774.5f }, new[] { "Zone1", "Zone2" }.Select(z => Player.Size(locked.Line(z, "dump"))[0]));
 	}
 
 	[Fact]
@@ -199,6 +208,7 @@ public class EditTests
 	{
 		var p = new Player();
 		string output = p.Run(With(OpenUnitWithVM, "click VL", "type infX 100", "type infZ 40", "dump cubeOrigin",
+			"click VM/Zone1", "call DDDDD.btnD1F", "click KCB-F", "click VM/Zone2", "call DDDDD.btnD1F", "click KCB-F",
 			"click VM", "type infX 50", "frame", "dump VM",
 			"click HM", "type infY 30", "dump HM"));
 		// The VM move hands the work to an infXchange added to the divider; its Start leaves infX alone.
@@ -206,6 +216,8 @@ public class EditTests
 		Assert.Equal(new float[] { 500, 450, 325 }, Player.Pos(p.Line("cubeOrigin", "dump cubeOrigin")));
 		Assert.Equal(550, Player.Pos(p.Line("VM", "dump VM"))[0]);
 		Assert.Equal(424.5f, Player.Size(p.Line("Zone1", "dump VM"))[0]);
+		// A door in each of the divider's zones changes once, with its zone.
+		Assert.Equal(new[] { 420.5f, 320.5f }, Lines(p, "D1F", "dump VM").Select(l => Player.Size(l)[0]));
 		Assert.Equal(480, Player.Pos(p.Line("HM", "dump HM"))[1]);
 		Assert.Equal(354.5f, Player.Size(p.Line("Zone1", "dump HM"))[1]);
 
@@ -218,11 +230,24 @@ public class EditTests
 	[Fact]
 	public void RenameAndFindByAssemblyNumber()
 	{
+		// Parts carry assembly numbers only from a design file: the saved unit's left side and
+		// shelf are given number 7 in the file, which is then opened.
 		var p = new Player();
-		p.Run("call Kitchen.KCB_F", "type infName 7", "dump KCB-F", "click KCB-F", "type infName K1", "dump KCB-F");
-		// Nothing selected: no part has assembly number 7, so all get MAIN.mat.
-		Assert.Contains("mat=trans", p.Line("VL", "type infName 7"));
-		Assert.Contains("mat=trans", p.Line("HM", "type infName 7"));
+		p.Run("call Kitchen.KCB_F", "type infFileName k");
+		string file = Path.Combine(p.DataPath, "k.mf");
+		AppContext.SetSwitch("System.Runtime.Serialization.EnableUnsafeBinaryFormatterSerialization", true);
+#pragma warning disable SYSLIB0011
+		var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+		List<Modul> design;
+		using (var s = File.OpenRead(file)) design = (List<Modul>)formatter.Deserialize(s);
+		foreach (var m in design.Where(m => m.modul_modulName == "VL" || m.modul_modulName == "HM")) m.modul_panelAssembleStt = "7";
+		using (var s = File.Create(file)) formatter.Serialize(s, design);
+#pragma warning restore SYSLIB0011
+		p.Run("call ShowPanel.OpenPanel", "call SaveLoad.btn1", "type infName 7", "dump KCB-F", "click KCB-F", "type infName K1", "dump KCB-F");
+		// Nothing selected: the parts numbered 7 turn red, the others get MAIN.mat.
+		Assert.Contains("color=RGBA(1.000, 0.000, 0.000, 1.000)", p.Line("VL", "type infName 7"));
+		Assert.Contains("color=RGBA(1.000, 0.000, 0.000, 1.000)", p.Line("HM", "type infName 7"));
+		Assert.EndsWith("mat=trans", p.Line("VR", "type infName 7"));
 		Assert.StartsWith("K1 tag=Modul layer=9", p.Line("K1", "type infName K1"));
 	}
 
@@ -239,10 +264,16 @@ public class EditTests
 	[Fact]
 	public void ModuleWidthLockIsKeptOnTheModule()
 	{
-		// The toggle follows the pick: off for a zone, on again for the locked module.
+		// The toggle follows the pick: off for a zone, on again for the locked module. Unit A (x 0
+		// to 800) is locked and put in a block with its copy B (800 to 1600, picked at screen 741
+		// 353); the block typed 2000 wide keeps A and gives B the rest.
 		var p = new Player();
-		p.Run("call Kitchen.KCB_F", "click KCB-F", "set TogFixModulW true", "click Zone1", "dump TogFixModulW", "click VL", "dump TogFixModulW");
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "call MAIN.Copy", "click KCB-F", "set TogFixModulW true", "click Zone1", "dump TogFixModulW", "click VL", "dump TogFixModulW",
+			"call Block.BlockModul", "click 741 353", "call Block.BlockModul", "click 741 353", "type infW 2000", "dump");
 		Assert.Contains("isOn=False", p.Line("TogFixModulW", "click Zone1"));
 		Assert.Contains("isOn=True", p.Line("TogFixModulW", "click VL"));
+		var units = Lines(p, "cubeOrigin", "dump");
+		Assert.Equal(new float[] { 800, 400 }, new[] { Player.Size(units[0])[0], Player.Pos(units[0])[0] });
+		Assert.Equal(new float[] { 1200, 1400 }, new[] { Player.Size(units[1])[0], Player.Pos(units[1])[0] });
 	}
 }

@@ -94,12 +94,12 @@ public class SceneTests
 	}
 
 	[Fact]
-	public void BlockHeightIsGivenToEachUnit()
+	public void BlockHeightAndDepthAreGivenToEachUnit()
 	{
 		var p = new Player();
-		p.Run(With(BlockAB, "type infH 1000", "dump"));
+		p.Run(With(BlockAB, "type infH 1000", "type infD 400", "dump"));
 		var units = All(p, "cubeOrigin", "dump");
-		Assert.All(units, u => Assert.Equal(new float[] { 800, 1000, 570 }, Player.Size(u)));
+		Assert.All(units, u => Assert.Equal(new float[] { 800, 1000, 400 }, Player.Size(u)));
 		Assert.Equal(new float[] { 800, 600, 285 }, Player.Pos(All(p, @"Block-?\d+", "dump")[0]));
 	}
 
