@@ -43,9 +43,6 @@ public class Drawer : MonoBehaviour
                 cubeOrigin.GetComponent<Panel>().panelDrIndex = index;
                 cubeOrigin.transform.parent = MAIN.ZONEsellected.transform;
                 cubeOrigin.name = "DR";
-                // This replaces the code DrawerBase built from the depth, for example "DR400",
-                // with a fixed value.
-                cubeOrigin.GetComponent<Panel>().panelRayMa = ("DR300");
             cubeOrigin.GetComponent<Panel>().panelRaySL = 1;
             // The new drawer becomes the selected panel, so later actions apply to it.
             MAIN._issellectedPanel = true;
@@ -79,7 +76,6 @@ public class Drawer : MonoBehaviour
             cubeOrigin.GetComponent<Panel>().panelDrIndex = index;
             cubeOrigin.transform.parent = MAIN.ZONEsellected.transform;
             cubeOrigin.name = "DRB";
-            cubeOrigin.GetComponent<Panel>().panelRayMa = ("DRB300");
             cubeOrigin.GetComponent<Panel>().panelRaySL = 1;
             MAIN._issellectedPanel = true;
             MAIN.PANELsellected = cubeOrigin;
@@ -147,7 +143,7 @@ public class Drawer : MonoBehaviour
             cubeOrigin.GetComponent<Panel>().ZoneParent = ZoneSellected;
             cubeOrigin.GetComponent<Panel>().modulType = drawerType;
             cubeOrigin.GetComponent<Panel>().GoParent = ZoneSellected; //lưu GO cha
-            // Example: "DR" with D1 0.4 gives "DR400". The callers then overwrite this value.
+            // Example: "DR" with D1 0.4 gives "DR400".
             cubeOrigin.GetComponent<Panel>().panelRayMa = drawerType + (D1 * 1000).ToString();
             cubeOrigin.GetComponent<Panel>().panelRaySL = 1;
             // This is an exact float comparison. It matches only because the callers pass these

@@ -233,9 +233,7 @@ public class EditDrawer : MonoBehaviour
 
                     if (child.name == "camRanhTopDR" || child.name == "camRanhBottomDR")
                     {
-                        // Top and bottom grooves carry their length on the local Y axis, so the
-                        // widened value goes into Y here.
-                        child.transform.localScale = new Vector3(child.transform.localScale.x, child.GetComponent<Renderer>().bounds.size.x + (0.013f), child.transform.localScale.z);
+                        child.transform.localScale = new Vector3(child.GetComponent<Renderer>().bounds.size.x + (0.013f), child.transform.localScale.y, child.transform.localScale.z);
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y, child.transform.position.z);
                         child.GetComponent<Panel>().panelW = child.GetComponent<Panel>().panelW + 0.013f;
                     }
@@ -309,7 +307,7 @@ public class EditDrawer : MonoBehaviour
 
                     if (child.name == "camRanhTopDR" || child.name == "camRanhBottomDR")
                     {
-                        child.transform.localScale = new Vector3(child.transform.localScale.x, child.GetComponent<Renderer>().bounds.size.x - (0.013f), child.transform.localScale.z);
+                        child.transform.localScale = new Vector3(child.GetComponent<Renderer>().bounds.size.x - (0.013f), child.transform.localScale.y, child.transform.localScale.z);
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y, child.transform.position.z);
                         child.GetComponent<Panel>().panelW = child.GetComponent<Panel>().panelW - 0.013f;
                     }

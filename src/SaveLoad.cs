@@ -772,7 +772,7 @@ public class SaveLoad : MonoBehaviour
                 obj.GetComponent<Panel>().PG1 = modul.modul_PG1;
                 obj.GetComponent<Panel>().PG2 = modul.modul_PG2;
 
-                obj.AddComponent<Panel>().dis = modul.modul_dis;
+                obj.GetComponent<Panel>().dis = modul.modul_dis;
 
                 obj.GetComponent<Panel>().W = modul.modul_W;
                 obj.GetComponent<Panel>().H = modul.modul_H;
@@ -1471,7 +1471,7 @@ public class SaveLoad : MonoBehaviour
                 obj.GetComponent<Panel>().PG1 = modul.modul_PG1;
                 obj.GetComponent<Panel>().PG2 = modul.modul_PG2;
 
-                obj.AddComponent<Panel>().dis = modul.modul_dis;
+                obj.GetComponent<Panel>().dis = modul.modul_dis;
 
                 obj.GetComponent<Panel>().W = modul.modul_W;
                 obj.GetComponent<Panel>().H = modul.modul_H;
@@ -2147,7 +2147,7 @@ public class SaveLoad : MonoBehaviour
                 obj.GetComponent<Panel>().PG1 = modul.modul_PG1;
                 obj.GetComponent<Panel>().PG2 = modul.modul_PG2;
 
-                obj.AddComponent<Panel>().dis = modul.modul_dis;
+                obj.GetComponent<Panel>().dis = modul.modul_dis;
 
                 obj.GetComponent<Panel>().W = modul.modul_W;
                 obj.GetComponent<Panel>().H = modul.modul_H;
@@ -3166,7 +3166,7 @@ public class SaveLoad : MonoBehaviour
                 obj.GetComponent<Panel>().PG1 = modul.modul_PG1;
                 obj.GetComponent<Panel>().PG2 = modul.modul_PG2;
 
-                obj.AddComponent<Panel>().dis = modul.modul_dis;
+                obj.GetComponent<Panel>().dis = modul.modul_dis;
 
                 obj.GetComponent<Panel>().W = modul.modul_W;
                 obj.GetComponent<Panel>().H = modul.modul_H;

@@ -31,7 +31,7 @@ public class infDischange : MonoBehaviour
 
     /// <summary>
     /// Default thickness. MoveHM_VM overwrites it with the selected panel's panelT. The drawer
-    /// loops use their own local t of the same value.
+    /// loops keep each side's own thickness in their local t.
     /// </summary>
     float t = 0.018f;
 
@@ -469,9 +469,7 @@ public class infDischange : MonoBehaviour
 
                                 foreach (Transform tfDR in tfsDR)
                                 {
-                                    // Side panels are reset to this fixed thickness instead of
-                                    // being scaled.
-                                    float t = 0.018f;
+                                    float t = tfDR.transform.localScale.x;
                                     if (tfDR.name == "DRVL")
                                     {
                                         tfDR.transform.localScale = new Vector3(t, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
@@ -591,7 +589,7 @@ public class infDischange : MonoBehaviour
 
                                 foreach (Transform tfDR in tfsDR)
                                 {
-                                    float t = 0.018f;
+                                    float t = tfDR.transform.localScale.x;
                                     if (tfDR.name == "DRVL")
                                     {
                                         tfDR.transform.localScale = new Vector3(t, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
@@ -658,6 +656,7 @@ public class infDischange : MonoBehaviour
                 GOPanel.transform.position = new Vector3(GOPanel.transform.position.x, GOPanel.transform.position.y + moveDis, GOPanel.transform.position.z);
 
                 GOPanel.transform.parent = GOPanel.GetComponent<Panel>().ZoneParent.transform;
+                GOPanel.GetComponent<Panel>().dis += moveDis;
                 print("GOpanel");
             }
             // The sizes changed above are stored again (as infXchange does after a move), so the
@@ -859,7 +858,7 @@ public class infDischange : MonoBehaviour
 
                                     foreach (Transform tfDRKINH in tfDRKIHs)
                                     {
-                                        float t = 0.018f;
+                                        float t = tfDRKINH.transform.localScale.x;
                                         if (tfDRKINH.name == "DRVL")
                                         {
                                             tfDRKINH.transform.localScale = new Vector3(t, tfDRKINH.transform.localScale.y, tfDRKINH.transform.localScale.z);
@@ -1078,7 +1077,7 @@ public class infDischange : MonoBehaviour
 
                                 foreach (Transform tfDR in tfsDR)
                                 {
-                                    float t = 0.018f;
+                                    float t = tfDR.transform.localScale.x;
                                     if (tfDR.name == "DRVL")
                                     {
                                         tfDR.transform.localScale = new Vector3(t, tfDR.transform.localScale.y, tfDR.transform.localScale.z);
@@ -1369,7 +1368,7 @@ public class infDischange : MonoBehaviour
 
                                     foreach (Transform tfDRKINH in tfDRKIHs)
                                     {
-                                        float t = 0.018f;
+                                        float t = tfDRKINH.transform.localScale.x;
                                         if (tfDRKINH.name == "DRVL")
                                         {
                                             tfDRKINH.transform.localScale = new Vector3(t, tfDRKINH.transform.localScale.y, tfDRKINH.transform.localScale.z);
@@ -1621,7 +1620,7 @@ public class infDischange : MonoBehaviour
 
                                 foreach (Transform tfDR in tfsDR)
                                 {
-                                    float t = 0.018f;
+                                    float t = tfDR.transform.localScale.x;
                                     if (tfDR.name == "DRVL")
                                     {
                                         tfDR.transform.localScale = new Vector3(t, tfDR.transform.localScale.y, tfDR.transform.localScale.z);

@@ -49,7 +49,8 @@ public class EditTests
 	public void MoveVMByDistanceRefitsTheDrawer()
 	{
 		var p = new Player();
-		string output = p.Run(With(OpenUnitWithVM, "click VM/Zone1", "call Drawer.DrawerDR", "click KCB-F", "click VM", "type infDis 50", "dump VM"));
+		string output = p.Run(With(OpenUnitWithVM, "click VM/Zone1", "call Drawer.DrawerDR", "click KCB-F", "click VM/Zone2", "call Drawer.DrawerDR",
+			"click KCB-F", "click VM", "type infDis 50", "dump VM"));
 		Assert.DoesNotContain("Exception", output);
 		Assert.Equal(450, Player.Pos(p.Line("VM", "dump"))[0]);
 		Assert.Equal(424.5f, Player.Size(p.Line("Zone1", "dump"))[0]);
@@ -59,6 +60,11 @@ public class EditTests
 		Assert.Equal(397.5f, Player.Size(p.Line("BDR", "dump"))[0]);
 		Assert.Equal(new float[] { 377.5f, 106, 17 }, Player.Size(p.Line("DRFB", "dump")));
 		Assert.Equal(new float[] { 377.5f, 106, 17 }, Player.Size(p.Line("DRFT", "dump")));
+		// The sides of the drawers on both sides of the divider keep their 17 mm.
+		Assert.All(Lines(p, "DRVL", "dump").Concat(Lines(p, "DRVR", "dump")), l => Assert.Equal(17, Player.Size(l)[0]));
+		// So do those of a TV unit's drawer beside the divider that a narrower width moves.
+		p.Run("call Tivi.TCW_DR2H", "click TCW-DR2H/cubeOrigin/FT", "type infW 700", "dump TCW-DR2H");
+		Assert.All(Lines(p, "DRVL", "dump").Concat(Lines(p, "DRVR", "dump")), l => Assert.Equal(17, Player.Size(l)[0]));
 	}
 
 	[Fact]
@@ -71,8 +77,10 @@ public class EditTests
 		Assert.Equal(284.5f, Player.Size(p.Line("Zone2", "dump HM"))[1]);
 
 		var drawer = new Player();
-		drawer.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call Drawer.DrawerDR", "click KCB-F", "click DRFB", "type infDis 30", "dump DR");
+		drawer.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call Drawer.DrawerDR", "click KCB-F", "click DRFB", "type infDis 30", "dump DR", "call ShowPanel.Edit", "dump infDrDist");
 		Assert.Equal(new float[] { 400, 220, 250 }, Player.Pos(drawer.Line("DR", "dump DR")));
+		// The form shows the offset the move gave it.
+		Assert.Equal(50, float.Parse(Player.Text(drawer.Line("infDrDist", "dump infDrDist")), System.Globalization.CultureInfo.InvariantCulture), 3);
 	}
 
 	[Fact]

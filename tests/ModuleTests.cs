@@ -198,6 +198,15 @@ public class ModuleTests
 		// Zone 366 x 374.5 x 312: 26 mm narrower, 302 deep snapped down to 300.
 		Box(p.Line("DRB", "dump DRB"), new float[] { 340, 106, 300 }, new float[] { 200, 1490, 390 });
 		Box(p.Line("DRFB", "dump DRB"), new float[] { 306, 106, 17 }, new float[] { 200, 1490, 248.5f });
+		// A new 350 mm drawer of either type is priced with its own rail: opening its form, which
+		// writes the rail code again, leaves the total as it was.
+		foreach (var type in new[] { "DR", "DRB" })
+		{
+			p.Run("call Frame.FrameF1", "click FRAME-F", "click FRAME-F/cubeOrigin/Zone", "call Drawer.Drawer" + type,
+				"call price.EstimateCheck", "call ShowPanel.Edit", "call price.EstimateCheck");
+			var totals = Regex.Matches(p.Output, "PriceTotalSale=.*").Select(m => m.Value).ToArray();
+			Assert.Equal(totals[0], totals[1]);
+		}
 	}
 
 	[Fact]
@@ -208,7 +217,8 @@ public class ModuleTests
 			"set dropDrDepth 6", "dump DR",
 			"set dropDrDepth 1", "dump DR",
 			"call EditDrawer.ChangeDRB", "dump DRB",
-			"type infDrBack 12", "type infDrDist 50", "type infDrHeight 150", "dump FRAME-F");
+			"type infDrBack 12", "type infDrDist 50", "type infDrHeight 150", "dump FRAME-F",
+			"call EditDrawer.ChangeDR", "dump DR", "type infFileName drawer");
 		// 500 does not fit the 382 mm zone: the 350 mm box stays.
 		Box(p.Line("DR", "set dropDrDepth 6"), new float[] { 753, 106, 350 }, new float[] { 400, 90, 175 });
 		// 250: the front stays, the back comes forward.
@@ -217,9 +227,15 @@ public class ModuleTests
 		// DRB: 13 mm narrower, each side 6.5 mm in.
 		Box(p.Line("DRB", "call EditDrawer.ChangeDRB"), new float[] { 740, 106, 250 });
 		Box(p.Line("DRVL", "call EditDrawer.ChangeDRB"), new float[] { 17, 106, 250 }, new float[] { 38.5f, 90, 125 });
+		// The bottom's front and back grooves run along x: 13 mm shorter, still 7.5 thick.
+		Box(p.Line("camRanhTopDR", "call EditDrawer.ChangeDRB"), new float[] { 706, 7.5f, 12 });
 		// Bottom 12 mm, lifted from 20 to 50 mm, 150 mm high on the same lower edge.
 		Box(p.Line("DRB", "dump FRAME-F"), new float[] { 740, 150, 250 }, new float[] { 400, 142, 125 });
 		Box(p.Line("BDR", "dump FRAME-F"), new float[] { 726, 12, 236 }, new float[] { 400, 80.5f, 125 });
+		Box(p.Line("camRanhBottomDR", "call EditDrawer.ChangeDR"), new float[] { 719, 12, 12 });
+		// Saved and opened, the drawer keeps its 50 mm offset.
+		p.Run("call ShowPanel.OpenPanel", "call SaveLoad.btn1", "click FRAME-F", "click DRFB", "call ShowPanel.Edit", "dump infDrDist");
+		Assert.Equal("50", Player.Text(p.Line("infDrDist", "dump infDrDist")));
 	}
 
 	[Fact]
