@@ -173,6 +173,7 @@ public class Block : MonoBehaviour {
             cb.highlightedColor = Color.green;
             GetComponent<Button>().colors = cb;
             MAIN._issellected = false;
+            MAIN._issellectedBLOCK = false;
         }
         else
         {

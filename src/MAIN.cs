@@ -1339,7 +1339,7 @@ public class MAIN : MonoBehaviour {
 						}
 					}
 					
-					if(hitInfo4.collider.gameObject.tag == "Zone"){//Select Zone
+					if(hitInfo4.collider.gameObject.tag == "Zone" && GOsellected.transform.root.gameObject != GOsellectedBlock){//Select Zone
 						_issellectedZone = true;
 						ZONEsellected = hitInfo4.collider.gameObject;
 						// zoneParentID holds the zone's own instance ID.
@@ -1487,7 +1487,7 @@ public class MAIN : MonoBehaviour {
 						}
 					}
 
-					if(hitInfo4.collider.gameObject.tag == "Door"){	// Pick Door
+					if(hitInfo4.collider.gameObject.tag == "Door" && GOsellected.transform.root.gameObject != GOsellectedBlock){	// Pick Door
 						_issellectedDoor = true;
 						hitInfo4.collider.GetComponent<Renderer>().enabled = true;
 						hitInfo4.collider.GetComponent<Renderer>().material.SetColor("_Color", Color.green);

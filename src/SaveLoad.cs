@@ -2851,6 +2851,7 @@ public class SaveLoad : MonoBehaviour
 
             Destroy(MAIN.GOsellected.transform.root.gameObject);
             MAIN._issellected = false;
+            MAIN._issellectedDoor = false; MAIN._issellectedZone = false; MAIN._issellectedPanel = false;
 
             InsertBase(fileNameOpen);
 

@@ -49,6 +49,9 @@ public class ShowPanel : MonoBehaviour {
 		MAIN.txtStatus1.GetComponent<Text>().text = "File name";
 		MAIN._issellected= false;
 		MAIN.GOsellected=null;
+		MAIN._issellectedBLOCK = false; MAIN._issellectedZone = false; MAIN._issellectedPanel = false; MAIN._issellectedDoor = false; MAIN._issellectedFrame = false;
+		MAIN._issellectedOption = false; MAIN._issellectedOsnap = false; MAIN._issellectedCamT = false; MAIN._issellectedSection = false;
+		MAIN.GOsellectedBlock = null; MAIN.ZONEsellected = null; MAIN.PANELsellected = null; MAIN.DOORsellected = null;
 		// Runs after the file fields above are cleared, so the save-file lookup sees no active
 		// file.
 		SaveLoad.FindSaveFile();

@@ -7,6 +7,9 @@ public class EditTests
 	// A kitchen base unit without doors (800x700x570 on 100 mm legs, shelf HM at y 450 with
 	// Zone1 below and Zone2 above), picked, with a VM divider splitting Zone1.
 	static readonly string[] OpenUnitWithVM = { "call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call createCube.VM", "click KCB-F" };
+	// Two 2-door kitchen base units (x 0..800 and 800..1600) in a block, the block picked from the
+	// front (over a door).
+	static readonly string[] BlockOfDoorUnits = { "call Kitchen.KCB_D2", "click cubeOrigin", "call MAIN.Copy", "click 625 353", "call Block.BlockModul", "click 741 353", "call Block.BlockModul", "click 741 353" };
 
 	static string[] With(string[] start, params string[] more) => start.Concat(more).ToArray();
 
@@ -154,6 +157,11 @@ public class EditTests
 		Assert.DoesNotContain("Exception", output);
 		Assert.Equal(325.5f, Player.Pos(zone.Line("VM", "dump"))[0]);
 		Assert.Equal(449, Player.Size(zone.Line("Zone2", "dump"))[0]);
+
+		var block = new Player();
+		block.Run(With(BlockOfDoorUnits, "type infW 2000", "dump"));
+		Assert.Equal(new float[] { 1000, 1000 }, Lines(block, "cubeOrigin", "dump").Select(u => Player.Size(u)[0]).ToArray());
+		Assert.Equal(new float[] { 498, 498, 498, 498 }, Lines(block, "D2L", "dump").Concat(Lines(block, "D2R", "dump")).Select(d => Player.Size(d)[0]).ToArray());
 	}
 
 	[Fact]
@@ -180,6 +188,11 @@ public class EditTests
 		Assert.Equal(525.5f, Player.Pos(zone.Line("HM", "dump"))[1]);
 		Assert.Equal(400, Player.Size(zone.Line("Zone1", "dump"))[1]);
 		Assert.Equal(249, Player.Size(zone.Line("Zone2", "dump"))[1]);
+
+		var block = new Player();
+		block.Run(With(BlockOfDoorUnits, "type infH 1000", "dump"));
+		Assert.Equal(new float[] { 1000, 1000 }, Lines(block, "cubeOrigin", "dump").Select(u => Player.Size(u)[1]).ToArray());
+		Assert.Equal(new float[] { 998, 998, 998, 998 }, Lines(block, "D2L", "dump").Concat(Lines(block, "D2R", "dump")).Select(d => Player.Size(d)[1]).ToArray());
 	}
 
 	[Fact]

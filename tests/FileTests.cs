@@ -109,14 +109,15 @@ public class FileTests
 	{
 		var p = new Player();
 		p.Run("call Tivi.TCW_DR1", "type infFileName tv");
-		string output = p.Run("call Kitchen.KCB_D2", "click KCB-D2", "type infX 2000",
+		// The unit is made 600 wide and picked on its door.
+		string output = p.Run("call Kitchen.KCB_D2", "click KCB-D2", "type infW 600", "click D2L", "type infX 2000",
 			"call ShowPanel.OpenPanelInsert", "call SaveLoad.btn1", "dump");
 		string scene = output.Substring(output.LastIndexOf("> dump"));
 		Assert.DoesNotContain("KCB-D2", scene);
 		Assert.DoesNotMatch(@"\nBlock-?\d+ ", scene);
 		var box = p.Line("cubeOrigin", "dump");
-		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(box));
-		Assert.Equal(new float[] { 2400, 450, 285 }, Player.Pos(box));
+		Assert.Equal(new float[] { 600, 700, 570 }, Player.Size(box));
+		Assert.Equal(new float[] { 2300, 450, 285 }, Player.Pos(box));
 	}
 
 	[Fact]

@@ -65,9 +65,11 @@ public class SceneTests
 	public void EditBlockModeDetachesTheUnitsAndPutsThemBack()
 	{
 		var p = new Player();
-		p.Run(With(BlockAB, "call Block.EditBlockMode", "dump", "call Block.EditBlockMode", "frame", "dump"));
+		p.Run(With(BlockAB, "call Block.EditBlockMode", "dump", ClickSideA, "type infW 1000", "call Block.EditBlockMode", "frame", "dump"));
 		Assert.Equal(2, Regex.Matches(Of(p, "dump", true), @"^KCB-F ", RegexOptions.Multiline).Count);
 		Assert.Equal(2, Regex.Matches(Of(p, "dump"), @"^  KCB-F ", RegexOptions.Multiline).Count);
+		// The width typed on A in edit mode pushes B on; both keep their sizes back in the block.
+		Assert.Equal(new float[] { 1000, 600 }, All(p, "cubeOrigin", "dump").Select(u => Player.Size(u)[0]).ToArray());
 	}
 
 	[Fact]
@@ -86,7 +88,9 @@ public class SceneTests
 	public void BlockWidthIsSharedByItsUnits()
 	{
 		var p = new Player();
-		p.Run(With(BlockAB, "type infW 2000", "dump"));
+		// The block is picked twice more over A's lower zone (the second click reaches the zone): only
+		// the block is resized.
+		p.Run(With(BlockAB, "click Zone1", "click Zone1", "type infW 2000", "dump"));
 		var units = All(p, "cubeOrigin", "dump");
 		Assert.Equal(new float[] { 1000, 700, 570 }, Player.Size(units[0]));
 		Assert.Equal(new float[] { 1500, 450, 285 }, Player.Pos(units[1]));
@@ -292,6 +296,12 @@ public class SceneTests
 		// Nothing is selected any more: the next unit is a new one, not a replacement.
 		Assert.Single(All(p, "cubeOrigin", "dump"));
 		Assert.Equal(new float[] { 400, 450, 285 }, Player.Pos(All(p, "cubeOrigin", "dump")[0]));
+
+		// A door picked before New: the next unit's door is built on that unit.
+		var door = new Player();
+		door.Run("call Kitchen.KCB_D2", "click D2L", "call ShowPanel.New", "call Kitchen.KCW_D1L", "dump KCW-D1L");
+		Assert.Equal(new float[] { 200, 1800, 231.5f }, Player.Pos(door.Line("D1L", "dump")));
+		Assert.Equal(new float[] { 398, 798, 17 }, Player.Size(door.Line("D1L", "dump")));
 	}
 
 	[Fact]
