@@ -230,6 +230,13 @@ public partial class DDDDD : MonoBehaviour
             Material doormat = MAIN.DOORsellected.GetComponent<Panel>().doorMaterial;
             float doorT = MAIN.DOORsellected.GetComponent<Panel>().panelT;
 
+            // A holder that stores no size (the group of a unit's leaves, or a preset door straight
+            // in its zone) is left alone: the picked door is replaced from its own box and place.
+            if (door == 0)
+            {
+                D1L("D1L", doormat, doorT, doorHandle, "CenterRight", doorHandleRotation, doorHingle, "Left", doorHingleCount);
+                return;
+            }
             DoorBaseCreate(DOOR, DOOR, "D1L", door, doorH, doorFront, doorLeft, doorRight, doorTop, doorBottom, doorHingle, "Left", doorHingleCount, doorHandle, "CenterRight", doorHandleRotation, doormat, doorT);
             // Destroying the holder removes it together with the door and its handle; the zone stays.
             Destroy(holder);
@@ -304,6 +311,15 @@ public partial class DDDDD : MonoBehaviour
     {
         if (MAIN._issellected && MAIN._issellectedDoor)
         {
+            GameObject DOORSellected = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject;
+            GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == DOORSellected ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+            // A holder that stores no size is left alone, and the picked door is replaced from its
+            // own box and place.
+            if (holder.GetComponent<Panel>().doorW == 0)
+            {
+                D1R("D1R", MAIN.DOORsellected.GetComponent<Panel>().handleType, "CenterLeft");
+                return;
+            }
             // The new holder is an invisible cube under the cabinet, tagged "ParentModul", and
             // later rebuilds read their sizes from it.
             GameObject DOOR = GameObject.CreatePrimitive(PrimitiveType.Cube);
@@ -313,8 +329,6 @@ public partial class DDDDD : MonoBehaviour
             DOOR.GetComponent<Renderer>().enabled = false;
             DOOR.AddComponent<Panel>();
 
-            GameObject DOORSellected = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject;
-            GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == DOORSellected ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
             float door = holder.GetComponent<Panel>().doorW;
             float doorH = holder.GetComponent<Panel>().doorH;
             float doorFront = MAIN.DOORsellected.GetComponent<Panel>().doorFront;
@@ -402,6 +416,15 @@ public partial class DDDDD : MonoBehaviour
     {
         if (MAIN._issellected && MAIN._issellectedDoor)
         {
+            GameObject DOORSellected = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject;
+            GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == DOORSellected ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+            // A holder that stores no size is left alone, and the picked door is replaced from its
+            // own box and place.
+            if (holder.GetComponent<Panel>().doorW == 0)
+            {
+                D1V("Standard", "H1", "Center");
+                return;
+            }
             GameObject DOOR = GameObject.CreatePrimitive(PrimitiveType.Cube);
             DOOR.name = "D1V";
             DOOR.tag = "ParentModul";
@@ -409,8 +432,6 @@ public partial class DDDDD : MonoBehaviour
             DOOR.GetComponent<Renderer>().enabled = false;
             DOOR.AddComponent<Panel>();
 
-            GameObject DOORSellected = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject;
-            GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == DOORSellected ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
             float door = holder.GetComponent<Panel>().doorW;
             float doorH = holder.GetComponent<Panel>().doorH;
             float doorFront = MAIN.DOORsellected.GetComponent<Panel>().doorFront;

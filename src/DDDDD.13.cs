@@ -13,6 +13,15 @@ public partial class DDDDD : MonoBehaviour {
 		//change whole door
 		if(MAIN._issellected&&MAIN._issellectedDoor)
 		{
+			GameObject modul = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject; 
+			GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == modul ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+			// A holder that stores no size is left alone, and the picked door is replaced from
+			// its own box and place.
+			if (holder.GetComponent<Panel>().doorW == 0)
+			{
+				D2("Standard", "H1", "CenterRight", "CenterLeft");
+				return;
+			}
 			GameObject myBox = GameObject.CreatePrimitive (PrimitiveType.Cube);
 		
 			myBox.name = "D2";
@@ -24,8 +33,6 @@ public partial class DDDDD : MonoBehaviour {
 			myBox.AddComponent<Panel>();
 
 			//sizes
-			GameObject modul = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject; 
-			GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == modul ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
 			// Each half takes half the old holder's doorW less gap1. For example, doorW 0.6 with
 			// gap1 0.002 gives 0.298 per door.
 			float DLW = holder.GetComponent<Panel>().doorW / 2 - gap1;
@@ -192,6 +199,15 @@ public partial class DDDDD : MonoBehaviour {
 		//change whole door
 		if(MAIN._issellected&&MAIN._issellectedDoor)
 		{
+			GameObject modul = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject; 
+			GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == modul ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
+			// A holder that stores no size is left alone, and the picked door is replaced from
+			// its own box and place.
+			if (holder.GetComponent<Panel>().doorW == 0)
+			{
+				D2V("Standard", "H1", "Center");
+				return;
+			}
 			GameObject myBox = GameObject.CreatePrimitive (PrimitiveType.Cube);
 		
 			myBox.name = "D2V";
@@ -203,8 +219,6 @@ public partial class DDDDD : MonoBehaviour {
 			myBox.AddComponent<Panel>();
 
 			//sizes
-			GameObject modul = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.gameObject; 
-			GameObject holder = MAIN.DOORsellected.transform.parent.gameObject == modul ? MAIN.DOORsellected : MAIN.DOORsellected.transform.parent.gameObject;
 			float DLW = holder.GetComponent<Panel>().doorW;
 			// Each door keeps the full width and takes half the height less gap1.
 			float DLH = holder.GetComponent<Panel>().doorH / 2 - gap1;

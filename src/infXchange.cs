@@ -344,10 +344,9 @@ public class infXchange : MonoBehaviour {
                                                 child22.transform.DetachChildren();
                                                 foreach (Transform child7 in children33)
                                                 {
-                                                    // Drawer sides are forced back to a fixed 0.018 m
-                                                    // width instead of their measured width. Then the
-                                                    // left side moves by moveDis.
-                                                    float widthSubBreak = 0.018f;
+                                                    // Each drawer side keeps its own thickness, and
+                                                    // the left side moves by moveDis.
+                                                    float widthSubBreak = child7.transform.localScale.x;
                                                     if (child7.name == "DRVL")
                                                     {
                                                         child7.transform.localScale = new Vector3(widthSubBreak, child7.transform.localScale.y, child7.transform.localScale.z);
@@ -602,9 +601,9 @@ public class infXchange : MonoBehaviour {
                                 child2.transform.DetachChildren();
                                 foreach (Transform child22 in children3)
                                 {
-                                    // Same fixed 0.018 m drawer side width as in the other
+                                    // Each side keeps its own thickness, as in the other
                                     // shrinking zone.
-                                    float widthSubBreak = 0.018f;
+                                    float widthSubBreak = child22.transform.localScale.x;
 
 
                                     if (child22.name == "DRVL")

@@ -210,6 +210,11 @@ public class DoorTests
 		Assert.DoesNotContain("D1V", after);
 		Box(p, "D1L", "dump cubeOrigin", new float[] { 798, 598, 17 }, new float[] { 400, 300, -8.5f });
 		Assert.Contains("  D1L ", TreeUnder(p, "Zone", "dump cubeOrigin"));
+		// A unit's leaf (its group stores no size) is replaced alone, at its own place and size.
+		var unit = Run(new[] { "call Kitchen.KCB_D2", "click D2L", "call DDDDD.btnD1L", "dump Zone", "call Kitchen.KCB_D1L", "click D1L", "call DDDDD.btnD1R" }, "dump KCB-D1L");
+		Box(unit, "D1L", "dump Zone", new float[] { 398, 698, 17 }, new float[] { 200, 450, -8.5f });
+		Box(unit, "D2R", "dump Zone", new float[] { 398, 698, 17 }, new float[] { 600, 450, -8.5f });
+		Box(unit, "D1R", "dump KCB-D1L", new float[] { 798, 698, 17 }, new float[] { 400, 450, -8.5f });
 	}
 
 	// ---- Door editing ----

@@ -249,6 +249,12 @@ public class EditTests
 		drawer.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call Drawer.DrawerDR", "click KCB-F", "click DRFB", "type infY 30", "dump DR");
 		Assert.Equal(220, Player.Pos(drawer.Line("DR", "dump"))[1]);
 		Assert.Equal(182.7f, Player.Pos(drawer.Line("BDR", "dump"))[1]);
+		// A drawer in each of a divider's zones keeps its 17 mm sides when the divider moves.
+		var drawers = new Player();
+		drawers.Run(With(OpenUnitWithVM, "click VM/Zone1", "call Drawer.DrawerDRB", "click KCB-F", "click VM/Zone2", "call Drawer.DrawerDRB",
+			"click KCB-F", "click VM", "type infX 50", "frame", "dump VM"));
+		Assert.Equal(new[] { 17f, 17f }, Lines(drawers, "DRVL", "dump VM").Select(l => Player.Size(l)[0]));
+		Assert.Equal(new[] { 17f, 17f }, Lines(drawers, "DRVR", "dump VM").Select(l => Player.Size(l)[0]));
 	}
 
 	[Fact]
