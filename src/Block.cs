@@ -90,7 +90,10 @@ public class Block : MonoBehaviour {
                 MAIN.GOsellected.GetComponent<Panel>().GoParent.GetComponent<ParentChild>().isParent = true;
                 MAIN.GOsellected.GetComponent<Panel>().GoParent.GetComponent<ParentChild>().isChild = true;
                 MAIN.GOsellected.GetComponent<Panel>().GoParent.GetComponent<ParentChild>().childID = BlockParent.GetInstanceID();
-                FindBlockDimension(BlockParent);
+                if (createNewBlock || !editBlockMode)
+                {
+                    FindBlockDimension(BlockParent);
+                }
             }
             // Reset every session flag and the list, so the next BlockModul call starts at the
             // first phase again.
@@ -229,12 +232,11 @@ public class Block : MonoBehaviour {
         }
         foreach (var CHILD in BlockTransform)
         {
-            // Seeds the minima from the last Zone or Modul child. The maxima start at 0, so a
-            // group lying wholly below zero on an axis keeps 0 as its maximum.
-            if (CHILD.name == "Zone" || CHILD.tag == "Modul")
+            // Seeds the minima and maxima from the last Modul child.
+            if (CHILD.tag == "Modul")
             {
                 // Renderer bounds are world space, so half the size around the pivot gives each
-                // extent. Every Zone or Modul child must have a Renderer.
+                // extent. Every Modul child must have a Renderer.
                 float chMaxY = CHILD.transform.position.y + CHILD.GetComponent<Renderer>().bounds.size.y / 2;
                 float chMinY = CHILD.transform.position.y - CHILD.GetComponent<Renderer>().bounds.size.y / 2;
                 float chMinX = CHILD.transform.position.x - CHILD.GetComponent<Renderer>().bounds.size.x / 2;
@@ -245,6 +247,9 @@ public class Block : MonoBehaviour {
                 minY2 = chMinY;
                 minX2 = chMinX;
                 minZ2 = chMinZ;
+                maxY1 = chMaxY;
+                maxX1 = chMaxX;
+                maxZ1 = chMaxZ;
             }
 
         }
