@@ -376,6 +376,7 @@ public class BlockHchange : MonoBehaviour
 						float modul1stretchK = child.GetComponent<Panel> ().panelH / MAIN.GOsellectedBlock.GetComponent<Panel> ().panelH;
 						moveY = stretchH * modul1stretchK / 2f;
 						module1stretchH = child.GetComponent<Renderer> ().bounds.size.y;
+						MAIN.GOsellectedBlock.GetComponent<Panel> ().BlockY1 = child.GetComponent<Panel> ().Y - module1bottomY;
 					}
 				}
 
@@ -538,32 +539,31 @@ public class BlockHchange : MonoBehaviour
 
 						float delta = moduleBottomY - moduleTopY2_;
 						if (Mathf.Abs (delta) <= 0.002f) {
-							string txt3 = ((child.GetComponent<Renderer> ().bounds.size.y - moduleStretchH) * 1000f).ToString ();
+							string txt3 = ((child2.GetComponent<Renderer> ().bounds.size.y - moduleStretchH) * 1000f).ToString ();
 							// These four tests cover each way the two horizontal spans can
 							// overlap: left edge inside, right edge inside, or this span reaching
 							// into the other from either side.
 							if (moduleLeftX2 < moduleRightX && moduleLeftX2 >= moduleLeftX) {
 								MAIN.GOsellected = child2.gameObject;
 								gameObject.AddComponent<ChangeModulH> ().ChangeTemplateModulH (txt3);
-								// return leaves the whole method at the first match. The later
-								// passes, the re-parenting and the final dimension update do not
-								// run for this call.
-								return;
+								// break leaves the search at the first match. The later passes,
+								// the re-parenting and the final dimension update still run.
+								break;
 							}
 							if (moduleRightX2 <= moduleRightX && moduleRightX2 > moduleLeftX) {
 								MAIN.GOsellected = child2.gameObject;
 								gameObject.AddComponent<ChangeModulH> ().ChangeTemplateModulH (txt3);
-								return;
+								break;
 							}
 							if (moduleRightX <= moduleRightX2 && moduleRightX > moduleLeftX2) {
 								MAIN.GOsellected = child2.gameObject;
 								gameObject.AddComponent<ChangeModulH> ().ChangeTemplateModulH (txt3);
-								return;
+								break;
 							}
 							if (moduleLeftX < moduleRightX2 && moduleLeftX >= moduleLeftX2) {
 								MAIN.GOsellected = child2.gameObject;
 								gameObject.AddComponent<ChangeModulH> ().ChangeTemplateModulH (txt3);
-								return;
+								break;
 							}
 
 						}
