@@ -422,6 +422,7 @@ public class BlockWchange : MonoBehaviour
                         float wRatio = t.GetComponent<Renderer>().bounds.size.x / MAIN.GOsellectedBlock.GetComponent<Panel>().panelW;
                         leftDist = wInserted * wRatio / 2;
                         minBlockWidth = t.GetComponent<Renderer>().bounds.size.x;
+                        MAIN.GOsellectedBlock.GetComponent<Panel>().BlockX1 = t.transform.position.x - deltaX0;
                     }
                 }
                 if (t.GetComponent<Panel>().FixW || t.GetComponent<Panel>().modulRotateAngle == 90 || t.GetComponent<Panel>().modulRotateAngle == -270 || t.GetComponent<Panel>().modulRotateAngle == -90 || t.GetComponent<Panel>().modulRotateAngle == 270)
@@ -489,8 +490,8 @@ public class BlockWchange : MonoBehaviour
                 float botmSide = t.transform.position.y - t.GetComponent<Renderer>().bounds.size.y / 2;
                 float deltaX = tempX2 - rightSide;//расстояние от правого стороны объекта до последней точки блока
 
-                // BlockX1 is never set in this method; it is the value left from the last
-                // ChangeBlockInsertW on this block.
+                // BlockX1 is set above from the narrowest module touching the left edge of
+                // this block.
                 float deltaX0 = MAIN.GOsellectedBlock.GetComponent<Panel>().BlockX1; //расстояние от объекта до первой координаты блока
                 float deltaXrel = t.transform.position.x - (MAIN.GOsellectedBlock.GetComponent<Panel>().X - MAIN.GOsellectedBlock.GetComponent<Panel>().panelW / 2);
                 float wRatio = t.GetComponent<Renderer>().bounds.size.x / MAIN.GOsellectedBlock.GetComponent<Panel>().panelW;
@@ -543,8 +544,7 @@ public class BlockWchange : MonoBehaviour
             }
         }
         // After stretching one module, the first neighbour touching its left side whose vertical
-        // span overlaps is resized and the method returns. When that happens, the right-stretch
-        // pass, the parent restore and the dimension update are all skipped.
+        // span overlaps is resized and the search for that module stops.
         foreach (Transform t in blockChilds) //растягиваем левые нефиксированные объекты при условии, если объект не растягивается изменением крайнего правого объекта
                                              //на червой итерации включаем при условии сопряжения области стяжки
         {
@@ -579,34 +579,34 @@ public class BlockWchange : MonoBehaviour
 
                         if (Mathf.Abs(deltaXEl) <= 0.002f)
                         {
-                            // The neighbour's new width comes from the stretched module's width
-                            // after its resize, less wRes, so the shared edge keeps its place.
-                            string txtfixel = ((t.GetComponent<Renderer>().bounds.size.x - wRes) * 1000).ToString();
+                            // The neighbour's new width is its own width less wRes, so it gives
+                            // up the width the stretched module gains.
+                            string txtfixel = ((o.GetComponent<Renderer>().bounds.size.x - wRes) * 1000).ToString();
                             // The four tests cover each way the two vertical spans can overlap;
                             // the first match wins.
                             if (botmSideEl < topSide && botmSideEl >= botmSide)//проверяем, что нижняя точка объекта попадает в область сопряжения
                             {
                                 MAIN.GOsellected = o.gameObject;
                                 gameObject.AddComponent<ChangeTempW>().ChangeTemplateModulW(txtfixel);
-                                return;
+                                break;
                             }
                             else if (topSideEl <= topSide && topSideEl > botmSide)//проверяем, что верхняя точка объекта попадает в область сопряжения
                             {
                                 MAIN.GOsellected = o.gameObject;
                                 gameObject.AddComponent<ChangeTempW>().ChangeTemplateModulW(txtfixel);
-                                return;
+                                break;
                             }
                             else if (topSide <= topSideEl && topSide > botmSideEl)//проверяем, что верхняя точка модуля попадает в область сопряжения
                             {
                                 MAIN.GOsellected = o.gameObject;
                                 gameObject.AddComponent<ChangeTempW>().ChangeTemplateModulW(txtfixel);
-                                return;
+                                break;
                             }
                             else if (botmSide < topSideEl && botmSide >= botmSideEl)//проверяем, что нижняя точка модуля попадает в область сопряжения
                             {
                                 MAIN.GOsellected = o.gameObject;
                                 gameObject.AddComponent<ChangeTempW>().ChangeTemplateModulW(txtfixel);
-                                return;
+                                break;
                             }
                         }
                     }
