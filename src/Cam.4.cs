@@ -445,6 +445,7 @@ public partial class Cam : MonoBehaviour
                 go3ChotBT.AddComponent<Panel>().GoParent = go3d15bt;
                 go3ChotBT.AddComponent<Cam>().addCamInfo(go3ChotBT, go3d15bt);
                 camPanelA.transform.parent = camPanelA.GetComponent<Panel>().GoParent.transform;
+                camPanelA.GetComponent<Cam>().connectNameTop = connectName;
             }
 
             // The layout mirrors edgeTop. The cam is 34 mm above the bottom of the bounds, and the
@@ -568,6 +569,7 @@ public partial class Cam : MonoBehaviour
                 go3ChotBB.AddComponent<Cam>().addCamInfo(go3ChotBB, go3d15bb);
 
                 camPanelA.transform.parent = camPanelA.GetComponent<Panel>().GoParent.transform;
+                camPanelA.GetComponent<Cam>().connectNameBottom = connectName;
             }
         }
 
