@@ -192,6 +192,7 @@ public partial class Cam : MonoBehaviour {
 						// the transform hierarchy.
 						camD15FR.AddComponent<Panel>().GoParent = camPanelA;
 						camD15FR.AddComponent<Cam>().addCamInfo(camD15FR, camPanelA);
+						camD15FR.GetComponent<Cam>().camEdge = camEdge;
 				
 
 						// The dowel centre is 4 mm outside the right edge. It is 10 mm long (scale
