@@ -180,11 +180,11 @@ public class CamX : MonoBehaviour
             // board and PanelB the horizontal one.
             CamX_W = PanelA.GetComponent<Panel>().W;
             CamX_H = PanelB.GetComponent<Panel>().H;
-            CamX_D = PanelA.GetComponent<Panel>().D;
+            CamX_D = PanelB.GetComponent<Panel>().D;
 
             CamX_posX = PanelA.transform.position.x;
             CamX_posY = PanelB.transform.position.y;
-            CamX_posZ = PanelA.transform.position.z;
+            CamX_posZ = PanelB.transform.position.z;
 
             GameObject camT1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
             camT1.tag = "Cam";
