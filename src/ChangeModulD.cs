@@ -34,6 +34,8 @@ public class ChangeModulD : MonoBehaviour
     }
     public void changeD(string txt)
     {
+        float d;
+        if (!float.TryParse(txt, out d)) return;
         // This only acts when GoParent itself has no parent, meaning it is a top-level module.
         if (MAIN.GOsellected.GetComponent<Panel>().GoParent.transform.parent == null) 
         {
