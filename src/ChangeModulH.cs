@@ -697,8 +697,9 @@ public class ChangeModulH : MonoBehaviour {
 		float PanelOPHgo = GO.transform.position.y - GO.transform.localScale.y / 2 + GO.GetComponent<Panel> ().panelT;
 		float PanelOPHstanho = GO.transform.position.y + GO.transform.localScale.y / 2 - GO.GetComponent<Panel> ().panelT;
 		GO.transform.DetachChildren ();
+		GOPanel = null;
 		foreach (Transform child in children) {
-			// GOPanel keeps its value from an earlier call when no FT exists, so the name check
+			// GOPanel is cleared before this scan and set only when an FT exists, so the check
 			// below guards the layout.
 			if (child.name == "FT") {
 				GOPanel = child.gameObject;
@@ -709,7 +710,7 @@ public class ChangeModulH : MonoBehaviour {
 			child.GetComponent<Panel>().oldLocalScaleY=child.transform.localScale.y;
 			child.GetComponent<Panel>().oldPositionY = child.transform.position.y;
 		}
-		if (GOPanel.name == "FT") {
+		if (GOPanel != null && GOPanel.name == "FT") {
 			float PanelOPHdo = GOPanel.transform.position.y + GOPanel.transform.localScale.y / 2;
 			float PanelOPHthap = GOPanel.transform.position.y - GOPanel.transform.localScale.y / 2;
 			float PanelOPWtrai = GOPanel.transform.position.x - GOPanel.transform.localScale.x / 2;
@@ -1225,28 +1226,28 @@ public class ChangeModulH : MonoBehaviour {
 						MAIN.GOsellected = child.gameObject;
 						string txtHM2H = ((MAIN.GOsellected.GetComponent<Panel> ().panelH - k) * 1000).ToString ();
 						ChangeTemplateModulH (txtHM2H);
-						MAIN.GOsellected.transform.position = new Vector3 (MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y + k, MAIN.GOsellected.transform.position.z);
+						child.transform.position = new Vector3 (child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 						return;
 					}
 					if (wRenderP <= rootHomePanelWtrai && wRenderP > rootHomePanelWphai) {					
 						MAIN.GOsellected = child.gameObject;
 						string txtHM2H = ((MAIN.GOsellected.GetComponent<Panel> ().panelH - k) * 1000).ToString ();
 						ChangeTemplateModulH (txtHM2H);
-						MAIN.GOsellected.transform.position = new Vector3 (MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y + k, MAIN.GOsellected.transform.position.z);
+						child.transform.position = new Vector3 (child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 						return;
 					}
 					if (rootHomePanelWtrai <= wRenderP && rootHomePanelWtrai > wRenderN) {					
 						MAIN.GOsellected = child.gameObject;
 						string txtHM2H = ((MAIN.GOsellected.GetComponent<Panel> ().panelH - k) * 1000).ToString ();
 						ChangeTemplateModulH (txtHM2H);
-						MAIN.GOsellected.transform.position = new Vector3 (MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y + k, MAIN.GOsellected.transform.position.z);
+						child.transform.position = new Vector3 (child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 						return;
 					} 
 					if (rootHomePanelWphai < wRenderP && rootHomePanelWphai >= wRenderN) {					
 						MAIN.GOsellected = child.gameObject;
 						string txtHM2H = ((MAIN.GOsellected.GetComponent<Panel> ().panelH - k) * 1000).ToString ();
 						ChangeTemplateModulH (txtHM2H);
-						MAIN.GOsellected.transform.position = new Vector3 (MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y + k, MAIN.GOsellected.transform.position.z);
+						child.transform.position = new Vector3 (child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 						return;
 					}
 				}
