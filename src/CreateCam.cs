@@ -82,7 +82,7 @@ public class CreateCam : MonoBehaviour
                 {
                     Cam.addCam(panelSelected.gameObject, panelDirection, PanelA, Pdirection, argEdge, camEdge, camFace);
                 }
-                if (argEdge == "CamD5")
+                if (argEdge == "CamD5" && panelSelected.GetComponent<Cam>().connectNameLeft != "CamD5")
                 {
                     Cam.CamD5(panelSelected.gameObject, 3, 0.064f, 0.037f, 0.037f);
                 }
@@ -485,10 +485,10 @@ public class CreateCam : MonoBehaviour
         {
 
             GameObject PanelA;
-            // Both branches take FRAMEsellected, even when a door is selected.
+            // A selected door is used; otherwise the selected frame.
             if (MAIN._issellectedDoor)
             {
-                PanelA = MAIN.FRAMEsellected.gameObject;
+                PanelA = MAIN.DOORsellected.gameObject;
             }
             else
             {
