@@ -112,12 +112,12 @@ public class Csv3D : MonoBehaviour
             rowDataTemp[0] = "BOX";
             // Metres are scaled to millimetres and rounded to 2 decimals, e.g. 0.6 becomes 600 and
             // 0.012345 becomes 12.35.
-            rowDataTemp[1] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelW * 1000,2).ToString();
-            rowDataTemp[2] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelH * 1000,2).ToString();
-            rowDataTemp[3] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelD * 1000,2).ToString();
-            rowDataTemp[4] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelX *1000,2).ToString();
-            rowDataTemp[5] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelY * 1000,2).ToString();
-            rowDataTemp[6] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelZ * 1000,2).ToString();
+            rowDataTemp[1] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelW * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[2] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelH * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[3] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelD * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[4] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelX *1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[5] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelY * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[6] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelZ * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
             rowData.Add(rowDataTemp);
         }
         if (File.Exists(Application.persistentDataPath + "/Saved3D.csv"))
@@ -173,7 +173,14 @@ public class Csv3D : MonoBehaviour
         // mail.
         ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
         // No exception is caught here, so if sending fails the panel flags below are not reset.
-        SmtpServer.Send(mail);
+        try
+        {
+            SmtpServer.Send(mail);
+        }
+        finally
+        {
+            mail.Dispose();
+        }
         Debug.Log("3D mail done");
         MAIN.pnlEmail.SetActive(false);
         MAIN.pnlEmailAddFile.SetActive(false);
