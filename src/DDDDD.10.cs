@@ -62,10 +62,9 @@ public partial class DDDDD : MonoBehaviour
             V1.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V1.GetComponent<Panel>().panelMat = "MS101G";
             V1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            // AddComponent adds a second Panel here. doorIn = false is set on that new component,
-            // while the GetComponent calls on the following lines return the first Panel, so the
-            // two components can hold different values.
-            V1.AddComponent<Panel>().doorIn = false;
+            // doorIn = false is set on the same Panel that the GetComponent calls on the following
+            // lines return.
+            V1.GetComponent<Panel>().doorIn = false;
             V1.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             V1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             // The handle radius, length and offset values are fixed. The same values are used for
@@ -90,7 +89,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(V2, MAIN.GOsellected);
             V2.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V2.GetComponent<Panel>().panelMat = "MS101G";
-            V2.AddComponent<Panel>().doorIn = false;
+            V2.GetComponent<Panel>().doorIn = false;
             V2.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             V2.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             V2.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -114,7 +113,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(V3, MAIN.GOsellected);
             V3.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V3.GetComponent<Panel>().panelMat = "MS101G";
-            V3.AddComponent<Panel>().doorIn = false;
+            V3.GetComponent<Panel>().doorIn = false;
             V3.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             V3.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             V3.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -171,7 +170,7 @@ public partial class DDDDD : MonoBehaviour
             V4.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V4.GetComponent<Panel>().panelMat = "MS101G";
             V4.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            V4.AddComponent<Panel>().doorIn = false;
+            V4.GetComponent<Panel>().doorIn = false;
             V4.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             V4.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             V4.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0, V4);
@@ -194,7 +193,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(V5, MAIN.GOsellected);
             V5.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V5.GetComponent<Panel>().panelMat = "MS101G";
-            V5.AddComponent<Panel>().doorIn = false;
+            V5.GetComponent<Panel>().doorIn = false;
             V5.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             V5.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             V5.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -217,7 +216,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(V6, MAIN.GOsellected);
             V6.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V6.GetComponent<Panel>().panelMat = "MS101G";
-            V6.AddComponent<Panel>().doorIn = false;
+            V6.GetComponent<Panel>().doorIn = false;
             V6.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             V6.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             V6.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -313,7 +312,7 @@ public partial class DDDDD : MonoBehaviour
             V7.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V7.GetComponent<Panel>().panelMat = "MS101G";
             V7.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
-            V7.AddComponent<Panel>().doorIn = false;
+            V7.GetComponent<Panel>().doorIn = false;
             V7.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             V7.GetComponent<Panel>().GoParent = mainZone.gameObject;
             V7.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0, V7);
@@ -351,7 +350,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(V8, MAIN.GOsellected);
             V8.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V8.GetComponent<Panel>().panelMat = "MS101G";
-            V8.AddComponent<Panel>().doorIn = false;
+            V8.GetComponent<Panel>().doorIn = false;
             V8.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             V8.GetComponent<Panel>().GoParent = mainZone.gameObject;
             V8.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
@@ -390,7 +389,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(V9, MAIN.GOsellected);
             V9.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             V9.GetComponent<Panel>().panelMat = "MS101G";
-            V9.AddComponent<Panel>().doorIn = false;
+            V9.GetComponent<Panel>().doorIn = false;
             V9.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             V9.GetComponent<Panel>().GoParent = mainZone.gameObject;
             V9.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
