@@ -52,7 +52,7 @@ public partial class DDDDD : MonoBehaviour
             doorD.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorD.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
             doorD.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            doorD.AddComponent<Panel>().doorIn = false;
+            doorD.GetComponent<Panel>().doorIn = false;
             doorD.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorD.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             //handle cylinder
@@ -78,7 +78,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorDT, MAIN.GOsellected);
             doorDT.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorDT.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script 
-            doorDT.AddComponent<Panel>().doorIn = false;
+            doorDT.GetComponent<Panel>().doorIn = false;
             doorDT.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorDT.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             doorDT.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -104,7 +104,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorm1V, MAIN.GOsellected);
             doorm1V.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorm1V.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
-            doorm1V.AddComponent<Panel>().doorIn = false;
+            doorm1V.GetComponent<Panel>().doorIn = false;
             doorm1V.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorm1V.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             doorm1V.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -130,7 +130,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorm1, MAIN.GOsellected);
             doorm1.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorm1.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
-            doorm1.AddComponent<Panel>().doorIn = false;
+            doorm1.GetComponent<Panel>().doorIn = false;
             doorm1.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorm1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             doorm1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -191,7 +191,7 @@ public partial class DDDDD : MonoBehaviour
             doorD.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorD.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
             doorD.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            doorD.AddComponent<Panel>().doorIn = false;
+            doorD.GetComponent<Panel>().doorIn = false;
             doorD.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorD.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             //handle cylinder
@@ -216,7 +216,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorDT, MAIN.GOsellected);
             doorDT.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorDT.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script 
-            doorDT.AddComponent<Panel>().doorIn = false;
+            doorDT.GetComponent<Panel>().doorIn = false;
             doorDT.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorDT.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             doorDT.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -240,7 +240,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorm1V, MAIN.GOsellected);
             doorm1V.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorm1V.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
-            doorm1V.AddComponent<Panel>().doorIn = false;
+            doorm1V.GetComponent<Panel>().doorIn = false;
             doorm1V.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorm1V.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             doorm1V.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -264,7 +264,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorm1, MAIN.GOsellected);
             doorm1.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorm1.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
-            doorm1.AddComponent<Panel>().doorIn = false;
+            doorm1.GetComponent<Panel>().doorIn = false;
             doorm1.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             doorm1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             doorm1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -365,7 +365,7 @@ public partial class DDDDD : MonoBehaviour
             doorD.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorD.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
             doorD.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
-            doorD.AddComponent<Panel>().doorIn = false;
+            doorD.GetComponent<Panel>().doorIn = false;
             doorD.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             doorD.GetComponent<Panel>().GoParent = mainZone.gameObject;
             //handle cylinder
@@ -404,7 +404,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorDT, MAIN.GOsellected);
             doorDT.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorDT.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script 
-            doorDT.AddComponent<Panel>().doorIn = false;
+            doorDT.GetComponent<Panel>().doorIn = false;
             doorDT.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             doorDT.GetComponent<Panel>().GoParent = mainZone.gameObject;
             doorDT.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
@@ -443,7 +443,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorm1V, MAIN.GOsellected);
             doorm1V.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorm1V.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
-            doorm1V.AddComponent<Panel>().doorIn = false;
+            doorm1V.GetComponent<Panel>().doorIn = false;
             doorm1V.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             doorm1V.GetComponent<Panel>().GoParent = mainZone.gameObject;
             doorm1V.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
@@ -483,7 +483,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(doorm1, MAIN.GOsellected);
             doorm1.GetComponent<Panel>().panelMaterial = MAIN.matMS101G; //assign the material to the panel script
             doorm1.GetComponent<Panel>().panelMat = "MS101G"; // assign the color to the panel script
-            doorm1.AddComponent<Panel>().doorIn = false;
+            doorm1.GetComponent<Panel>().doorIn = false;
             doorm1.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             doorm1.GetComponent<Panel>().GoParent = mainZone.gameObject;
             doorm1.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
