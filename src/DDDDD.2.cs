@@ -194,7 +194,7 @@ public partial class DDDDD : MonoBehaviour
 
             Panel.addPanelData(fpanR, MAIN.GOsellected);
             fpanR.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
-            fpanR.GetComponent<Panel>().panelMat = "MS24006";
+            fpanR.GetComponent<Panel>().panelMat = "MS101G";
             fpanR.GetComponent<Panel>().doorIn = true;
 
             fpanR.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
