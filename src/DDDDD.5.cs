@@ -60,9 +60,9 @@ public partial class DDDDD : MonoBehaviour {
 			DoorLeft.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
 			DoorLeft.GetComponent<Panel>().panelMat = "MS101G";
 			DoorLeft.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-			// AddComponent adds a second Panel. Only that second one gets doorIn = false, while
-			// the GetComponent calls that follow go back to the first Panel.
-			DoorLeft.AddComponent<Panel>().doorIn = false;
+			// doorIn is set on the same Panel that addPanelData added, as are the fields that
+			// follow.
+			DoorLeft.GetComponent<Panel>().doorIn = false;
 			DoorLeft.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
 			DoorLeft.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
 			// The handle goes on last, once the door's scale, position and parent are final.
@@ -92,7 +92,7 @@ public partial class DDDDD : MonoBehaviour {
 			Panel.addPanelData(DoorRight, MAIN.GOsellected);
 			DoorRight.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
 			DoorRight.GetComponent<Panel>().panelMat = "MS101G";
-			DoorRight.AddComponent<Panel>().doorIn = false;
+			DoorRight.GetComponent<Panel>().doorIn = false;
 			DoorRight.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
 			DoorRight.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
 			DoorRight.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -122,7 +122,7 @@ public partial class DDDDD : MonoBehaviour {
 			Panel.addPanelData(DoorMid, MAIN.GOsellected);
 			DoorMid.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
 			DoorMid.GetComponent<Panel>().panelMat = "MS101G";
-			DoorMid.AddComponent<Panel>().doorIn = false;
+			DoorMid.GetComponent<Panel>().doorIn = false;
 			DoorMid.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
 			DoorMid.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
 			DoorMid.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -177,7 +177,7 @@ public partial class DDDDD : MonoBehaviour {
             DoorLeft.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             DoorLeft.GetComponent<Panel>().panelMat = "MS101G";
             DoorLeft.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            DoorLeft.AddComponent<Panel>().doorIn = false;
+            DoorLeft.GetComponent<Panel>().doorIn = false;
             DoorLeft.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             DoorLeft.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             DoorLeft.AddComponent<Handle>().HandleCylinder(doorType, handleLocationRight, 0.02f, 0.03f, 0.02f, 0f, DoorLeft);
@@ -212,8 +212,7 @@ public partial class DDDDD : MonoBehaviour {
             Panel.addPanelData(DoorRight, MAIN.GOsellected);
             DoorRight.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             DoorRight.GetComponent<Panel>().panelMat = "MS101G";
-            // As with the left door, the doorIn flag is written to a newly added second Panel.
-            DoorRight.AddComponent<Panel>().doorIn = false;
+            DoorRight.GetComponent<Panel>().doorIn = false;
             DoorRight.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             DoorRight.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             DoorRight.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -249,7 +248,7 @@ public partial class DDDDD : MonoBehaviour {
             Panel.addPanelData(DoorMid, MAIN.GOsellected);
             DoorMid.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             DoorMid.GetComponent<Panel>().panelMat = "MS101G";
-            DoorMid.AddComponent<Panel>().doorIn = false;
+            DoorMid.GetComponent<Panel>().doorIn = false;
             DoorMid.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             DoorMid.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             DoorMid.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
@@ -336,7 +335,7 @@ public partial class DDDDD : MonoBehaviour {
 			DoorLeft.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
 			DoorLeft.GetComponent<Panel>().panelMat = "MS101G";
 			DoorLeft.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
-			DoorLeft.AddComponent<Panel>().doorIn = false;
+			DoorLeft.GetComponent<Panel>().doorIn = false;
 			DoorLeft.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
 			DoorLeft.GetComponent<Panel>().GoParent = mainZone.gameObject;
 			DoorLeft.AddComponent<Handle>().HandleCylinder(doorType, handleLocationRight, 0.02f, 0.03f, 0.02f, 0f, DoorLeft);
@@ -377,7 +376,7 @@ public partial class DDDDD : MonoBehaviour {
 			Panel.addPanelData(DoorRight, MAIN.GOsellected);
 			DoorRight.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
 			DoorRight.GetComponent<Panel>().panelMat = "MS101G";
-			DoorRight.AddComponent<Panel>().doorIn = false;
+			DoorRight.GetComponent<Panel>().doorIn = false;
 			DoorRight.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
 			DoorRight.GetComponent<Panel>().GoParent = mainZone.gameObject;
 			DoorRight.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
@@ -420,7 +419,7 @@ public partial class DDDDD : MonoBehaviour {
 			Panel.addPanelData(DoorMid, MAIN.GOsellected);
 			DoorMid.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
 			DoorMid.GetComponent<Panel>().panelMat = "MS101G";
-			DoorMid.AddComponent<Panel>().doorIn = false;
+			DoorMid.GetComponent<Panel>().doorIn = false;
 			DoorMid.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
 			DoorMid.GetComponent<Panel>().GoParent = mainZone.gameObject;
 			DoorMid.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
