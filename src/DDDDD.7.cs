@@ -58,7 +58,7 @@ public partial class DDDDD : MonoBehaviour
             D3HL.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3HL.GetComponent<Panel>().panelMat = "MS101G";
            D3HL.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            D3HL.AddComponent<Panel>().doorIn = false;
+            D3HL.GetComponent<Panel>().doorIn = false;
 
             D3HL.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3HL.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -89,7 +89,7 @@ public partial class DDDDD : MonoBehaviour
            Panel.addPanelData(D3HR, MAIN.GOsellected);
             D3HR.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3HR.GetComponent<Panel>().panelMat = "MS101G";
-            D3HR.AddComponent<Panel>().doorIn = false;
+            D3HR.GetComponent<Panel>().doorIn = false;
 
             D3HR.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3HR.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
@@ -120,7 +120,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(D3HM, MAIN.GOsellected);
             D3HM.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3HM.GetComponent<Panel>().panelMat = "MS101G";
-            D3HM.AddComponent<Panel>().doorIn = false;
+            D3HM.GetComponent<Panel>().doorIn = false;
 
             D3HM.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3HM.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
@@ -177,7 +177,7 @@ public partial class DDDDD : MonoBehaviour
              D3HL.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
              D3HL.GetComponent<Panel>().panelMat = "MS101G";
              D3HL.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-             D3HL.AddComponent<Panel>().doorIn = false;
+             D3HL.GetComponent<Panel>().doorIn = false;
              D3HL.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
              D3HL.GetComponent<Panel>().GoParent = MAIN.GOsellected;
 
@@ -212,7 +212,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(D3HR, MAIN.GOsellected);
              D3HR.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
              D3HR.GetComponent<Panel>().panelMat = "MS101G";
-             D3HR.AddComponent<Panel>().doorIn = false;
+             D3HR.GetComponent<Panel>().doorIn = false;
 
              D3HR.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
              D3HR.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
@@ -248,7 +248,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(D3HM, MAIN.GOsellected);
             D3HM.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3HM.GetComponent<Panel>().panelMat = "MS101G";
-            D3HM.AddComponent<Panel>().doorIn = false;
+            D3HM.GetComponent<Panel>().doorIn = false;
             D3HM.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;              
             D3HM.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             D3HM.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -348,7 +348,7 @@ public partial class DDDDD : MonoBehaviour
             D3HL.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3HL.GetComponent<Panel>().panelMat = "MS101G";
             D3HL.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
-            D3HL.AddComponent<Panel>().doorIn = false;
+            D3HL.GetComponent<Panel>().doorIn = false;
 
             D3HL.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             D3HL.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -385,7 +385,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(D3HR, MAIN.GOsellected);
             D3HR.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3HR.GetComponent<Panel>().panelMat = "MS101G";
-            D3HR.AddComponent<Panel>().doorIn = false;
+            D3HR.GetComponent<Panel>().doorIn = false;
 
             D3HR.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             D3HR.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
@@ -422,7 +422,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(D3HM, MAIN.GOsellected);
             D3HM.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3HM.GetComponent<Panel>().panelMat = "MS101G";
-            D3HM.AddComponent<Panel>().doorIn = false;
+            D3HM.GetComponent<Panel>().doorIn = false;
 
             D3HM.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             D3HM.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
