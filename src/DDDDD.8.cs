@@ -138,7 +138,7 @@ public partial class DDDDD : MonoBehaviour {
                 door1LeftSet.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet.GetComponent<Panel>().panelMat = "MS101G";
                 door1LeftSet.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
-                door1LeftSet.AddComponent<Panel>().doorIn = false;
+                door1LeftSet.GetComponent<Panel>().doorIn = false;
                 door1LeftSet.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 // GoParent ends up as the selected body. The zone assignment above is replaced by
                 // this one.
@@ -184,7 +184,7 @@ public partial class DDDDD : MonoBehaviour {
                 Panel.addPanelData(door1LeftSet2, MAIN.GOsellected);
                 door1LeftSet2.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet2.GetComponent<Panel>().panelMat = "MS101G";
-                door1LeftSet2.AddComponent<Panel>().doorIn = false;
+                door1LeftSet2.GetComponent<Panel>().doorIn = false;
                 door1LeftSet2.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 door1LeftSet2.GetComponent<Panel>().GoParent = mainZone.gameObject;
                 door1LeftSet2.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -227,7 +227,7 @@ public partial class DDDDD : MonoBehaviour {
                 Panel.addPanelData(door1LeftSet3, MAIN.GOsellected);
                 door1LeftSet3.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet3.GetComponent<Panel>().panelMat = "MS101G";
-                door1LeftSet3.AddComponent<Panel>().doorIn = false;
+                door1LeftSet3.GetComponent<Panel>().doorIn = false;
                 door1LeftSet3.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 door1LeftSet3.GetComponent<Panel>().GoParent = mainZone.gameObject;
                 door1LeftSet3.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -267,7 +267,7 @@ public partial class DDDDD : MonoBehaviour {
                 Panel.addPanelData(door1LeftSet4, MAIN.GOsellected);
                 door1LeftSet4.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet4.GetComponent<Panel>().panelMat = "MS101G";
-                door1LeftSet4.AddComponent<Panel>().doorIn = false;
+                door1LeftSet4.GetComponent<Panel>().doorIn = false;
                 door1LeftSet4.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 door1LeftSet4.GetComponent<Panel>().GoParent = mainZone.gameObject;
                 door1LeftSet4.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -371,7 +371,7 @@ public partial class DDDDD : MonoBehaviour {
                 door1LeftSet.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet.GetComponent<Panel>().panelMat = "MS101G";
                 door1LeftSet.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
-                door1LeftSet.AddComponent<Panel>().doorIn = false;
+                door1LeftSet.GetComponent<Panel>().doorIn = false;
                 door1LeftSet.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 door1LeftSet.GetComponent<Panel>().GoParent = MAIN.GOsellected;
                 // Handle sides follow the same pattern as D4. Right goes on the outer-left and
@@ -412,7 +412,7 @@ public partial class DDDDD : MonoBehaviour {
                 Panel.addPanelData(door1LeftSet2, MAIN.GOsellected);
                 door1LeftSet2.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet2.GetComponent<Panel>().panelMat = "MS101G";
-                door1LeftSet2.AddComponent<Panel>().doorIn = false;
+                door1LeftSet2.GetComponent<Panel>().doorIn = false;
                 door1LeftSet2.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 door1LeftSet2.GetComponent<Panel>().GoParent = mainZone.gameObject;
                 door1LeftSet2.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -453,7 +453,7 @@ public partial class DDDDD : MonoBehaviour {
                 Panel.addPanelData(door1LeftSet3, MAIN.GOsellected);
                 door1LeftSet3.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet3.GetComponent<Panel>().panelMat = "MS101G";
-                door1LeftSet3.AddComponent<Panel>().doorIn = false;
+                door1LeftSet3.GetComponent<Panel>().doorIn = false;
                 door1LeftSet3.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 door1LeftSet3.GetComponent<Panel>().GoParent = mainZone.gameObject;
                 door1LeftSet3.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -493,7 +493,7 @@ public partial class DDDDD : MonoBehaviour {
                 Panel.addPanelData(door1LeftSet4, MAIN.GOsellected);
                 door1LeftSet4.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
                 door1LeftSet4.GetComponent<Panel>().panelMat = "MS101G";
-                door1LeftSet4.AddComponent<Panel>().doorIn = false;
+                door1LeftSet4.GetComponent<Panel>().doorIn = false;
                 door1LeftSet4.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
                 door1LeftSet4.GetComponent<Panel>().GoParent = mainZone.gameObject;
                 door1LeftSet4.GetComponent<Panel>().GoParent = MAIN.GOsellected;
