@@ -72,8 +72,9 @@ public partial class DDDDD : MonoBehaviour
             plane.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, .02f, 0.03f, 0.02f, 0f, plane);
 
             // Destroy only takes effect at the end of the frame, so DOORsellected can still be
-            // read up to this point. The selection still refers to this door afterwards.
+            // read up to this point. The selection then moves to the new door.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = plane;
 
         }
         // Zone branch: the door takes the zone's size minus gap2 on every side, and its depth is
@@ -256,9 +257,8 @@ public partial class DDDDD : MonoBehaviour
             plane1.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             plane1.GetComponent<Panel>().panelMat = "MS101G";
             plane1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            // addPanelData already ran, so this adds a second Panel. The doorIn value goes to the
-            // new one, and later GetComponent<Panel>() calls still return the first.
-            plane1.AddComponent<Panel>().doorIn = false;
+            // addPanelData already ran, so the doorIn value goes to the Panel it added.
+            plane1.GetComponent<Panel>().doorIn = false;
             plane1.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             plane1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             plane1.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0f, plane1);
@@ -281,7 +281,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(plane2, MAIN.GOsellected);
             plane2.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             plane2.GetComponent<Panel>().panelMat = "MS101G";
-            plane2.AddComponent<Panel>().doorIn = false;
+            plane2.GetComponent<Panel>().doorIn = false;
             plane2.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             plane2.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
 
@@ -289,6 +289,9 @@ public partial class DDDDD : MonoBehaviour
             plane2.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0f, plane2);
 
             Destroy(MAIN.DOORsellected);
+            // The selection moves to the top half; the door flag stays set, so the zone and
+            // cabinet branches below do not also run.
+            MAIN.DOORsellected = plane2;
         }
         // Unlike D1V's zone branch, both halves here use gap1 for the edge gap.
         if (MAIN._issellected && MAIN._issellectedZone && !MAIN._issellectedDoor)
@@ -327,7 +330,7 @@ public partial class DDDDD : MonoBehaviour
             plane1.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             plane1.GetComponent<Panel>().panelMat = "MS101G";
             plane1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
-            plane1.AddComponent<Panel>().doorIn = false;
+            plane1.GetComponent<Panel>().doorIn = false;
             plane1.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             plane1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             plane1.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0f, plane1);
@@ -350,7 +353,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(plane2, MAIN.GOsellected);
             plane2.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             plane2.GetComponent<Panel>().panelMat = "MS101G";
-            plane2.AddComponent<Panel>().doorIn = false;
+            plane2.GetComponent<Panel>().doorIn = false;
             plane2.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             plane2.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
 
@@ -436,7 +439,7 @@ public partial class DDDDD : MonoBehaviour
             plane1.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             plane1.GetComponent<Panel>().panelMat = "MS101G";
             plane1.GetComponent<Panel>().GoParent = mainZone.transform.gameObject;
-            plane1.AddComponent<Panel>().doorIn = false;
+            plane1.GetComponent<Panel>().doorIn = false;
             plane1.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             plane1.GetComponent<Panel>().GoParent = mainZone.gameObject;
             plane1.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0f, plane1);
@@ -472,7 +475,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData(plane2, MAIN.GOsellected);
             plane2.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             plane2.GetComponent<Panel>().panelMat = "MS101G";
-            plane2.AddComponent<Panel>().doorIn = false;
+            plane2.GetComponent<Panel>().doorIn = false;
             plane2.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             plane2.GetComponent<Panel>().GoParent = mainZone.gameObject;
 
