@@ -122,6 +122,10 @@ public class DimClass : MonoBehaviour {
 			deltaZ = -deltaZ;
 		}
 
+		drawX = false;
+		drawY = false;
+		drawZ = false;
+
 		// The largest difference wins. On ties Z beats X and Y, and X beats Y. For example, deltas
 		// 0.3, 0.3, 0.1 give X.
 		if (deltaX >= deltaY) {
@@ -133,8 +137,7 @@ public class DimClass : MonoBehaviour {
 		}
 
 
-		// The draw flags are never reset here. After one call, a later call on the same instance
-		// can draw more than one axis.
+		// The draw flags are reset above, so each call on the same instance draws only one axis.
 		if (deltaX < deltaY) {
 			if (deltaZ >= deltaY) {
 				drawZ = true;
