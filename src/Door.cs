@@ -387,11 +387,19 @@ public class Door : MonoBehaviour
         // In the ParentChild links, each object's parentID is its own instance ID. Its childID is
         // the parentID of the object that contains it, giving the chain leaf → group → zone.
         // ZoneParent must already carry a ParentChild component.
-        DoorParent.AddComponent<ParentChild>().isParent = true;
+        if (DoorParent.GetComponent<ParentChild>() == null)
+        {
+            DoorParent.AddComponent<ParentChild>();
+        }
+        DoorParent.GetComponent<ParentChild>().isParent = true;
         DoorParent.GetComponent<ParentChild>().isChild = true;
         DoorParent.GetComponent<ParentChild>().parentID = DoorParent.GetInstanceID();
         DoorParent.GetComponent<ParentChild>().childID = ZoneParent.GetComponent<ParentChild>().parentID;
-        DoorParent.AddComponent<Panel>().GoParent = ZoneParent;
+        if (DoorParent.GetComponent<Panel>() == null)
+        {
+            DoorParent.AddComponent<Panel>();
+        }
+        DoorParent.GetComponent<Panel>().GoParent = ZoneParent;
         //paneli doorun gruba eşleme
         panel.AddComponent<ParentChild>().isParent = true;
         panel.GetComponent<ParentChild>().isChild = true;
@@ -418,7 +426,11 @@ public class Door : MonoBehaviour
         panel.GetComponent<Panel>().panelMaterialDirection = doorMaterialDirection;
         panel.GetComponent<Panel>().panelDirection = "F";
         panel.GetComponent<Panel>().ZoneParent = ZoneParent;
-        ZoneParent.AddComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
+        if (ZoneParent.GetComponent<Panel>() == null)
+        {
+            ZoneParent.AddComponent<Panel>();
+        }
+        ZoneParent.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         panel.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         panel.GetComponent<Panel>().GoParent = DoorParent;
         panel.GetComponent<Panel>().panelType = doorType;
