@@ -244,7 +244,7 @@ public class EditDrawer : MonoBehaviour
             }
 
             MAIN.PANELsellected.transform.parent = MAIN.PANELsellected.GetComponent<Panel>().ZoneParent.transform;
-            MAIN.PANELsellected.name = "DR";
+            if (MAIN.PANELsellected.name == "DRB") MAIN.PANELsellected.name = "DR";
             MAIN.txtW = Math.Round(MAIN.PANELsellected.transform.GetComponent<Renderer>().bounds.size.x * 1000, 2).ToString();
         }
 
@@ -327,12 +327,12 @@ public class EditDrawer : MonoBehaviour
 
     public void DrBackEdit(string txt)
     {
-        MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
-
         GameObject infDrBack = GameObject.Find("infDrBack");
         // The value is typed in millimetres and stored in metres; float.Parse throws on empty or
         // non-numeric text before any change is made, and zero or negative values are ignored.
         float newback = float.Parse(infDrBack.GetComponent<InputField>().text) / 1000;
+
+        MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
 
         if (MAIN._issellected && MAIN._issellectedPanel && newback > 0)
         {
@@ -350,7 +350,7 @@ public class EditDrawer : MonoBehaviour
                         child.transform.localScale = new Vector3(child.transform.localScale.x, newback, child.transform.localScale.z);
                         // Shifting by half the height change keeps the bottom edge of the back
                         // panel fixed while the top moves.
-                        child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y - (newback / 2) + (oldback / 2), child.transform.position.z);
+                        child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y + (newback / 2) - (oldback / 2), child.transform.position.z);
 
                     }
                     child.GetComponent<Panel>().panelBack = newback;
@@ -372,12 +372,12 @@ public class EditDrawer : MonoBehaviour
 
     public void Dist(string f)
     {
-        MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
-
         // Offset typed in millimetres; the drawer moves by the difference from the stored offset,
         // so the stored dis must match its current position.
         GameObject infDrDist = GameObject.Find("infDrDist");
         float newDist = float.Parse(infDrDist.GetComponent<InputField>().text) / 1000;
+
+        MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
         Transform go = MAIN.PANELsellected.transform;
         float dis = go.GetComponent<Panel>().dis;
 
@@ -396,11 +396,11 @@ public class EditDrawer : MonoBehaviour
 
     public void ChangeDrHeight(string f)
     {
-        MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
-
         print("change HightDR1");
         GameObject infDrHeight = GameObject.Find("infDrHeight");
         float newHeight = float.Parse(infDrHeight.GetComponent<InputField>().text) / 1000;
+
+        MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
         // The old height is read after the un-rotation but before any rescale, so the delta below
         // is measured against the unchanged drawer.
         float oldHeight = MAIN.PANELsellected.GetComponent<Renderer>().bounds.size.y;

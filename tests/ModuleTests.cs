@@ -240,9 +240,9 @@ public class ModuleTests
 		Box(p.Line("DRVL", "call EditDrawer.ChangeDRB"), new float[] { 17, 106, 250 }, new float[] { 38.5f, 90, 125 });
 		// The bottom's front and back grooves run along x: 13 mm shorter, still 7.5 thick.
 		Box(p.Line("camRanhTopDR", "call EditDrawer.ChangeDRB"), new float[] { 706, 7.5f, 12 });
-		// Bottom 12 mm, lifted from 20 to 50 mm, 150 mm high on the same lower edge.
+		// Bottom 12 mm thick on its own lower face; lifted from 20 to 50 mm, 150 mm high on the same lower edge.
 		Box(p.Line("DRB", "dump FRAME-F"), new float[] { 740, 150, 250 }, new float[] { 400, 142, 125 });
-		Box(p.Line("BDR", "dump FRAME-F"), new float[] { 726, 12, 236 }, new float[] { 400, 80.5f, 125 });
+		Box(p.Line("BDR", "dump FRAME-F"), new float[] { 726, 12, 236 }, new float[] { 400, 85, 125 });
 		Box(p.Line("camRanhBottomDR", "call EditDrawer.ChangeDR"), new float[] { 719, 12, 12 });
 		// Saved and opened, the drawer keeps its 50 mm offset.
 		p.Run("call ShowPanel.OpenPanel", "call SaveLoad.btn1", "click FRAME-F", "click DRFB", "call ShowPanel.Edit", "dump infDrDist");
