@@ -49,6 +49,9 @@ public class EditFoot : MonoBehaviour
 
     public void ChangeFootHight(string txt)
     {		
+		float parsedH;
+		if (!float.TryParse(txt, out parsedH)) return;
+		
 		// The module is turned back to zero rotation first so that all y and z offsets below can
 		// be done along world axes; the same angle is applied again at the end.
 		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
@@ -72,8 +75,8 @@ public class EditFoot : MonoBehaviour
 			
 			float panelT = goFoot.GetComponent<Panel>().panelT;
 			// The input is in millimetres and the scene is in metres, so 150 becomes 0.15. A
-			// non-numeric entry throws here, after the module has already been rotated.
-			float newH = float.Parse(txt)/1000f;
+			// non-numeric entry was turned away before the module was rotated.
+			float newH = parsedH/1000f;
 			float oldFootHight = MAIN.GOsellected.GetComponent<Panel>().modulFootHight;
 			print("oldFootHight=" + oldFootHight);
 			
@@ -260,11 +263,12 @@ public class EditFoot : MonoBehaviour
     //Front Foot
     public void FrontFoot(string f)
     {
-		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
-		
         GameObject infP = GameObject.Find("infFrontFoot");
 
-        float W1 = float.Parse(infP.GetComponent<InputField>().text);
+        float W1;
+        if (!float.TryParse(infP.GetComponent<InputField>().text, out W1)) return;
+
+		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
 
         Transform FB = MAIN.FRAMEsellected.transform;
 
