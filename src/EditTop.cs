@@ -18,12 +18,19 @@ public class EditTop : MonoBehaviour
 		{
 			GameObject eFRAME = MAIN.GOsellected;
 			GameObject chotnap = MAIN.FRAMEsellected.gameObject;
+			Transform chotnapParent = chotnap.transform.parent;
 			chotnap.transform.parent = null;
 
 			float h = MAIN.GOsellected.GetComponent<Panel>().panelT; 						//  chieu day cua 1 modul  FRAME
-			// Input is millimetres converted to metres; float.Parse throws on bad text before any
-			// panel is changed.
-			float H1 = float.Parse(txt);
+			// Input is millimetres converted to metres; text that does not parse leaves the
+			// module as it was before any panel is changed.
+			float H1;
+			if (!float.TryParse(txt, out H1))
+			{
+				chotnap.transform.parent = chotnapParent;
+				MAIN.GOsellected.transform.Rotate(Vector3.down, MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
+				return;
+			}
 			float H = H1/1000; 						// chieu cao modul tinh theo mm
 
 			float oldTopHight = eFRAME.GetComponent<Panel>().modulTopHight;
