@@ -108,7 +108,7 @@ public class Frame : MonoBehaviour {
 				// with centre 0.3, H = 0.6 and t = 0.017 this gives 0.3 + 0.2915 = 0.5915.
 				float PTy = cubeOrigin.transform.position.y + (H / 2 - t / 2);
 				
-				panelTop.transform.position = new Vector3 (cubeOrigin.transform.position.x, PTy, cubeOrigin.transform.position.z + topFront / 2);			
+				panelTop.transform.position = new Vector3 (cubeOrigin.transform.position.x, PTy, cubeOrigin.transform.position.z - topFront / 2);			
 				panelTop.AddComponent<ParentChild> ().isParent = false;
 				panelTop.GetComponent<ParentChild> ().isChild = true;
 				// Every child uses its own instance id as parentID and the origin's id as childID.
@@ -224,8 +224,8 @@ public class Frame : MonoBehaviour {
 				// F2 sides are shortened by t further down.
 				panelTop.transform.localScale = new Vector3 (W, t, D + topFront);
 				float PTy = cubeOrigin.transform.position.y + (H / 2 - t / 2);
-				// In F2 and F3 the top offset is subtracted, whereas in F1 it is added. A positive
-				// topFront therefore shifts the top the opposite way in z between these types.
+				// In F1, F2 and F3 the top offset is subtracted, so a positive topFront extends
+				// the top toward the front in all these types.
 				panelTop.transform.position = new Vector3 (cubeOrigin.transform.position.x, PTy, cubeOrigin.transform.position.z - topFront / 2);
 				panelTop.AddComponent<ParentChild> ().isParent = false;
 				panelTop.GetComponent<ParentChild> ().isChild = true;
@@ -915,7 +915,7 @@ public class Frame : MonoBehaviour {
 		SPACE.tag = "ParentModul";
 		// The base variants call FrameBase and pass t as the thickness. They neither add a Panel
 		// to the wrapper nor close the picker.
-		SPACE.AddComponent<Frame> ().FrameBase ("TCW", "FCW", 0.8f, 0.6f, 0.4f, 0,0,t,0, "6161");
+		SPACE.AddComponent<Frame> ().FrameBase ("TCW", "FCW", 0.8f, 0.6f, 0.4f, b,0,t,0, "6161");
 		SPACE.GetComponent<Frame> ().cubeOrigin.transform.parent = SPACE.transform;
 		SPACE.GetComponent<Frame> ().cubeOrigin.GetComponent<Panel> ().GoParent = SPACE;
 		SPACE.AddComponent<ParentChild> ().isParent = true;
@@ -930,7 +930,7 @@ public class Frame : MonoBehaviour {
 		SPACE.name = "TCB-F";
 		SPACE.tag = "ParentModul";
 		// TCB is the only default base with a foot, of 0.05.
-		SPACE.AddComponent<Frame> ().FrameBase ("TCB", "FCB", 0.8f, 0.6f, 0.4f, 0,0,t,0.05f, "6161");
+		SPACE.AddComponent<Frame> ().FrameBase ("TCB", "FCB", 0.8f, 0.6f, 0.4f, b,0,t,0.05f, "6161");
 		SPACE.GetComponent<Frame> ().cubeOrigin.transform.parent = SPACE.transform;
 		SPACE.GetComponent<Frame> ().cubeOrigin.GetComponent<Panel> ().GoParent = SPACE;
 		SPACE.AddComponent<ParentChild> ().isParent = true;
@@ -944,7 +944,7 @@ public class Frame : MonoBehaviour {
 		GameObject SPACE = new GameObject ();
 		SPACE.name = "FG1";
 		SPACE.tag = "ParentModul";
-		SPACE.AddComponent<Frame> ().FrameBase ("TCM", "FG1", 0.8f, 0.6f, 0.4f, 0 ,0, t, 0, "6161");
+		SPACE.AddComponent<Frame> ().FrameBase ("TCM", "FG1", 0.8f, 0.6f, 0.4f, b ,0, t, 0, "6161");
 		SPACE.GetComponent<Frame> ().cubeOrigin.transform.parent = SPACE.transform;
 		SPACE.GetComponent<Frame> ().cubeOrigin.GetComponent<Panel> ().GoParent = SPACE;
 		SPACE.AddComponent<ParentChild> ().isParent = true;
@@ -958,7 +958,7 @@ public class Frame : MonoBehaviour {
 		GameObject SPACE = new GameObject ();
 		SPACE.name = "FG2";
 		SPACE.tag = "ParentModul";
-		SPACE.AddComponent<Frame> ().FrameBase ("TCM", "FG2", 0.8f, 0.6f, 0.4f, 0 ,0, t, 0, "6161");
+		SPACE.AddComponent<Frame> ().FrameBase ("TCM", "FG2", 0.8f, 0.6f, 0.4f, b ,0, t, 0, "6161");
 		SPACE.GetComponent<Frame> ().cubeOrigin.transform.parent = SPACE.transform;
 		SPACE.GetComponent<Frame> ().cubeOrigin.GetComponent<Panel> ().GoParent = SPACE;
 		SPACE.AddComponent<ParentChild> ().isParent = true;
@@ -1204,6 +1204,8 @@ public class Frame : MonoBehaviour {
 		cubeOrigin.GetComponent<Panel> ().panelD = D;
 		cubeOrigin.GetComponent<Panel> ().panelT = t;
 		cubeOrigin.GetComponent<Panel> ().panelFoot = foot;
+		cubeOrigin.GetComponent<Panel> ().modulFootHight = foot;
+		cubeOrigin.GetComponent<Panel> ().panelBackOverFloat = 0.018f;
 		cubeOrigin.GetComponent<Panel> ().panelMat = "MS24006";
 		cubeOrigin.GetComponent<Panel> ().panelMaterial = MAIN.matMS24006H;
 		cubeOrigin.GetComponent<Panel> ().modulBack = back;
@@ -1889,6 +1891,8 @@ public class Frame : MonoBehaviour {
 		cubeOrigin.GetComponent<Panel> ().panelD = D;
 		cubeOrigin.GetComponent<Panel> ().panelT = t;
 		cubeOrigin.GetComponent<Panel> ().panelFoot = foot;
+		cubeOrigin.GetComponent<Panel> ().modulFootHight = foot;
+		cubeOrigin.GetComponent<Panel> ().panelBackOverFloat = 0.018f;
 		cubeOrigin.GetComponent<Panel> ().panelFront = front;
 		cubeOrigin.GetComponent<Panel> ().modulBack = back;
 		cubeOrigin.GetComponent<Panel> ().panelMat = matterial;
