@@ -27,13 +27,15 @@ public class FrameFootEdit : MonoBehaviour {
 
       GameObject frame = MAIN.FRAMEsellected.gameObject;
 
+      float footCheck;
+      if (!float.TryParse(txt, out footCheck)) return;
+
       frame.transform.parent = null;
       float depthFrame = frame.GetComponent<Panel>().panelT;
 
       Transform[] objBlc = MAIN.GOsellected.GetComponentsInChildren<Transform>(true);
 
-      // Input is in millimetres and stored in metres, so typing 120 gives 0.12. Non-numeric text
-      // makes float.Parse throw.
+      // Input is in millimetres and stored in metres, so typing 120 gives 0.12.
       float panelFootNew = float.Parse(txt) / 1000f;;
 
       float panelFootOld = MAIN.GOsellected.GetComponent<Panel>().panelFoot;
@@ -87,6 +89,9 @@ public class FrameFootEdit : MonoBehaviour {
       // The frame moves by the full difference, which is where the resized parts' bottom edges now
       // sit.
       frame.transform.position = new Vector3(frame.transform.position.x, frame.transform.position.y + panelFootNew - panelFootOld, frame.transform.position.z);
+
+      Transform oldZoneFoot = panel.transform.Find("ZoneFoot");
+      if (oldZoneFoot != null) Destroy(oldZoneFoot.gameObject);
 
       GameObject zone = GameObject.CreatePrimitive(PrimitiveType.Cube);
 
