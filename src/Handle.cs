@@ -183,9 +183,7 @@ public class Handle : MonoBehaviour {
             }
             if (HandleRotate == "Horizon")
             {
-				// Only this branch rotates the cube, by 90 degrees about z, on top of the W/H swap
-				// done earlier.
-				cubeOrigin.transform.Rotate (Vector3.forward, 90.0f);
+				// The W/H swap done earlier already lays the cube along x, so no rotation is applied.
                 cubeOrigin.transform.position = new Vector3(
                     cubeOrigin.transform.position.x + (door.GetComponent<Renderer>().bounds.size.x / 2) - 0.03f- lenght / 2,
             cubeOrigin.transform.position.y - (door.GetComponent<Renderer>().bounds.size.y / 2) + 0.03f,
@@ -215,7 +213,7 @@ public class Handle : MonoBehaviour {
 					cubeOrigin.transform.position.z);
 			} else {
 				cubeOrigin.transform.position = new Vector3 (
-					cubeOrigin.transform.position.x - ((door.GetComponent<Renderer> ().bounds.size.x / 2) - 0.03f),
+					cubeOrigin.transform.position.x - ((door.GetComponent<Renderer> ().bounds.size.x / 2) - 0.03f - (lenght / 2)),
 					cubeOrigin.transform.position.y,
 					cubeOrigin.transform.position.z);	
 			}
@@ -231,7 +229,7 @@ public class Handle : MonoBehaviour {
 					cubeOrigin.transform.position.z);
 			} else {
 				cubeOrigin.transform.position = new Vector3 (
-					cubeOrigin.transform.position.x + ((door.GetComponent<Renderer> ().bounds.size.x / 2) - 0.03f),
+					cubeOrigin.transform.position.x + ((door.GetComponent<Renderer> ().bounds.size.x / 2) - 0.03f - (lenght / 2)),
 					cubeOrigin.transform.position.y,
 					cubeOrigin.transform.position.z);	
 			}
@@ -281,9 +279,9 @@ public class Handle : MonoBehaviour {
 		door.GetComponent<Panel> ().handleRotation = HandleRotate;
 		door.GetComponent<Panel> ().handleLenght = lenght;
 		//Camera
-		var posXx = 0f;
-		var posYy = 0f;
-		var posZz = 0f;
+		var posXx = cubeOrigin.transform.position.x;
+		var posYy = cubeOrigin.transform.position.y;
+		var posZz = door.transform.position.z;
 
 		if (door.GetComponent<Panel> ().handleType == "HandleFloat") {
 			posXx = cubeOrigin.transform.position.x;
