@@ -129,8 +129,9 @@ public class Hide : MonoBehaviour {
 
 			print("hideFrameIN");
 
-		    // Reuses the last Invisible search, taken after the pass above; if doors were restored
-		    // it was taken before their retag, but those names match none of the frame lists.
+		    // Searched again so doors restored above, no longer tagged Invisible, are left alone.
+		    AllHideModul = GameObject.FindGameObjectsWithTag("Invisible");
+
 		    foreach(GameObject obj in AllHideModul){
 
 				// Section pieces are left for UnHideSection, so hidden sections stay hidden here.
