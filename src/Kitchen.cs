@@ -431,6 +431,7 @@ public class Kitchen : MonoBehaviour
         MAIN._issellected = false;
         MAIN._issellectedZone = false;
         MAIN._issellectedPanel = false;
+        MAIN._issellectedDoor = false;
         return;
     }
 
