@@ -413,8 +413,8 @@ public class MAIN : MonoBehaviour {
 		jo.Call ("runOnUiThread" ,new AndroidJavaRunnable (() => 
 		                                                   {
 			jo.Call ("dialog", "Lorletor");
-			txtStatus.GetComponent<Text>().text = "MAIN12";
 		}));
+		txtStatus.GetComponent<Text>().text = "MAIN12";
 	}
 	
 	// Update is called once per frame
@@ -696,9 +696,9 @@ public class MAIN : MonoBehaviour {
 						hitPoint = hitInfo1.point;
 						
 						if(hitInfo1.collider.gameObject.tag == "Modul" && !hitInfo1.collider.gameObject.GetComponent<Panel>().isOption &&
-						   hitInfo1.collider.gameObject.transform.position.x != GOsellected.transform.position.x ||
+						   (hitInfo1.collider.gameObject.transform.position.x != GOsellected.transform.position.x ||
 						   hitInfo1.collider.gameObject.transform.position.y != GOsellected.transform.position.y ||
-						   hitInfo1.collider.gameObject.transform.position.z != GOsellected.transform.position.z){
+						   hitInfo1.collider.gameObject.transform.position.z != GOsellected.transform.position.z)){
 							GameObject[] gos = GameObject.FindGameObjectsWithTag ("Modul");
 							foreach (GameObject go in gos) {
 								Component[] components = go.GetComponents (typeof( isSellected ));
