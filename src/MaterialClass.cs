@@ -146,7 +146,7 @@ public class MaterialClass : MonoBehaviour
             {
                 // GetComponent<Panel> below returns the first Panel on the object, so a Panel that
                 // was already there keeps its data.
-                tran.gameObject.AddComponent<Panel>();
+                if (tran.GetComponent<Panel>() == null) tran.gameObject.AddComponent<Panel>();
                 // Whole-cabinet branch: no single panel and no single door is selected.
                 if (MAIN._issellectedPanel == false && MAIN._issellectedDoor == false)//Thay đổi vật liệu cho cả tủ
                 {
@@ -889,7 +889,7 @@ public class MaterialClass : MonoBehaviour
                                     {
                                         panel.transform.parent = null;
                                         panel.transform.localScale = new Vector3(panel.GetComponent<Panel>().W - (newT - panelOldT) - (newT - tMau) / 2, panel.GetComponent<Panel>().H, panel.GetComponent<Panel>().D);
-                                        panel.transform.position = new Vector3(panel.transform.position.x + (newT - panelOldT) / 2 - (newT - tMau) / 4, panel.transform.position.y, panel.transform.position.z);
+                                        panel.transform.position = new Vector3(panel.transform.position.x - (newT - panelOldT) / 2 + (newT - tMau) / 4, panel.transform.position.y, panel.transform.position.z);
                                         panel.GetComponent<Panel>().W = panel.GetComponent<Panel>().W - (newT - panelOldT) - (newT - tMau) / 2;
                                         panel.GetComponent<Panel>().panelW = panel.GetComponent<Panel>().W;
                                     }
