@@ -121,9 +121,18 @@ public class Rotate : MonoBehaviour
     {
         if (MAIN._issellected)
         {
-            GameObject p = MAIN.GOsellected;
-            // Turns back by the stored angle. This acts on the selection itself, not the block
-            // root, and leaves children and panelDirection as they were.
+            GameObject p;
+            if (MAIN.GOsellected.GetComponent<Panel>().isBlock
+                && MAIN.GOsellected.GetComponent<Panel>().GoParent.transform.parent != null)
+            {
+                p = MAIN.GOsellected.transform.root.gameObject;
+            }
+            else
+            {
+                p = MAIN.GOsellected;
+            }
+            // Turns back by the stored angle. This acts on the same object the turn buttons
+            // turn, and leaves children and panelDirection as they were.
             p.transform.Rotate(Vector3.down, -p.GetComponent<Panel>().modulRotateAngle);
             p.GetComponent<Panel>().modulRotate = true;
             p.GetComponent<Panel>().modulRotateAngle = 0;
