@@ -1024,7 +1024,7 @@ public class Test : MonoBehaviour
 
         #region Определяем габарит базовой зоны
 
-        // Seeds the left, bottom and front minima from a real edge rather than from zero. When
+        // Seeds the minima and maxima from a real edge rather than from zero. When
         // several objects match, the last one in hierarchy order wins. Each one needs a Renderer,
         // or GetComponent returns null and the bounds access throws.
         foreach (Transform tr in componentsInBlock)
@@ -1042,11 +1042,13 @@ public class Test : MonoBehaviour
                 float trZ2 = tr.transform.position.z + tr.GetComponent<Renderer>().bounds.size.z / 2;
 
 
-                // PB stays at its starting 0 here, so only the "Modul" loop below can raise the
-                // top, right and back maxima.
+                // The "Modul" loop below then widens these to the full extents.
                 PT = trY2;
                 PL = trX1;
                 PF = trZ1;
+                PB = trY1;
+                PR = trX2;
+                PBk = trZ2;
             }
         }
 
@@ -1055,7 +1057,7 @@ public class Test : MonoBehaviour
 
         #region Определяем габарит каждого элемента
 
-        // Only objects tagged "Modul" widen the box. A "Zone" object seeds the minima above but is
+        // Only objects tagged "Modul" widen the box. A "Zone" object can seed the box above but is
         // never part of the min/max search.
         foreach (Transform tr in componentsInBlock)
         {
