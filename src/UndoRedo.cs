@@ -415,9 +415,9 @@ public class UndoRedo : MonoBehaviour
                         o.transform.localScale = new Vector3(M.modul_W, M.modul_H, M.modul_D);
                         o.GetComponent<Renderer>().enabled = false;
                     }
-                    // Every non-camera, non-option object is rebuilt as a unit cube scaled to its
+                    // Every other non-camera, non-option object is rebuilt as a unit cube scaled to its
                     // saved bounds.
-                    if (M.modul_Tag != "Cam" && M.modul_Tag != "CamClone" && M.modul_Tag != "Option")
+                    if (M.modul_Tag != "Cam" && M.modul_Tag != "CamClone" && M.modul_Tag != "Option" && M.modul_BlockName != "BlockRoot")
                     {
                         o = GameObject.CreatePrimitive(PrimitiveType.Cube);
                         o.transform.localPosition = new Vector3(M.modul_X, M.modul_Y, M.modul_Z);
@@ -1056,7 +1056,7 @@ public class UndoRedo : MonoBehaviour
                 }
                 if (obj.name == "P" && obj.layer == 8)
                 {
-                    obj.GetComponent<ParentChild>().parentID = obj.GetInstanceID();
+                    obj.GetComponent<ParentChild>().parentID = obj.transform.GetInstanceID();
                     // The parent's parentID has already been renumbered by this point, so the P
                     // panel points at the new ID.
                     obj.GetComponent<ParentChild>().childID = obj.GetComponent<Panel>().GoParent.GetComponent<ParentChild>().parentID;
