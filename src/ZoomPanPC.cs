@@ -455,6 +455,8 @@ public class ZoomPanPC : MonoBehaviour
             MAIN._isRotCam = false;
             MAIN._isRotatingCam = false;
         }
+
+        lastRotate3Position = newRotate3Position;
     }
 
     public void ZoomClickCameraOrtho()

@@ -401,13 +401,13 @@ public class SceneTests
 	public void LeftDragOrbitsTheCameraAboutThePickedUnit()
 	{
 		var p = new Player();
-		// 100 pixels to the left, in 5 frames of 0.02 s, each turning by its distance from the
-		// press: 6 degrees about the unit's centre (400, 450, 285). A click held still afterwards
+		// 100 pixels to the left, in 5 frames of 0.02 s, each turning by its move since the frame
+		// before: 2 degrees about the unit's centre (400, 450, 285). A click held still afterwards
 		// ends the orbit, so it picks again.
 		p.Run("call Kitchen.KCB_F", ClickSideA, "drag 0 640 100 540 100", "dump \"Main Camera\"", "drag 0 625 353 625 353", "dump infW");
 		var cam = p.Line("Main Camera", "dump \"Main Camera\"");
-		Assert.Equal(new float[] { 842.8f, 500, -2971.6f }, Player.Pos(cam));
-		Assert.Contains("rot=(0, 354, 0)", cam);
+		Assert.Equal(new float[] { 614.6f, 500, -2994.5f }, Player.Pos(cam));
+		Assert.Contains("rot=(0, 358, 0)", cam);
 		Assert.Equal("766", Player.Text(p.Line("infW", "dump infW")));
 	}
 
