@@ -153,9 +153,10 @@ public class doorRightChange : MonoBehaviour {
                             print("RIGHT HAND");
                             if (obj2.name == "HandleCube")
                             {
-                                // Neighbour handles always move the full amount whatever the panel
-                                // type.
-                                obj2.transform.position = new Vector3(obj2.transform.position.x + decreaseLength, obj2.transform.position.y, obj2.transform.position.z);
+                                // Neighbour handles move the full amount, except on panel types
+                                // whose handle sits at the centre, where they move half.
+                                bool centredHandle = obj.name == "D2B" || obj.name == "D2T" || obj.name == "D3B" || obj.name == "D3T" || obj.name == "D3MV" || obj.name == "D4B" || obj.name == "D4T" || obj.name == "D4M1V" || obj.name == "D4M2V";
+                                obj2.transform.position = new Vector3(obj2.transform.position.x + (centredHandle ? decreaseLength / 2 : decreaseLength), obj2.transform.position.y, obj2.transform.position.z);
                                 
                                 obj2.transform.parent = obj2.GetComponent<Panel>().GoParent.transform;
                             }
