@@ -8,7 +8,7 @@ public class infDchange : MonoBehaviour
 {
     /// <summary>
     /// Static, so the last Start() to run decides which InputField this points at; every instance
-    /// added through AddComponent overwrites it.
+    /// added through AddComponent on an InputField overwrites it.
     /// </summary>
     public static InputField infD = null;
     static GameObject GO = null;
@@ -170,12 +170,18 @@ public class infDchange : MonoBehaviour
 
     public void changeD(string txt)
     {
+        float parsedD;
+        if (!float.TryParse(txt, out parsedD))
+        {
+            return;
+        }
         // The undo point is saved before any change, so one undo restores the state before this
         // edit.
         gameObject.AddComponent<UndoRedo>().SaveStackUndo();
         // Only runs when the selected item's GoParent is a root object.
         if ((MAIN.GOsellected.GetComponent<Panel>().GoParent.transform.parent == null))
         {
+            GameObject gameobj = MAIN.GOsellected;
             MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
 
             Transform[] GOchildTF = MAIN.GOsellected.GetComponentsInChildren<Transform>(true);
@@ -187,8 +193,9 @@ public class infDchange : MonoBehaviour
                 }
             }
 
-            // This sets zMove, which is used below.
+            // This sets zMove, which is kept below before the drawer fronts are resized.
             SubmitName(txt);
+            float moduleZMove = zMove;
 
             float Dr = 0;
             int indexDr = 0;
@@ -275,12 +282,13 @@ public class infDchange : MonoBehaviour
                 childTF.transform.parent = childTF.GetComponent<Panel>().GoParent.transform;
             }
 
+            MAIN.GOsellected = gameobj;
             // A rotated module is shifted back by half the depth change, so its front stays put
             // once the rotation is put back. Unrotated modules keep the back-anchored position
             // that SubmitName sets.
             if (MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle != 0)
             {
-                MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z - zMove / 2);
+                MAIN.GOsellected.transform.position = new Vector3(MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y, MAIN.GOsellected.transform.position.z - moduleZMove / 2);
             }
             MAIN.GOsellected.transform.Rotate(Vector3.down, MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
 
