@@ -607,7 +607,7 @@ public class infHchange : MonoBehaviour {
 				
 				foreach(Transform childDoor in childDoors){
 					// When the door grows upward, top handles move by k and centre handles by k/2.
-					// When it grows downward, these shifts are reversed.
+					// When it grows downward, bottom handles move by -k and centre handles by -k/2.
 					if (childDoor.name == "HandleCube" && toleran > 0.03f  ) {
 						if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft") {
 							
@@ -620,7 +620,7 @@ public class infHchange : MonoBehaviour {
 					}
 					if (childDoor.name == "HandleCube" && toleran <= 0.03f ) {
 						print ("tolDoorRight="+toleran);
-						if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft") {
+						if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Bottom" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownLeft") {
 							
 							childDoor.transform.position=new Vector3(childDoor.transform.position.x,childDoor.transform.position.y-k,childDoor.transform.position.z);
 						} 
@@ -1157,9 +1157,9 @@ public class infHchange : MonoBehaviour {
 		// been resized.
 		MoveHandleY (childIn,k,childHandleCube);
 		foreach (Transform child2 in childs1) {
-			// Handles that are not U or V types are reparented here, after MoveHandleY has placed
-			// them.
-			if ( childIn.GetComponent<Panel>().handleType != "HandleU" && childIn.GetComponent<Panel>().handleType != "HandleV" && child2.name == "HandleCube"){
+			// Handles that are not U or V types, and any handle still detached, are reparented
+			// here, after MoveHandleY has placed them.
+			if ( (childIn.GetComponent<Panel>().handleType != "HandleU" && childIn.GetComponent<Panel>().handleType != "HandleV" || child2.parent == null) && child2.name == "HandleCube"){
 				child2.parent=child2.GetComponent<Panel>().GoParent.transform;
 			}
 		}
