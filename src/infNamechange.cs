@@ -67,7 +67,9 @@ public class infNamechange : MonoBehaviour
     {
         // Undo state is saved before any branch, so even a pure highlight search pushes an undo
         // entry.
-        gameObject.AddComponent<UndoRedo>().SaveStackUndo();
+        UndoRedo undoRedo = gameObject.GetComponent<UndoRedo>();
+        if (undoRedo == null) undoRedo = gameObject.AddComponent<UndoRedo>();
+        undoRedo.SaveStackUndo();
 
         if (MAIN._issellected == true)
         {
@@ -81,10 +83,11 @@ public class infNamechange : MonoBehaviour
             Transform[] allChildModul = GO.GetComponentsInChildren<Transform>(true);
             foreach (Transform child in allChildModul)         
             {
-                // A new Panel is added on every pass, so GetComponent returns the first one and
-                // repeated renames stack extra components on each part.
-                child.gameObject.AddComponent<Panel>();
-                child.GetComponent<Panel>().parentModulName = GO.name;
+                // A Panel is added only where none exists, so repeated renames reuse the
+                // existing component on each part.
+                Panel panel = child.GetComponent<Panel>();
+                if (panel == null) panel = child.gameObject.AddComponent<Panel>();
+                panel.parentModulName = GO.name;
             }
         }
 
