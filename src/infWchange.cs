@@ -1020,6 +1020,8 @@ GO.transform.position.z);
                         float HdoorChild = child.GetComponent<Renderer>().bounds.size.y;
                         float tolDownDoorChild = child.transform.position.x - WdoorChild / 2;
                         float tolUpDoorChild = child.transform.position.x + WdoorChild / 2;
+                        // Only a door that overlaps the selected door in height is in the same row.
+                        bool sameRowChild = child.transform.position.y - HdoorChild / 2 < tolUpDoorSellected - 0.005f && child.transform.position.y + HdoorChild / 2 > tolDownDoorSellected + 0.005f;
 
                         // tolUpChild is near zero for a door whose -x edge meets the selected
                         // door's +x edge. tolDownChild is near zero for one whose +x edge meets
@@ -1031,7 +1033,7 @@ GO.transform.position.z);
                         print("tolLeft=" + tolUpChild);
                         if (tolRightDoorToModul > 0.03f)
                         {
-                            if (tolUpChild <= 0.005f)
+                            if (tolUpChild <= 0.005f && sameRowChild)
                             {
                                 print("IN2");
                                 Transform[] childrenDoorChild = child.GetComponentsInChildren<Transform>(true);
@@ -1069,7 +1071,7 @@ GO.transform.position.z);
                         if (tolRightDoorToModul <= 0.03f)
                         {
 
-                            if (tolDownChild <= 0.005f)
+                            if (tolDownChild <= 0.005f && sameRowChild)
                             {
 
                                 print("IN3");
@@ -1337,7 +1339,7 @@ GO.transform.position.z);
 
                             // Outer list: door parts under HM. Single-span doors are grown by k
                             // only if they end within 30 mm of the inner right face. D2L and D2R
-                            // each get half of k and move k/4.
+                            // each get half of k; D2L moves k/4 and D2R 3k/4.
                             if (childHM.name == "D1L" || childHM.name == "D1R" || childHM.name == "D2L" || childHM.name == "D2R"
                             || childHM.name == "D1M" || childHM.name == "D1F" || childHM.name == "D2B" || childHM.name == "D2T"
                             || childHM.name == "D3L" || childHM.name == "D3M" || childHM.name == "D3R" || childHM.name == "D3B"
@@ -1369,7 +1371,7 @@ GO.transform.position.z);
                                 {
                                     childHM.transform.localScale = new Vector3(childHM.GetComponent<Renderer>().bounds.size.x + k / 2,
                                 childHM.transform.localScale.y, childHM.transform.localScale.z);
-                                    childHM.transform.position = new Vector3(childHM.position.x + k / 4, childHM.transform.position.y,
+                                    childHM.transform.position = new Vector3(childHM.position.x + k / 4 + (childHM.name == "D2R" ? k / 2 : 0f), childHM.transform.position.y,
                                     childHM.transform.position.z);
 
                                     childHM.transform.parent = childHM.GetComponent<Panel>().GoParent.transform;
@@ -1470,7 +1472,7 @@ GO.transform.position.z);
                                         {
                                             childZ2.transform.localScale = new Vector3(childZ2.GetComponent<Renderer>().bounds.size.x + k / 2,
                                         childZ2.transform.localScale.y, childZ2.transform.localScale.z);
-                                            childZ2.transform.position = new Vector3(childZ2.position.x + k / 4, childZ2.transform.position.y,
+                                            childZ2.transform.position = new Vector3(childZ2.position.x + k / 4 + (childZ2.name == "D2R" ? k / 2 : 0f), childZ2.transform.position.y,
                                             childZ2.transform.position.z);
 
                                             childZ2.transform.parent = childZ2.GetComponent<Panel>().GoParent.transform;
@@ -1522,7 +1524,7 @@ GO.transform.position.z);
                         || childZ.name == "D1M" || childZ.name == "D1F" || childZ.name == "D2B" || childZ.name == "D2T"
                         || childZ.name == "D3L" || childZ.name == "D3M" || childZ.name == "D3R" || childZ.name == "D3FL"
                         || childZ.name == "D3FM" || childZ.name == "D3FR" || childZ.name == "D3B" || childZ.name == "D3ML"
-                        || childZ.name == "D3MR" || childZ.name == "D3T" || childZ.name == "D3HL" || childZ.name == "DHM" || childZ.name == "D3HR"
+                        || childZ.name == "D3MR" || childZ.name == "D3T" || childZ.name == "D3MV" || childZ.name == "D3HL" || childZ.name == "DHM" || childZ.name == "D3HR"
                         || childZ.name == "D4L" || childZ.name == "D4M1" || childZ.name == "D4M2" || childZ.name == "D4R"
                         || childZ.name == "D4B" || childZ.name == "D4M1V" || childZ.name == "D4M2V" || childZ.name == "D4T")
                         {
@@ -1543,11 +1545,10 @@ GO.transform.position.z);
                          || childZ.name == "D3MV" || childZ.name == "D3T" || childZ.name == "D4L" || childZ.name == "D4M1" || childZ.name == "D4M2" || childZ.name == "D4R"
                          || childZ.name == "D4B" || childZ.name == "D4M1V" || childZ.name == "D4M2V" || childZ.name == "D4T")
                         {
-                            // This list uses D3VM, D4VM1 and D4VM2, while the lists above use
-                            // D3MV, D4M1V and D4M2V.
+                            // This list uses the same D3MV, D4M1V and D4M2V names as the lists above.
                             if (childZ.name == "D1L" || childZ.name == "D1R" || childZ.name == "D1M" || childZ.name == "D1F"
-                            || childZ.name == "D2B" || childZ.name == "D2T" || childZ.name == "D3B" || childZ.name == "D3VM"
-                            || childZ.name == "D3T" || childZ.name == "D4B" || childZ.name == "D4VM1" || childZ.name == "D4VM2" || childZ.name == "D4T")
+                            || childZ.name == "D2B" || childZ.name == "D2T" || childZ.name == "D3B" || childZ.name == "D3MV"
+                            || childZ.name == "D3T" || childZ.name == "D4B" || childZ.name == "D4M1V" || childZ.name == "D4M2V" || childZ.name == "D4T")
                             {
 
                                 float rightChild = childZ.transform.position.x + childZ.GetComponent<Renderer>().bounds.size.x / 2;
@@ -1569,13 +1570,19 @@ GO.transform.position.z);
                             {
                                 childZ.transform.localScale = new Vector3(childZ.GetComponent<Renderer>().bounds.size.x + k / 2,
                             childZ.transform.localScale.y, childZ.transform.localScale.z);
-                                childZ.transform.position = new Vector3(childZ.position.x + k / 4, childZ.transform.position.y,
+                                childZ.transform.position = new Vector3(childZ.position.x + k / 4 + (childZ.name == "D2R" ? k / 2 : 0f), childZ.transform.position.y,
                                 childZ.transform.position.z);
 
                                 childZ.transform.parent = childZ.GetComponent<Panel>().GoParent.transform;
                                 Panel.addPanelData(childZ.gameObject, GO);
                             }
 
+                        }
+                        if (childZ.name == "D3FL" || childZ.name == "D3FM" || childZ.name == "D3FR" || childZ.name == "D3ML"
+                        || childZ.name == "D3MR" || childZ.name == "D3HL" || childZ.name == "DHM" || childZ.name == "D3HR")
+                        {
+                            ChangeDoorW(childZ);
+                            childZ.transform.parent = childZ.GetComponent<Panel>().GoParent.transform;
                         }
                         if (childZ.name == "HandleCube")
                         {
