@@ -76,10 +76,10 @@ public class infYchange : MonoBehaviour
             // The module is rotated back to zero angle first, so that the world-axis x and y
             // comparisons below line up with its panels. It is rotated forward again at the end of
             // this branch.
+            moveDis = float.Parse(txt) / 1000;
             MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
             GO = MAIN.GOsellected;
             GOPanel = MAIN.PANELsellected;
-            moveDis = float.Parse(txt) / 1000;
 
             Transform[] GOChild = GO.GetComponentsInChildren<Transform>(true);
             if (GOPanel.tag == "HM")
@@ -156,6 +156,7 @@ public class infYchange : MonoBehaviour
 
                                 foreach (Transform HM in HMOChlid)
                                 {
+                                    if (HM.parent != null) continue;
                                     float HMdown = HM.transform.position.y - HM.transform.localScale.y / 2;
                                     float HMup = HM.transform.position.y + HM.transform.localScale.y / 2;
                                     float Pup = GOPanel.transform.position.y + GOPanel.transform.localScale.y / 2;
