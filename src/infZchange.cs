@@ -28,6 +28,8 @@ public class infZchange : MonoBehaviour
     public void SubmitName(string txt)
     {
         this.gameObject.AddComponent<UndoRedo>().SaveStackUndo();
+        float parsedZ;
+        if (!float.TryParse(txt, out parsedZ)) return;
         // The block check keeps a selected block from also being moved as a single object here.
         if (MAIN._issellected && !MAIN._issellectedBLOCK)
         {
