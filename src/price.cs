@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Collections.Generic;
 using UnityEngine;
 public class price : MonoBehaviour
@@ -529,7 +530,7 @@ public class price : MonoBehaviour
 					// Quantity is the estimate times the code's factor. For example, an area of
 					// 2.5 with a factor of 1.1 gives 2.75.
 					if (elem.Key == tol.Key || elemCut == tol.Key) {
-						rowDataTemp [3] = (float.Parse (elem.Value) * float.Parse (tol.Value)).ToString ();
+						rowDataTemp [3] = (float.Parse (elem.Value) * float.Parse (tol.Value, CultureInfo.InvariantCulture)).ToString ();
 					}
 				}
 				foreach (KeyValuePair<string, string> gia in DicGia) {
@@ -565,13 +566,13 @@ public class price : MonoBehaviour
 					}
 					// An exact code match makes cost equal to quantity times price.
 					if (elem.Key == gia.Key) {
-						rowDataTemp [5] = (float.Parse (rowDataTemp [3]) * float.Parse (gia.Value)).ToString ();
+						rowDataTemp [5] = (float.Parse (rowDataTemp [3]) * float.Parse (gia.Value, CultureInfo.InvariantCulture)).ToString ();
 						PriceTotalCost = PriceTotalCost + float.Parse (rowDataTemp [5]);
 					}
 					// A prefix match also multiplies by the length in thousandths. For example,
 					// quantity 2, price 100 and length 320 give 2 × 100 × 320 / 1000 = 64.
 					if (elemCut == gia.Key) {
-						rowDataTemp [5] = (float.Parse (rowDataTemp [3]) * float.Parse (gia.Value) * float.Parse (rowDataTemp [7])/1000).ToString ();
+						rowDataTemp [5] = (float.Parse (rowDataTemp [3]) * float.Parse (gia.Value, CultureInfo.InvariantCulture) * float.Parse (rowDataTemp [7])/1000).ToString ();
 						PriceTotalCost = PriceTotalCost + float.Parse (rowDataTemp [5]);
 					}
 				}
@@ -583,7 +584,7 @@ public class price : MonoBehaviour
 					// Sale equals cost times the sale factor. For example, a cost of 64 with a
 					// factor of 1.3 gives 83.2, and that amount is added to the sale total.
 					if (elem.Key == persale.Key || elemCut == persale.Key) {
-						rowDataTemp [6] = (float.Parse (rowDataTemp [5]) * float.Parse (persale.Value)).ToString ();
+						rowDataTemp [6] = (float.Parse (rowDataTemp [5]) * float.Parse (persale.Value, CultureInfo.InvariantCulture)).ToString ();
 						PriceTotalSale = PriceTotalSale + float.Parse (rowDataTemp [6]);
 					}
 				}
