@@ -525,7 +525,7 @@ public class BlockHchange : MonoBehaviour
 
 				// The flagged module is lowered by the share it gained, so its top stays where it
 				// was.
-				MAIN.GOsellected.transform.position = new Vector3 (MAIN.GOsellected.transform.position.x, MAIN.GOsellected.transform.position.y - moduleStretchH, MAIN.GOsellected.transform.position.z);
+				child.transform.position = new Vector3 (child.transform.position.x, child.transform.position.y - moduleStretchH, child.transform.position.z);
 
 				// Find a module whose top meets this module's old bottom within 2 mm and whose
 				// horizontal span overlaps it. That module is shrunk by the same share so the
