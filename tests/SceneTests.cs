@@ -82,6 +82,14 @@ public class SceneTests
 		Assert.Single(Regex.Matches(last, @"^KCB-F ", RegexOptions.Multiline));
 		// Picking the block refits it around the unit it still holds.
 		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(All(p, @"Block-?\d+", "dump")[0]));
+
+		// Added back while edit mode is still on, the unit joins the block and both keep their sizes.
+		var again = new Player();
+		again.Run(With(BlockAB, "call Block.EditBlockMode", ClickB, "call Block.UnBlockModul", ClickSideA, "call Block.BlockModul",
+			ClickSideB, "call Block.BlockModul", ClickSideA, "call Block.EditBlockMode", ClickSideA, "dump"));
+		Assert.Equal(2, Regex.Matches(Of(again, "dump"), @"^  KCB-F ", RegexOptions.Multiline).Count);
+		Assert.Equal(new float[] { 800, 800 }, All(again, "cubeOrigin", "dump").Select(u => Player.Size(u)[0]).ToArray());
+		Assert.Equal(new float[] { 1600, 700, 570 }, Player.Size(All(again, @"Block-?\d+", "dump")[0]));
 	}
 
 	[Fact]
