@@ -120,6 +120,9 @@ public class ModuleTests
 		Box(p.Line("ZoneFoot", "dump TCW-D2"), new float[] { 766, 50, 400 });
 		Box(p.Line("FB", "dump TCW-D2"), new float[] { 766, 17, 420 }, new float[] { 400, 58.5f, 190 });
 		Box(p.Line("VL", "dump TCW-D2"), new float[] { 17, 583, 420 });
+		// F2 with a builder that passes "F1": the top between the sides also stands 20 mm proud at the front.
+		p.Run("call ShowPanel.TiviFramePanel", "call ShowPanel.TiviPanelF2", "call Tivi.TCW_D1F", "dump TCW-D1F");
+		Box(p.Line("FT", "dump TCW-D1F"), new float[] { 766, 17, 420 }, new float[] { 400, 591.5f, 190 });
 	}
 
 	[Fact]
@@ -149,6 +152,7 @@ public class ModuleTests
 		Box(p.Line("VL", "dump TCB-F"), new float[] { 18, 583, 400 });
 		Box(p.Line("Zone", "dump TCB-F"), new float[] { 766, 516, 400 }, new float[] { 400, 325, 200 });
 		Box(p.Line("D1L", "dump TCB-F"), new float[] { 762, 512, 17 }, new float[] { 400, 325, 8.5f });
+		Box(p.Line("BA", "dump TCB-F"), new float[] { 786, 536, 7 }, new float[] { 400, 325, 385.5f });
 		Box(p.Line("FT1", "dump FG2"), new float[] { 766, 17, 74 }, new float[] { 400, 591.5f, 37 });
 		Box(p.Line("FT2", "dump FG2"), new float[] { 766, 17, 106 }, new float[] { 400, 591.5f, 347 });
 		Box(p.Line("FB1", "dump FG2"), new float[] { 766, 17, 106 }, new float[] { 400, 8.5f, 53 });
