@@ -213,6 +213,12 @@ public class EditTests
 		block.Run(With(BlockOfDoorUnits, "type infH 1000", "dump"));
 		Assert.Equal(new float[] { 1000, 1000 }, Lines(block, "cubeOrigin", "dump").Select(u => Player.Size(u)[1]).ToArray());
 		Assert.Equal(new float[] { 998, 998, 998, 998 }, Lines(block, "D2L", "dump").Concat(Lines(block, "D2R", "dump")).Select(d => Player.Size(d)[1]).ToArray());
+
+		// A carcass with top rails instead of a top board keeps its parts and takes the height.
+		var rails = new Player();
+		string output = rails.Run("call Frame.FrameFG2", "click cubeOrigin", "type infH 700", "dump FG2");
+		Assert.DoesNotContain("player:", output);
+		Assert.Equal(new float[] { 800, 700, 400 }, Player.Size(rails.Line("cubeOrigin", "dump")));
 	}
 
 	[Fact]
