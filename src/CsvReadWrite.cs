@@ -129,16 +129,16 @@ public class CsvReadWrite : MonoBehaviour
             rowDataTemp[1] = allPanel[i].GetComponent<Panel>().parentModulName;
             rowDataTemp[2] = allPanel[i].GetComponent<Panel>().panelType;
             rowDataTemp[3] = "1";
-            rowDataTemp[4] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelH * 1000,2).ToString();
-            rowDataTemp[5] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelW * 1000,2).ToString();
-            rowDataTemp[6] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelT * 1000,2).ToString();
-            rowDataTemp[7] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelBack * 1000,2).ToString();
+            rowDataTemp[4] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelH * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[5] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelW * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[6] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelT * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[7] = System.Math.Round(allPanel[i].GetComponent<Panel>().panelBack * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
             // Panel label follows the row number, e.g. the third panel is P3.
             rowDataTemp[8] = "P"+(i+1);
             rowDataTemp[9] = allPanel[i].GetComponent<Panel>().panelMat;
-            rowDataTemp[10] = System.Math.Round(allPanel[i].transform.position.x *1000,2).ToString();
-            rowDataTemp[11] = System.Math.Round(allPanel[i].transform.position.y * 1000,2).ToString();
-            rowDataTemp[12] = System.Math.Round(allPanel[i].transform.position.z * 1000,2).ToString();
+            rowDataTemp[10] = System.Math.Round(allPanel[i].transform.position.x *1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[11] = System.Math.Round(allPanel[i].transform.position.y * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            rowDataTemp[12] = System.Math.Round(allPanel[i].transform.position.z * 1000,2).ToString(System.Globalization.CultureInfo.InvariantCulture);
             rowData.Add(rowDataTemp);
         }
         foreach (GameObject modul in allTagModul)
