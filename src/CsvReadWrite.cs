@@ -195,7 +195,14 @@ public class CsvReadWrite : MonoBehaviour
         // Sets the process-wide certificate callback, which also affects other mail senders in
         // this app.
         ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
-        SmtpServer.Send(mail);
+        try
+        {
+            SmtpServer.Send(mail);
+        }
+        finally
+        {
+            mail.Dispose();
+        }
         Debug.Log("CSV mail done");
         MAIN.pnlEmail.SetActive(false);
         MAIN.pnlEmailAddFile.SetActive(false);
