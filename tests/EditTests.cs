@@ -193,6 +193,8 @@ public class EditTests
 		Assert.Equal(970, Player.Pos(p.Line("FT1", "dump"))[1]);
 		Assert.Equal(550, Player.Pos(p.Line("HM", "dump"))[1]);
 		Assert.Equal(898, Player.Size(p.Line("D2L", "dump"))[1]);
+		// The shelf's multi-cam set is drawn again once: 3 × 4 shelf pins, not one set per side.
+		Assert.Equal(12, new[] { "camD5FL", "camD5FR", "camD5BL", "camD5BR" }.Sum(n => Lines(p, n, "dump").Length));
 
 		// The door keeps its top and its handle is drawn again on it, in its middle.
 		var door = new Player();
