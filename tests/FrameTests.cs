@@ -243,6 +243,11 @@ public class FrameTests
 		Assert.Contains("camT tag=Cam layer=16 pos=(791.5, 300, 96.5) size=(19, 18, 197)", vr.Split('\n')[1]);
 		Assert.Contains("color=RGBA(0.000, 0.000, 1.000", vr.Split('\n')[1]);
 		Assert.Contains("camT tag=Cam layer=16 pos=(791.5, 300, 285.5) size=(18, 19, 197)", After(p, "dump cubeOrigin").Split("  HM ")[1]);
+		// X picked side first: the same two halves, as deep as the shelf.
+		var q = new Player();
+		q.Run(With("click Zone", "call createCube.HM", "click cubeOrigin", "click VR", "call CamX.AddCamX", "click HM", "call CamX.AddCamX", "dump cubeOrigin"));
+		Assert.Contains("camT tag=Cam layer=16 pos=(791.5, 300, 285.5) size=(19, 18, 197)", After(q, "dump cubeOrigin").Split("  VR ")[1].Split('\n')[1]);
+		Assert.Contains("camT tag=Cam layer=16 pos=(791.5, 300, 96.5) size=(18, 19, 197)", After(q, "dump cubeOrigin").Split("  HM ")[1]);
 	}
 
 	[Fact]
