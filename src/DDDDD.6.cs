@@ -57,7 +57,7 @@ public partial class DDDDD : MonoBehaviour
             D3L.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3L.GetComponent<Panel>().panelMat = "MS101G";
             D3L.GetComponent<Panel>().GoParent = D3L.transform.parent.gameObject;
-            D3L.AddComponent<Panel>().doorIn = false;
+            D3L.GetComponent<Panel>().doorIn = false;
             D3L.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3L.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             // The four numbers are the handle's size and offset arguments, and they are the same
@@ -80,7 +80,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData((GameObject)D3R, MAIN.GOsellected);
             D3R.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3R.GetComponent<Panel>().panelMat = "MS101G";
-            D3R.AddComponent<Panel>().doorIn = false;
+            D3R.GetComponent<Panel>().doorIn = false;
             D3R.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3R.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             D3R.GetComponent<Panel>().GoParent = D3R.transform.parent.gameObject;
@@ -102,7 +102,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData((GameObject)D3M, MAIN.GOsellected);
             D3M.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3M.GetComponent<Panel>().panelMat = "MS101G";
-            D3M.AddComponent<Panel>().doorIn = false;
+            D3M.GetComponent<Panel>().doorIn = false;
             D3M.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3M.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             D3M.GetComponent<Panel>().GoParent = D3M.transform.parent.gameObject;
@@ -152,7 +152,7 @@ public partial class DDDDD : MonoBehaviour
             D3L.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3L.GetComponent<Panel>().panelMat = "MS101G";
             D3L.GetComponent<Panel>().GoParent = D3L.transform.parent.gameObject;
-            D3L.AddComponent<Panel>().doorIn = false;
+            D3L.GetComponent<Panel>().doorIn = false;
             D3L.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3L.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             D3L.AddComponent<Handle>().HandleCylinder(doorType, handleLocationRight, 0.02f, 0.03f, 0.02f, 0f, D3L);
@@ -174,7 +174,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData((GameObject)D3R, MAIN.GOsellected);
             D3R.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3R.GetComponent<Panel>().panelMat = "MS101G";
-            D3R.AddComponent<Panel>().doorIn = false;
+            D3R.GetComponent<Panel>().doorIn = false;
             D3R.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3R.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             D3R.GetComponent<Panel>().GoParent = D3R.transform.parent.gameObject;
@@ -195,7 +195,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData((GameObject)D3M, MAIN.GOsellected);
             D3M.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3M.GetComponent<Panel>().panelMat = "MS101G";
-            D3M.AddComponent<Panel>().doorIn = false;
+            D3M.GetComponent<Panel>().doorIn = false;
             D3M.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected.gameObject;
             D3M.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.gameObject;
             D3M.GetComponent<Panel>().GoParent = D3M.transform.parent.gameObject;
@@ -290,7 +290,7 @@ public partial class DDDDD : MonoBehaviour
             D3L.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3L.GetComponent<Panel>().panelMat = "MS101G";
             D3L.GetComponent<Panel>().GoParent = D3L.transform.parent.gameObject;
-            D3L.AddComponent<Panel>().doorIn = false;
+            D3L.GetComponent<Panel>().doorIn = false;
             D3L.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             D3L.GetComponent<Panel>().GoParent = mainZone.gameObject;
             D3L.AddComponent<Handle>().HandleCylinder(doorType, handleLocationRight, 0.02f, 0.03f, 0.02f, 0f, D3L);
@@ -326,7 +326,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData((GameObject)D3R, MAIN.GOsellected);
             D3R.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3R.GetComponent<Panel>().panelMat = "MS101G";
-            D3R.AddComponent<Panel>().doorIn = false;
+            D3R.GetComponent<Panel>().doorIn = false;
             D3R.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             D3R.GetComponent<Panel>().GoParent = mainZone.gameObject;
             D3R.GetComponent<Panel>().GoParent = D3R.transform.parent.gameObject;
@@ -363,7 +363,7 @@ public partial class DDDDD : MonoBehaviour
             Panel.addPanelData((GameObject)D3M, MAIN.GOsellected);
             D3M.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3M.GetComponent<Panel>().panelMat = "MS101G";
-            D3M.AddComponent<Panel>().doorIn = false;
+            D3M.GetComponent<Panel>().doorIn = false;
             D3M.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
             D3M.GetComponent<Panel>().GoParent = mainZone.gameObject;
             D3M.GetComponent<Panel>().GoParent = D3M.transform.parent.gameObject;
