@@ -308,7 +308,7 @@ public partial class DDDDD : MonoBehaviour
 
             Panel.addPanelData(fpanL, MAIN.GOsellected);
             fpanL.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
-            fpanL.GetComponent<Panel>().panelMat = "MS24006";
+            fpanL.GetComponent<Panel>().panelMat = "MS101G";
 
             fpanL.GetComponent<Panel>().GoParent = MAIN.GOsellected;
             fpanL.GetComponent<Panel>().doorIn = false;
@@ -354,7 +354,7 @@ public partial class DDDDD : MonoBehaviour
 
             Panel.addPanelData(fpanR, MAIN.GOsellected);
             fpanR.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
-            fpanR.GetComponent<Panel>().panelMat = "MS24006";
+            fpanR.GetComponent<Panel>().panelMat = "MS101G";
             fpanR.GetComponent<Panel>().doorIn = false;
 
             fpanR.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
