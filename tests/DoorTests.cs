@@ -78,11 +78,18 @@ public class DoorTests
 	[Fact]
 	public void BtnD2_OnAZone_SplitsItIntoTwoLeavesWithHandlesInTheMiddle()
 	{
-		var p = Run(Zone, "call DDDDD.btnD2", "dump Zone");
+		var p = Run(Zone, "call DDDDD.btnD2", "dump Zone", "click FRAME-F", "call Rotate.RotateLeft", "call UndoRedo.Undo", "dump D2L", "dump D2R");
 		Box(p, "D2L", "dump Zone", new float[] { 380, 562, 17 }, new float[] { 209, 300, 8.5f });
 		Box(p, "D2R", "dump Zone", new float[] { 380, 562, 17 }, new float[] { 591, 300, 8.5f });
 		Assert.Equal(369, HandlePos(p, "D2L", "dump Zone")[0]);
 		Assert.Equal(431, HandlePos(p, "D2R", "dump Zone")[0]);
+		// Both leaves are MS101G, and an undo, which redraws them from their material name, keeps
+		// them so; over a cabinet too.
+		Assert.Contains("mat=MS101G", p.Line("D2L", "dump D2L"));
+		Assert.Contains("mat=MS101G", p.Line("D2R", "dump D2R"));
+		var c = Run(Cabinet, "call DDDDD.btnD2", "call Rotate.RotateLeft", "call UndoRedo.Undo", "dump D2L", "dump D2R");
+		Assert.Contains("mat=MS101G", c.Line("D2L", "dump D2L"));
+		Assert.Contains("mat=MS101G", c.Line("D2R", "dump D2R"));
 	}
 
 	[Fact]
