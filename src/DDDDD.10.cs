@@ -121,8 +121,9 @@ public partial class DDDDD : MonoBehaviour
 
             // The original door is removed only after all three replacements exist, so
             // MAIN.DOORsellected is still valid for the position reads above. Destroy takes effect
-            // at the end of the frame, not immediately.
+            // at the end of the frame, not immediately. The selection then moves to a new door.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = V3;
         }
 
         //SELECTED PANELS ARE ZONES
