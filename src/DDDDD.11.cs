@@ -136,8 +136,9 @@ public partial class DDDDD : MonoBehaviour
             doorm1.GetComponent<Panel>().GoParent = MAIN.ZONEsellected.transform.gameObject;
             //handle cylinder
             doorm1.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, .02f, .03f, .02f, 0, doorm1);//handle  
-            //Destroy the original Selected Door
+            //Destroy the original Selected Door; the selection moves to a new door
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = doorm1;
         }
 
 
