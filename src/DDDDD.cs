@@ -227,8 +227,9 @@ public partial class DDDDD : MonoBehaviour {
 
             // The old door is still read above for material, panelMat and doorIn. Destroy is
             // deferred to the end of the frame, but this call must stay after every read of
-            // DOORsellected.
+            // DOORsellected. The selection then moves to the new door.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = door;
 
         }
 
@@ -370,6 +371,7 @@ public partial class DDDDD : MonoBehaviour {
             door.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0, door);
 
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = door;
 
         }
 
@@ -565,8 +567,10 @@ public partial class DDDDD : MonoBehaviour {
             //handle
             door.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0, door);
 
-            // Keep this Destroy after every read of DOORsellected above.
+            // Keep this Destroy after every read of DOORsellected above. The selection then moves
+            // to the new door.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = door;
 
         }
 
