@@ -88,8 +88,9 @@ public partial class DDDDD : MonoBehaviour
             DRight.AddComponent<Handle>().HandleCylinder(doorType, handleLocationLeft, 0.02f, 0.03f, 0.02f, 0f, DRight);
 
             // Destroy is deferred to the end of the frame, so DOORsellected can still be read
-            // earlier in this call.
+            // earlier in this call. The selection then moves to a new door.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = DRight;
         }
         if (MAIN._issellected && MAIN._issellectedZone && !MAIN._issellectedDoor)
         {
