@@ -109,8 +109,9 @@ public partial class DDDDD : MonoBehaviour
             D3M.AddComponent<Handle>().HandleCylinder(doorType, handleLocationLeft, 0.02f, 0.03f, 0.02f, 0f, D3M);
             // The old door is removed only after all three new panels exist, because each panel
             // reads its bounds and position. Unity applies Destroy at the end of the frame, so
-            // those reads stay valid until then.
+            // those reads stay valid until then. The selection then moves to a new door.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = D3M;
         }
         // Zone-fill mode, used when a zone is selected and no door is selected. The panels are
         // sized from the zone's bounds, minus a gap on every side.
