@@ -350,8 +350,11 @@ public partial class DDDDD : MonoBehaviour
             DOOR.GetComponent<Panel>().doorH = doorH;
 
             // The old holder is destroyed only after DoorBaseCreate has used its values. The
-            // destroy is deferred to the end of the frame in any case.
+            // destroy is deferred to the end of the frame in any case. As in DoorD1L, the selection
+            // that went with it is cleared.
             Destroy(holder);
+            MAIN._issellected = false;
+            MAIN._issellectedDoor = false;
 
         }
         if (MAIN._issellected && MAIN._issellectedZone && !MAIN._issellectedDoor)
@@ -457,6 +460,8 @@ public partial class DDDDD : MonoBehaviour
             DOOR.GetComponent<Panel>().doorT = t;
 
             Destroy(holder);
+            MAIN._issellected = false;
+            MAIN._issellectedDoor = false;
         }
         if (MAIN._issellected && MAIN._issellectedZone && !MAIN._issellectedDoor)
         {
