@@ -68,8 +68,11 @@ public partial class DDDDD : MonoBehaviour {
 			myBox.GetComponent<Panel>().doorH = DLH;
 			myBox.GetComponent<Panel>().doorT = DpanelT;
 			// The old holder is destroyed only after every value has been read from it and its
-			// children. Moving this earlier would leave the reads pointing at a dying object.
+			// children. Moving this earlier would leave the reads pointing at a dying object. The
+			// selection that went with it is cleared, as in DoorD1L.
 			Destroy (holder);
+			MAIN._issellected = false;
+			MAIN._issellectedDoor = false;
 
 		}
 
@@ -250,6 +253,8 @@ public partial class DDDDD : MonoBehaviour {
 			// The old holder is destroyed only after its sizes and its door's settings have been
 			// read.
 			Destroy (holder);
+			MAIN._issellected = false;
+			MAIN._issellectedDoor = false;
 
 		}
 
