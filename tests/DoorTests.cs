@@ -174,6 +174,29 @@ public class DoorTests
 		Box(p, "D4T", "dump Zone", new float[] { 762, 138.5f, 17 }, new float[] { 400, 510.3f, 8.5f });
 	}
 
+	[Fact]
+	public void AnExpressFrontPressedAgainReplacesTheNewDoor()
+	{
+		// After a replace the selection is a new door, not the removed one: pressed again, the
+		// button works on that door (the removed one gave a 1000 mm cube at the origin), and a
+		// stacked pair in place of a door is the only front built (no second pair over the cabinet).
+		var p = Run(Zone, "call DDDDD.btnD1V", "click D1V", "call DDDDD.btnD1V", "call DDDDD.btnD1V", "dump Zone", "call DDDDD.btnD2V", "dump FRAME-F", "call DDDDD.btnD4V", "dump cubeOrigin");
+		string once = p.Output.Substring(p.Output.LastIndexOf("> dump Zone"));
+		once = once.Substring(0, once.IndexOf("\n> "));
+		Assert.Single(once.Split('\n'), l => l.TrimStart().StartsWith("D1V "));
+		Box(p, "D1V", "dump Zone", new float[] { 762, 562, 17 }, new float[] { 400, 300, 8.5f });
+		string pair = p.Output.Substring(p.Output.LastIndexOf("> dump FRAME-F"));
+		pair = pair.Substring(0, pair.IndexOf("\n> "));
+		Assert.Single(pair.Split('\n'), l => l.TrimStart().StartsWith("D2B "));
+		Assert.Single(pair.Split('\n'), l => l.TrimStart().StartsWith("D2T "));
+		Box(p, "D2B", "dump FRAME-F", new float[] { 762, 279, 17 }, new float[] { 400, 160, 8.5f });
+		Box(p, "D2T", "dump FRAME-F", new float[] { 762, 279, 17 }, new float[] { 400, 440, 8.5f });
+		// Four stacked leaves in place of the top half; the bottom half stays.
+		Box(p, "D2B", "dump cubeOrigin", new float[] { 762, 279, 17 }, new float[] { 400, 160, 8.5f });
+		Assert.DoesNotContain("D2T", p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin")));
+		Assert.DoesNotContain("size=(1000", p.Output.Substring(p.Output.LastIndexOf("> dump cubeOrigin")));
+	}
+
 	// ---- Express doors on a holder (DoorBaseCreate) ----
 
 	[Fact]
@@ -330,6 +353,18 @@ public class DoorTests
 		Assert.Equal(384, HandlePos(p, "D2L", "dump D2")[0]);
 		Assert.Equal(446, HandlePos(p, "D2R", "dump D2")[0]);
 		Assert.Equal("395", Player.Text(p.Line("infW", "dump infW")));
+	}
+
+	[Fact]
+	public void Right_MovesACentredHandleOfTheShrunkNeighbourHalfway()
+	{
+		// A door in the left half of a divided opening grows 10 mm into the right half, whose two
+		// stacked leaves (handles in their middle) each lose 10 mm on their left edge.
+		var p = Run(Zone, "call createCube.VM", "click FRAME-F", "click Zone1", "call DDDDD.btnD1L", "click FRAME-F", "click Zone2", "call DDDDD.btnD2V",
+			"click FRAME-F", "click D1L", "type infDoorRight 10", "dump VM");
+		Box(p, "D2B", "dump VM", new float[] { 362.5f, 281, 17 }, new float[] { 600.8f, 159, 8.5f });
+		Assert.Equal(600.8f, HandlePos(p, "D2B", "dump VM")[0]);
+		Assert.Equal(600.8f, HandlePos(p, "D2T", "dump VM")[0]);
 	}
 
 	[Fact]
