@@ -306,4 +306,21 @@ public class ModuleTests
 		// Turned, it takes a new length along itself: 224 mm across, still centred.
 		Box(p.Line("HandleCube", "set DropHandLen 5"), new float[] { 224, 10, 10 }, new float[] { 400, 131, -27.5f });
 	}
+
+	[Fact]
+	public void ARedrawnHandleKeepsItsTurnAndPlace()
+	{
+		// A door edit redraws the handle from what the door stores: a handle turned across stays
+		// across, at its corner or 30 mm in from the left edge.
+		var corner = new Player();
+		corner.Run("type infDoorTop 10", "call Kitchen.KCB_D1L", "click KCB-D1L", "click D1L",
+			"set DropHandRot 1", "set DropHandRot 0", "set DropHandPos 3", "call DoorEdit.DoorTop 10", "dump HandleCube");
+		string line = corner.Line("HandleCube", "dump HandleCube");
+		Box(line, new float[] { 128, 10, 10 }, new float[] { 705, 131, -27.5f });
+		Assert.DoesNotContain("rot=", line);
+		var left = new Player();
+		left.Run("type infDoorTop 10", "call Kitchen.KCB_D1L", "click KCB-D1L", "click D1L",
+			"set DropHandRot 1", "set DropHandRot 0", "set DropHandPos 5", "call DoorEdit.DoorTop 10", "dump HandleCube");
+		Box(left.Line("HandleCube", "dump HandleCube"), new float[] { 128, 10, 10 }, new float[] { 95, 455, -27.5f });
+	}
 }
