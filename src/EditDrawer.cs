@@ -318,7 +318,7 @@ public class EditDrawer : MonoBehaviour
             }
 
             MAIN.PANELsellected.transform.parent = MAIN.PANELsellected.GetComponent<Panel>().ZoneParent.transform;
-            MAIN.PANELsellected.name = "DRB";
+            if (MAIN.PANELsellected.name == "DR") MAIN.PANELsellected.name = "DRB";
             MAIN.txtW = Math.Round(MAIN.PANELsellected.transform.GetComponent<Renderer>().bounds.size.x * 1000, 2).ToString();
         }
 
