@@ -60,7 +60,8 @@ public class infXchange : MonoBehaviour {
     /// </summary>
     public void SubmitName(string txt)
     {
-
+        float parsedX;
+        if (!float.TryParse(txt, out parsedX)) return;
 
         // Whole object selected, with no panel and no block: only its world X changes, and its
         // children follow as usual.
