@@ -166,6 +166,11 @@ public class EditTests
 		Assert.Equal("496", Player.Text(door.Line("infW", "dump infW")));
 		Assert.Equal(new float[] { 400, 599 }, new[] { Player.Size(door.Line("D2R", "dump KCB-D2"))[0], Player.Pos(door.Line("D2R", "dump KCB-D2"))[0] });
 		Assert.Equal(396, Player.Size(door.Line("D2L", "dump KCB-D2"))[0]);
+		// Two rows of doors: only the door beside it in its own row gives way.
+		var rows = new Player();
+		rows.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call Door.btnD2", "click KCB-F", "click Zone2", "call Door.btnD2",
+			"click KCB-F", "click KCB-F/cubeOrigin/HM/Zone1/D2H/D2L", "type infW 300", "dump KCB-F");
+		Assert.Equal(new float[] { 460, 380 }, Lines(rows, "D2R", "dump KCB-F").Select(d => Player.Size(d)[0]).ToArray());
 
 		var zone = new Player();
 		string output = zone.Run(With(OpenUnitWithVM, "click VM/Zone1", "type infW 300", "frame", "dump VM"));
@@ -233,6 +238,15 @@ public class EditTests
 		Assert.Equal(new float[] { 17, 324.5f, 382 }, Player.Size(p.Line("VM", "dump")));
 		Assert.Equal(191, Player.Pos(p.Line("HM", "dump"))[2]);
 		Assert.Equal(350, Player.Pos(p.Line("Foot3", "dump"))[2]);
+
+		// A turned unit with a drawer option keeps its turn and its place, and the drawer fronts their size.
+		var turned = new Player();
+		turned.Run("call Kitchen.KCB_F", "click KCB-F", "click KCB-F/cubeOrigin/HM/Zone1", "call Option.OP_DR2", "click KCB-F",
+			"call Rotate.RotateLeft", "click KCB-F", "type infD 500", "dump KCB-F");
+		Assert.Contains("rot=(0, 90, 0)", turned.Line("cubeOrigin", "dump KCB-F"));
+		Assert.Equal(new float[] { 500, 700, 800 }, Player.Size(turned.Line("cubeOrigin", "dump KCB-F")));
+		Assert.Equal(new float[] { 400, 450, 285 }, Player.Pos(turned.Line("cubeOrigin", "dump KCB-F")));
+		Assert.Equal(new float[] { 17, 160.3f, 664 }, Player.Size(turned.Line("D2VT", "dump KCB-F")));
 	}
 
 	[Fact]
