@@ -332,9 +332,9 @@ public class infYchange : MonoBehaviour
                 if (child.gameObject.layer == 9)
                 {
                     print(child.name);
+                    float MOve_Y = float.Parse(txt) / 1000;
                     child.parent = null;
                     float pos_y = child.transform.position.y;
-                    float MOve_Y = float.Parse(txt) / 1000;
                     child.transform.position = new Vector3(child.transform.position.x, pos_y + MOve_Y, child.transform.position.z);
                     child.parent = child.GetComponent<Panel>().GoParent.transform;
                 }
