@@ -235,6 +235,14 @@ public class SceneTests
 		var back = p.Line("cubeOrigin", "dump KCB-D2");
 		Assert.DoesNotContain("rot=", back);
 		Assert.Equal(new float[] { 800, 700, 570 }, Player.Size(back));
+
+		// A unit of a block: the block turns, and turns back whole, each unit in its old place.
+		var b = new Player();
+		b.Run(With(BlockAB, "call Rotate.RotateLeft", "call Rotate.RotateNomal", "dump"));
+		var units = All(b, "cubeOrigin", "dump");
+		Assert.All(units, u => Assert.DoesNotContain("rot=", u));
+		Assert.Equal(new float[] { 400, 450, 285 }, Player.Pos(units[0]));
+		Assert.Equal(new float[] { 1200, 450, 285 }, Player.Pos(units[1]));
 	}
 
 	[Fact]
