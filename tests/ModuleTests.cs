@@ -44,11 +44,13 @@ public class ModuleTests
 	public void KitchenDrawerUnitIsNamedForItsButtonAndHasItsDrawerAndFront()
 	{
 		var p = new Player();
-		string output = p.Run("call Kitchen.KCB_DR1", "dump KCB-DR1");
+		string output = p.Run("call Kitchen.KCB_DR1", "call Kitchen.KCB_D1L", "dump KCB-D1L", "dump KCB-DR1");
 		Assert.DoesNotContain("Exception", output);
 		Box(p.Line("HM", "dump KCB-DR1"), new float[] { 766, 17, 552 }, new float[] { 400, 341.5f, 276 });
 		Box(p.Line("DRB", "dump KCB-DR1"), new float[] { 740, 106, 450 }, new float[] { 400, 190, 225 });
 		Box(p.Line("D1V", "dump KCB-DR1"), new float[] { 798, 250, 17 }, new float[] { 400, 226, -8.5f });
+		// The next unit gets a door of its own; the drawer unit's front is left as it was.
+		Box(p.Line("D1L", "dump KCB-D1L"), new float[] { 798, 698, 17 }, new float[] { 400, 450, -8.5f });
 	}
 
 	[Fact]
