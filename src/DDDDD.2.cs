@@ -104,6 +104,7 @@ public partial class DDDDD : MonoBehaviour
             // The original door is destroyed only after both halves have copied its material and
             // Panel data; Destroy takes effect at the end of the frame.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = cubeA1R;
         }
 
 

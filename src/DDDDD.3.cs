@@ -100,6 +100,7 @@ public partial class DDDDD : MonoBehaviour {
 			// Destroy takes effect at the end of the frame, so the old door still exists for the
 			// rest of this call.
 			Destroy (MAIN.DOORsellected);
+			MAIN.DOORsellected = DOOR_R;
 		}
 
 

@@ -130,6 +130,7 @@ public partial class DDDDD : MonoBehaviour {
 			
 			//destroy current door
 			Destroy(MAIN.DOORsellected);
+			MAIN.DOORsellected = DoorMid;
 		}
 
         // This branch runs for a zone that has no door selected. Sizes come from the zone's

@@ -132,6 +132,7 @@ public partial class DDDDD : MonoBehaviour
             // This runs only after every value from the old door has been read. Unity's Destroy
             // takes effect at the end of the frame, so the reads above are valid either way.
             Destroy(MAIN.DOORsellected);
+            MAIN.DOORsellected = D3HM;
         }
 
 //==================================================================ZONE D3H===============================================
