@@ -413,7 +413,7 @@ public partial class Cam : MonoBehaviour
                         // Instantiate copies the template along with its Cam and Panel components,
                         // which is why GetComponent works below. The D5 branch instead builds a
                         // fresh cube, because it has to add those components itself.
-                        GameObject cam = Instantiate(allTagCamClone[j]) as GameObject;
+                        GameObject cam = Instantiate(allTagCamClone[j]);
 
                         cam.tag = "Cam";
                         cam.layer = 16;
@@ -443,7 +443,7 @@ public partial class Cam : MonoBehaviour
                         )
                     {
 
-                        GameObject cam = Instantiate(allTagCamClone[j]) as GameObject;
+                        GameObject cam = Instantiate(allTagCamClone[j]);
 
                         cam.tag = "Cam";
                         cam.layer = 16;
@@ -475,7 +475,7 @@ public partial class Cam : MonoBehaviour
                         // The D3T and D4T copies take their position from Instantiate, which
                         // copies the template's world pose since the template is unparented at
                         // this point.
-                        GameObject cam = Instantiate(allTagCamClone[j]) as GameObject;
+                        GameObject cam = Instantiate(allTagCamClone[j]);
 
                         cam.tag = "Cam";
                         cam.layer = 16;
@@ -490,7 +490,7 @@ public partial class Cam : MonoBehaviour
                     }
                     if (allTagCamClone[j].name == "camD4T")
                     {
-                        GameObject cam = Instantiate(allTagCamClone[j]) as GameObject;
+                        GameObject cam = Instantiate(allTagCamClone[j]);
 
                         cam.tag = "Cam";
                         cam.layer = 16;
@@ -536,7 +536,7 @@ public partial class Cam : MonoBehaviour
                         allTagCamClone[j].name == "camRanhTop" ||
                         allTagCamClone[j].name == "camRanhBottom")
                     {
-                        GameObject cam = Instantiate(allTagCamClone[j]) as GameObject;
+                        GameObject cam = Instantiate(allTagCamClone[j]);
 
                         cam.tag = "Cam";
                         cam.layer = 16;
@@ -567,7 +567,7 @@ public partial class Cam : MonoBehaviour
                         // negative.
                         if (allTagCamClone[j].name == "camRanhTopDR" || allTagCamClone[j].name == "camRanhBottomDR")
                         {
-                            cam = Instantiate(allTagCamClone[j]) as GameObject;
+                            cam = Instantiate(allTagCamClone[j]);
                             cam.transform.parent = null;
                             cam.transform.localScale = new Vector3(cam.GetComponent<Renderer>().bounds.size.x - 0.02f, cam.transform.localScale.y, cam.transform.localScale.z);
                             cam.transform.parent = cam.GetComponent<Panel>().GoParent.transform;
@@ -575,7 +575,7 @@ public partial class Cam : MonoBehaviour
 
                         if (allTagCamClone[j].name == "camRanhLeftDR" || allTagCamClone[j].name == "camRanhRightDR")
                         {
-                            cam = Instantiate(allTagCamClone[j]) as GameObject;
+                            cam = Instantiate(allTagCamClone[j]);
                         }
 
 

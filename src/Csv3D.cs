@@ -167,7 +167,7 @@ public class Csv3D : MonoBehaviour
         mail.Attachments.Add(attachPath);
         SmtpClient SmtpServer = new SmtpClient(MailFile.smtpHost);
         SmtpServer.Port = 587;
-        SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
+        SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD");
         SmtpServer.EnableSsl = true;
         // This callback is process-wide and applies to every later TLS connection, not only this
         // mail.

@@ -190,7 +190,7 @@ public class CsvReadWrite : MonoBehaviour
         mail.Attachments.Add(attachPath);
         SmtpClient SmtpServer = new SmtpClient(MailFile.smtpHost);
         SmtpServer.Port = 587;
-        SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
+        SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD");
         SmtpServer.EnableSsl = true;
         // Sets the process-wide certificate callback, which also affects other mail senders in
         // this app.

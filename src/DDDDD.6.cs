@@ -53,7 +53,7 @@ public partial class DDDDD : MonoBehaviour
             D3L.GetComponent<ParentChild>().childID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
             // Panel data is copied from the selected cabinet (GOsellected), and the material
             // fields are set only after that call.
-            Panel.addPanelData((GameObject)D3L, MAIN.GOsellected);
+            Panel.addPanelData(D3L, MAIN.GOsellected);
             D3L.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3L.GetComponent<Panel>().panelMat = "MS101G";
             D3L.GetComponent<Panel>().GoParent = D3L.transform.parent.gameObject;
@@ -77,7 +77,7 @@ public partial class DDDDD : MonoBehaviour
             D3R.GetComponent<ParentChild>().isChild = true;
             D3R.GetComponent<ParentChild>().parentID = D3R.GetInstanceID();
             D3R.GetComponent<ParentChild>().childID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3R, MAIN.GOsellected);
+            Panel.addPanelData(D3R, MAIN.GOsellected);
             D3R.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3R.GetComponent<Panel>().panelMat = "MS101G";
             D3R.GetComponent<Panel>().doorIn = false;
@@ -99,7 +99,7 @@ public partial class DDDDD : MonoBehaviour
             D3M.GetComponent<ParentChild>().isChild = true;
             D3M.GetComponent<ParentChild>().parentID = D3M.GetInstanceID();
             D3M.GetComponent<ParentChild>().childID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3M, MAIN.GOsellected);
+            Panel.addPanelData(D3M, MAIN.GOsellected);
             D3M.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3M.GetComponent<Panel>().panelMat = "MS101G";
             D3M.GetComponent<Panel>().doorIn = false;
@@ -149,7 +149,7 @@ public partial class DDDDD : MonoBehaviour
             D3L.GetComponent<ParentChild>().isChild = true;
             D3L.GetComponent<ParentChild>().parentID = D3L.GetInstanceID();
             D3L.GetComponent<ParentChild>().childID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3L, MAIN.GOsellected);
+            Panel.addPanelData(D3L, MAIN.GOsellected);
             D3L.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3L.GetComponent<Panel>().panelMat = "MS101G";
             D3L.GetComponent<Panel>().GoParent = D3L.transform.parent.gameObject;
@@ -172,7 +172,7 @@ public partial class DDDDD : MonoBehaviour
             D3R.GetComponent<ParentChild>().isChild = true;
             D3R.GetComponent<ParentChild>().parentID = D3R.GetInstanceID();
             D3R.GetComponent<ParentChild>().childID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3R, MAIN.GOsellected);
+            Panel.addPanelData(D3R, MAIN.GOsellected);
             D3R.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3R.GetComponent<Panel>().panelMat = "MS101G";
             D3R.GetComponent<Panel>().doorIn = false;
@@ -193,7 +193,7 @@ public partial class DDDDD : MonoBehaviour
             D3M.GetComponent<ParentChild>().isChild = true;
             D3M.GetComponent<ParentChild>().parentID = D3M.GetInstanceID();
             D3M.GetComponent<ParentChild>().childID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3M, MAIN.GOsellected);
+            Panel.addPanelData(D3M, MAIN.GOsellected);
             D3M.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3M.GetComponent<Panel>().panelMat = "MS101G";
             D3M.GetComponent<Panel>().doorIn = false;
@@ -287,7 +287,7 @@ public partial class DDDDD : MonoBehaviour
             D3L.GetComponent<ParentChild>().isChild = true;
             D3L.GetComponent<ParentChild>().parentID = D3L.GetInstanceID();
             D3L.GetComponent<ParentChild>().childID = mainZone.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3L, MAIN.GOsellected);
+            Panel.addPanelData(D3L, MAIN.GOsellected);
             D3L.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3L.GetComponent<Panel>().panelMat = "MS101G";
             D3L.GetComponent<Panel>().GoParent = D3L.transform.parent.gameObject;
@@ -324,7 +324,7 @@ public partial class DDDDD : MonoBehaviour
             D3R.GetComponent<ParentChild>().isChild = true;
             D3R.GetComponent<ParentChild>().parentID = D3R.GetInstanceID();
             D3R.GetComponent<ParentChild>().childID = mainZone.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3R, MAIN.GOsellected);
+            Panel.addPanelData(D3R, MAIN.GOsellected);
             D3R.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3R.GetComponent<Panel>().panelMat = "MS101G";
             D3R.GetComponent<Panel>().doorIn = false;
@@ -361,7 +361,7 @@ public partial class DDDDD : MonoBehaviour
             D3M.GetComponent<ParentChild>().isChild = true;
             D3M.GetComponent<ParentChild>().parentID = D3M.GetInstanceID();
             D3M.GetComponent<ParentChild>().childID = mainZone.GetComponent<ParentChild>().parentID;
-            Panel.addPanelData((GameObject)D3M, MAIN.GOsellected);
+            Panel.addPanelData(D3M, MAIN.GOsellected);
             D3M.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;
             D3M.GetComponent<Panel>().panelMat = "MS101G";
             D3M.GetComponent<Panel>().doorIn = false;

@@ -1630,7 +1630,7 @@ public class MAIN : MonoBehaviour {
 		gameObject.AddComponent<UndoRedo> ().SaveStackUndo ();
 		if (_issellected && !_issellectedBLOCK) {
 			GameObject Go = GOsellected.transform.parent.gameObject;
-			GameObject GoClone = (GameObject)Instantiate(Go);
+			GameObject GoClone = Instantiate(Go);
 			GoClone.name = Go.name;
 			// Instance IDs differ on a clone, so every parent/child link is rebuilt from the
 			// clone's own IDs. Links copied from the source would still point at the original.
@@ -1693,7 +1693,7 @@ public class MAIN : MonoBehaviour {
 		}
 		if (_issellectedBLOCK) {
 			GameObject GoBlock = GOsellectedBlock;
-			GameObject GoBlockClone = (GameObject)Instantiate(GoBlock);
+			GameObject GoBlockClone = Instantiate(GoBlock);
 			GoBlockClone.name = "Block" + GoBlockClone.GetInstanceID();
 			GoBlockClone.GetComponent<ParentChild>().parentID = GoBlockClone.GetInstanceID ();
 			// A block copy is offset by its panelW along x, and it gets a name from its new

@@ -52,7 +52,7 @@ public class MailFile : MonoBehaviour
         MAIN.txtStatus.GetComponent<Text>().text = "Path-attachPath1=" + attachFile;
         SmtpClient SmtpServer = new SmtpClient(smtpHost);
         SmtpServer.Port = 587;
-        SmtpServer.Credentials = new System.Net.NetworkCredential("shop@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
+        SmtpServer.Credentials = new System.Net.NetworkCredential("shop@mail.example", "YOUR_SMTP_PASSWORD");
         SmtpServer.EnableSsl = true;
         ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
         // Send failures are only logged, so the status still shows "mail done" and the panels

@@ -57,7 +57,7 @@ public class MailPicture : MonoBehaviour
         
         SmtpClient SmtpServer = new SmtpClient(MailFile.smtpHost);
         SmtpServer.Port = 587;
-        SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD") as ICredentialsByHost;
+        SmtpServer.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_SMTP_PASSWORD");
         SmtpServer.EnableSsl = true;
         ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
         
