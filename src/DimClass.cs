@@ -58,9 +58,9 @@ public class DimClass : MonoBehaviour {
 	/// </summary>
 	public void DrawDim(float offset){
 		
-		GameObject aaa = new GameObject ("Dim");
+		GameObject dim = new GameObject ("Dim");
 
-		aaa.AddComponent<Panel> ();
+		dim.AddComponent<Panel> ();
 
 		// The material is loaded again on every call. If "DimMat" is missing from Resources, the
 		// lines get a null material.
@@ -68,9 +68,9 @@ public class DimClass : MonoBehaviour {
 		GameObject line0 = new GameObject("dimLine"); 
 		GameObject line1 = new GameObject("dimEx1"); 
 		GameObject line2 = new GameObject("dimEx2"); 
-		line0.transform.parent = aaa.transform;
-		line1.transform.parent = aaa.transform;
-		line2.transform.parent = aaa.transform;
+		line0.transform.parent = dim.transform;
+		line1.transform.parent = dim.transform;
+		line2.transform.parent = dim.transform;
 
 		line0.tag = "Dim";
 		line1.tag = "Dim";
@@ -149,7 +149,7 @@ public class DimClass : MonoBehaviour {
 
 		if (drawX == true) {
 
-			aaa.GetComponent<Panel>().dimX = true;
+			dim.GetComponent<Panel>().dimX = true;
 
 			// along the x axis
 
@@ -172,7 +172,7 @@ public class DimClass : MonoBehaviour {
 			}
 
 			GameObject text = new GameObject("dimtext1"); 
-			text.transform.parent = aaa.transform;
+			text.transform.parent = dim.transform;
 			text.tag = "Dim";
 			text.layer = 9;
 			text.AddComponent<BoxCollider> ();
@@ -208,7 +208,7 @@ public class DimClass : MonoBehaviour {
 
 		if (drawY == true) {
 
-			aaa.GetComponent<Panel>().dimY = true;
+			dim.GetComponent<Panel>().dimY = true;
 
 			// along the y axis
 
@@ -229,7 +229,7 @@ public class DimClass : MonoBehaviour {
 			}
 
 			GameObject text = new GameObject("dimtext1"); 
-			text.transform.parent = aaa.transform;
+			text.transform.parent = dim.transform;
 			text.tag = "Dim";
 			text.layer = 9;
 			text.AddComponent<BoxCollider> ();
@@ -261,7 +261,7 @@ public class DimClass : MonoBehaviour {
 		} 
 
 		if (drawZ == true) {
-			aaa.GetComponent<Panel>().dimZ = true;
+			dim.GetComponent<Panel>().dimZ = true;
 			// along the z axis
 
 			startDimPoint.x = startDimPoint.x + offset;
@@ -281,7 +281,7 @@ public class DimClass : MonoBehaviour {
 			}
 
 			GameObject text = new GameObject("dimtext1"); 
-			text.transform.parent = aaa.transform;
+			text.transform.parent = dim.transform;
 			text.tag = "Dim";
 			text.layer = 9;
 			text.AddComponent<BoxCollider> ();

@@ -527,11 +527,11 @@ public class infDchange : MonoBehaviour
             if (float.Parse(txt) != 0)
             {
                 GO = MAIN.SECTIONsellected;
-                float dDDD = float.Parse(txt) / 1000;
-                float ppPddd = GO.GetComponent<Panel>().D;
-                float curent = dDDD - ppPddd;
-                GO.transform.localScale = new Vector3(GO.GetComponent<Renderer>().bounds.size.x, GO.transform.localScale.y, GO.transform.localScale.z + curent);
-                GO.transform.position = new Vector3(GO.transform.position.x, GO.transform.position.y, GO.transform.position.z + curent / 2);
+                float newDepth = float.Parse(txt) / 1000;
+                float oldDepth = GO.GetComponent<Panel>().D;
+                float deltaDepth = newDepth - oldDepth;
+                GO.transform.localScale = new Vector3(GO.GetComponent<Renderer>().bounds.size.x, GO.transform.localScale.y, GO.transform.localScale.z + deltaDepth);
+                GO.transform.position = new Vector3(GO.transform.position.x, GO.transform.position.y, GO.transform.position.z + deltaDepth / 2);
                 Panel.addPanelData(GO.gameObject, GO);
             }
         }
