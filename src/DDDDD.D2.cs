@@ -59,7 +59,7 @@ public partial class DDDDD : MonoBehaviour
             cubeA1L.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             cubeA1L.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             // The zone's own Panel records the zone's id, so the halves' zoneParentID matches it.
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             cubeA1L.transform.parent = MAIN.ZONEsellected.transform;
 
             cubeA1L.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -91,7 +91,7 @@ public partial class DDDDD : MonoBehaviour
 
             cubeA1R.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             cubeA1R.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             cubeA1R.transform.parent = MAIN.ZONEsellected.transform;
             cubeA1R.GetComponent<Panel>().GoParent = MAIN.GOsellected;
 
@@ -159,7 +159,7 @@ public partial class DDDDD : MonoBehaviour
 
             fpanL.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             fpanL.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             fpanL.transform.parent = MAIN.ZONEsellected.transform;
 
             fpanL.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -199,7 +199,7 @@ public partial class DDDDD : MonoBehaviour
 
             fpanR.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             fpanR.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             fpanR.transform.parent = MAIN.ZONEsellected.transform;
 
             fpanR.GetComponent<Panel>().GoParent = MAIN.GOsellected;

@@ -58,7 +58,7 @@ public partial class DDDDD : MonoBehaviour
             DLeft.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             DLeft.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             // The compartment's own Panel records its id, so the doors' zoneParentID matches it.
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             // Parenting happens after position and scale are set in world terms, so Unity converts
             // them into the compartment's local space.
             DLeft.transform.parent = MAIN.ZONEsellected.transform;
@@ -82,7 +82,7 @@ public partial class DDDDD : MonoBehaviour
             DRight.GetComponent<Panel>().doorIn = MAIN.DOORsellected.GetComponent<Panel>().doorIn;
             DRight.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             DRight.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             DRight.transform.parent = MAIN.ZONEsellected.transform;
             DRight.GetComponent<Panel>().GoParent = MAIN.GOsellected;
             DRight.AddComponent<Handle>().HandleCylinder(doorType, handleLocationLeft, 0.02f, 0.03f, 0.02f, 0f, DRight);
@@ -142,7 +142,7 @@ public partial class DDDDD : MonoBehaviour
             DLeft.GetComponent<Panel>().doorIn = true;
             DLeft.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             DLeft.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
          
             DLeft.transform.parent = MAIN.ZONEsellected.transform;
             DLeft.GetComponent<Panel>().GoParent = MAIN.GOsellected;
@@ -175,7 +175,7 @@ public partial class DDDDD : MonoBehaviour
             DRight.GetComponent<Panel>().doorIn = true;
             DRight.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             DRight.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
            
             DRight.transform.parent = MAIN.ZONEsellected.transform;
             DRight.GetComponent<Panel>().GoParent = MAIN.GOsellected;

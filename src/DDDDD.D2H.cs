@@ -57,7 +57,7 @@ public partial class DDDDD : MonoBehaviour {
 			DOOR_L.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 			//in D
-			(MAIN.ZONEsellected.GetComponent<Panel> () != null ? MAIN.ZONEsellected.GetComponent<Panel> () : MAIN.ZONEsellected.AddComponent<Panel> ()).zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
+			MAIN.ZONEsellected.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 			// The door is placed in world space first and then parented, so Unity keeps its world
 			// position. Its localScale, however, is reinterpreted relative to the zone's scale.
@@ -90,7 +90,7 @@ public partial class DDDDD : MonoBehaviour {
 			DOOR_R.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 			//in D
-			(MAIN.ZONEsellected.GetComponent<Panel> () != null ? MAIN.ZONEsellected.GetComponent<Panel> () : MAIN.ZONEsellected.AddComponent<Panel> ()).zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
+			MAIN.ZONEsellected.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 
 			DOOR_R.transform.parent = MAIN.ZONEsellected.transform;
@@ -151,7 +151,7 @@ public partial class DDDDD : MonoBehaviour {
 			Door_L.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 			//in d
-			(MAIN.ZONEsellected.GetComponent<Panel> () != null ? MAIN.ZONEsellected.GetComponent<Panel> () : MAIN.ZONEsellected.AddComponent<Panel> ()).zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
+			MAIN.ZONEsellected.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 
 			Door_L.transform.parent = MAIN.ZONEsellected.transform;
@@ -190,7 +190,7 @@ public partial class DDDDD : MonoBehaviour {
 			Door_R.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 			//in d
-			(MAIN.ZONEsellected.GetComponent<Panel> () != null ? MAIN.ZONEsellected.GetComponent<Panel> () : MAIN.ZONEsellected.AddComponent<Panel> ()).zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
+			MAIN.ZONEsellected.GetComponent<Panel> ().zoneParentID = MAIN.ZONEsellected.GetInstanceID ();
 
 
 			Door_R.transform.parent = MAIN.ZONEsellected.transform;

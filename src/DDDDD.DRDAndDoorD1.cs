@@ -43,7 +43,7 @@ public partial class DDDDD : MonoBehaviour
             DRD.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             DRD.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
 
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             DRD.GetComponent<Panel>().doorIn = MAIN.DOORsellected.GetComponent<Panel>().doorIn;
             DRD.GetComponent<Panel>().GoParent = MAIN.GOsellected;
 
@@ -99,7 +99,7 @@ public partial class DDDDD : MonoBehaviour
             DRD.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             DRD.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
 
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             DRD.GetComponent<Panel>().doorIn = true;
             // This overwrites the GoParent set a few lines above, so the cabinet, not the zone,
             // ends up as GoParent.

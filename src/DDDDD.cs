@@ -152,7 +152,7 @@ public partial class DDDDD : MonoBehaviour {
         door.GetComponent<Panel>().ZoneParent = ZoneParent;
         // The zone records its own instance ID so the door's zoneParentID can be matched back to
         // it.
-        (ZoneParent.GetComponent<Panel>() != null ? ZoneParent.GetComponent<Panel>() : ZoneParent.AddComponent<Panel>()).zoneParentID = ZoneParent.GetInstanceID();
+        ZoneParent.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         door.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         door.GetComponent<Panel>().GoParent = DoorParent;
         door.GetComponent<Panel>().panelType = doorType;
@@ -218,7 +218,7 @@ public partial class DDDDD : MonoBehaviour {
             door.GetComponent<Panel>().panelMat = MAIN.DOORsellected.GetComponent<Panel>().panelMat;
             door.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             door.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().doorIn = MAIN.DOORsellected.GetComponent<Panel>().doorIn;
             door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
 
@@ -266,7 +266,7 @@ public partial class DDDDD : MonoBehaviour {
             door.GetComponent<Panel>().panelMat = "MS24006";
             door.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             door.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().doorIn = true;
             door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
 
@@ -363,7 +363,7 @@ public partial class DDDDD : MonoBehaviour {
             door.GetComponent<Panel>().panelMat = MAIN.DOORsellected.GetComponent<Panel>().panelMat;
             door.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             door.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().doorIn = MAIN.DOORsellected.GetComponent<Panel>().doorIn;
             door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
 
@@ -418,7 +418,7 @@ public partial class DDDDD : MonoBehaviour {
             door.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             door.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().doorIn = true;
             door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
 
@@ -561,7 +561,7 @@ public partial class DDDDD : MonoBehaviour {
             door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
             door.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             door.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().doorIn = MAIN.DOORsellected.GetComponent<Panel>().doorIn;
 
             //handle
@@ -606,7 +606,7 @@ public partial class DDDDD : MonoBehaviour {
             door.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             door.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
-            (MAIN.ZONEsellected.GetComponent<Panel>() != null ? MAIN.ZONEsellected.GetComponent<Panel>() : MAIN.ZONEsellected.AddComponent<Panel>()).zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             door.GetComponent<Panel>().doorIn = true;
 
             //handle

@@ -426,10 +426,6 @@ public class Door : MonoBehaviour
         panel.GetComponent<Panel>().panelMaterialDirection = doorMaterialDirection;
         panel.GetComponent<Panel>().panelDirection = "F";
         panel.GetComponent<Panel>().ZoneParent = ZoneParent;
-        if (ZoneParent.GetComponent<Panel>() == null)
-        {
-            ZoneParent.AddComponent<Panel>();
-        }
         ZoneParent.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         panel.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         panel.GetComponent<Panel>().GoParent = DoorParent;
