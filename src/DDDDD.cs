@@ -323,7 +323,7 @@ public partial class DDDDD : MonoBehaviour {
             door.GetComponent<Panel>().panelMat = "MS24006";
             door.GetComponent<Panel>().doorIn = false;
             door.GetComponent<Panel>().ZoneParent = mainZone.gameObject;
-            door.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
+            door.GetComponent<Panel>().GoParent = mainZone.gameObject;
 
             //handle
             door.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, 0.02f, 0.03f, 0.02f, 0, door);
