@@ -312,7 +312,23 @@ public class HandleEdit : MonoBehaviour
         Destroy(t.gameObject);
       }
     }
+    HandleBarRestore();
     MAIN.DOORsellected.GetComponent<Panel>().handleType = "None";
+  }
+
+  // Leaving HandleU or HandleV gives the panel back the 0.03 strip they took off the top, so a
+  // later HandleU or HandleV shortens it only once.
+  void HandleBarRestore()
+  {
+    if (MAIN.DOORsellected.GetComponent<Panel>().handleType == "HandleU" || MAIN.DOORsellected.GetComponent<Panel>().handleType == "HandleV")
+    {
+      MAIN.DOORsellected.transform.parent = null;
+      MAIN.DOORsellected.transform.localScale = new Vector3(MAIN.DOORsellected.transform.localScale.x, MAIN.DOORsellected.transform.localScale.y + 0.03f, MAIN.DOORsellected.transform.localScale.z);
+      MAIN.DOORsellected.transform.position = new Vector3(MAIN.DOORsellected.transform.position.x, MAIN.DOORsellected.transform.position.y + 0.03f / 2, MAIN.DOORsellected.transform.position.z);
+      MAIN.DOORsellected.transform.parent = MAIN.DOORsellected.GetComponent<Panel>().ZoneParent.transform;
+      MAIN.DOORsellected.GetComponent<Panel>().panelH = MAIN.DOORsellected.GetComponent<Renderer>().bounds.size.y;
+      MAIN.DOORsellected.GetComponent<Panel>().H = MAIN.DOORsellected.GetComponent<Panel>().panelH;
+    }
   }
 
   public void HandleFloat()
@@ -325,6 +341,7 @@ public class HandleEdit : MonoBehaviour
         Destroy(t.gameObject);
       }
     }
+    HandleBarRestore();
     // A new surface-mounted handle starts at the length shown in the button list (0.128), placed
     // with the panel's stored location and orientation.
     MAIN.DOORsellected.AddComponent<Handle>().HandleCreate("HandleFloat", MAIN.DOORsellected.GetComponent<Panel>().handleLocation, MAIN.DOORsellected.GetComponent<Panel>().handleRotation, 0.01f, 0.128f, 0.01f, 0.128f, MAIN.DOORsellected);

@@ -281,15 +281,17 @@ public class ModuleTests
 		// U profile: the door 30 mm shorter on the same lower edge, the profile along its top.
 		Box(p.Line("D1L", "set DropHandType 2"), new float[] { 798, 668, 17 }, new float[] { 400, 435, -8.5f });
 		Box(p.Line("HandleCube", "set DropHandType 2"), new float[] { 798, 30, 17 }, new float[] { 400, 784, -10.5f });
-		// Picked again, the form shows the shortened door (798 x 668; a V profile later takes 30 mm more).
+		// Picked again, the form shows the shortened door (798 x 668; a V profile after None takes
+		// the same 30 mm once, not 30 mm more).
 		Assert.Equal("798", Player.Text(p.Line("infW", "set DropHandType 2")));
 		Assert.Equal("668", Player.Text(p.Line("infH", "set DropHandType 2")));
-		Assert.Equal("638", Player.Text(p.Line("infH", "set DropHandType 3")));
-		// None: the handle is gone.
+		Assert.Equal("668", Player.Text(p.Line("infH", "set DropHandType 3")));
+		// None: the handle is gone and the door gets its 30 mm back.
 		Assert.Empty(All(p, "HandleCube", "set DropHandType 0"));
+		Box(p.Line("D1L", "set DropHandType 0"), new float[] { 798, 698, 17 }, new float[] { 400, 450, -8.5f });
 		// Surface handle again, lying (the profile turned the door's handle horizontal).
 		Box(p.Line("HandleCube", "set DropHandType 1"), new float[] { 128, 10, 10 });
-		Assert.Equal(435, Player.Pos(p.Line("HandleCube", "set DropHandType 1"))[1]);
+		Assert.Equal(450, Player.Pos(p.Line("HandleCube", "set DropHandType 1"))[1]);
 	}
 
 	[Fact]
