@@ -550,9 +550,15 @@ public class DoorEdit : MonoBehaviour
 
                 if (child.name == "HandleCube")
                 {
-                    // Every handle moves down by k/2 no matter where it sits, unlike the other
-                    // edges, which shift only handles in specific locations.
-                    child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y - k / 2, child.transform.position.z);
+                    // Bottom-edge handles move by the full k, centre-row handles by k/2, top ones stay.
+                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterBottom" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownLeft")
+                    {
+                        child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y - k, child.transform.position.z);
+                    }
+                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Center" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterLeft")
+                    {
+                        child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y - k / 2, child.transform.position.z);
+                    }
                     child.transform.parent = child.GetComponent<Panel>().GoParent.transform;
 
                 }

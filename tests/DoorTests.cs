@@ -311,6 +311,11 @@ public class DoorTests
 		var p = Run(Zone, "call DDDDD.DoorD2V", "type infDoorBottom 10", "click D2B", "call DoorEdit.DoorBottom 10", "dump D2V");
 		Box(p, "D2B", "dump D2V", new float[] { 762, 290, 17 }, new float[] { 400, 154, 8.5f });
 		Assert.Equal(154, HandlePos(p, "D2B", "dump D2V")[1]);
+		// A handle set to the bottom edge goes down the full 10 mm; one set to the top edge stays.
+		var b = Run(Zone, "call DDDDD.DoorD2V", "type infDoorBottom 10", "click D2B", "set DropHandPos 8", "call DoorEdit.DoorBottom 10", "dump D2V");
+		Assert.Equal(149, HandlePos(b, "D2B", "dump D2V")[1]);
+		var t = Run(Zone, "call DDDDD.DoorD2V", "type infDoorBottom 10", "click D2B", "set DropHandPos 7", "call DoorEdit.DoorBottom 10", "dump D2V");
+		Assert.Equal(159, HandlePos(t, "D2B", "dump D2V")[1]);
 	}
 
 	[Fact]
