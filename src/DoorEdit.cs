@@ -370,7 +370,7 @@ public class DoorEdit : MonoBehaviour
                 if (child.name == "HandleCube")
                 {
                     // Top-edge handles move by the full k, and centre-row handles move by k/2.
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft")
+                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterTop" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 
@@ -460,7 +460,7 @@ public class DoorEdit : MonoBehaviour
 
                 if (child.name == "HandleCube")
                 {
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft")
+                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterTop" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 

@@ -303,6 +303,9 @@ public class DoorTests
 		var p = Run(Zone, "call DDDDD.btnD1L", "type infDoorTop 10", "click Handle", "call DoorEdit.DoorTop 10", "dump Zone");
 		Box(p, "D1L", "dump Zone", new float[] { 762, 572, 17 }, new float[] { 400, 305, 8.5f });
 		Assert.Equal(new float[] { 751, 305, -10.5f }, HandlePos(p, "D1L", "dump Zone"));
+		// A handle set to the top edge (CenterTop) goes up the full 10 mm.
+		var t = Run(Zone, "call DDDDD.DoorD2V", "type infDoorTop 10", "click D2B", "set DropHandPos 7", "call DoorEdit.DoorTop 10", "dump D2V");
+		Assert.Equal(169, HandlePos(t, "D2B", "dump D2V")[1]);
 	}
 
 	[Fact]
@@ -325,6 +328,8 @@ public class DoorTests
 		var door = TreeUnder(p, "D1V", "dump D1V").Split('\n')[1];
 		Assert.Equal(new float[] { 762, 500, 17 }, Player.Size(door));
 		Assert.Equal(new float[] { 400, 269, 8.5f }, Player.Pos(door));
+		var t = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "set DropHandPos 7", "call DoorEdit.DoorTopBase 10", "dump D2V");
+		Assert.Equal(169, HandlePos(t, "D2B", "dump D2V")[1]);
 	}
 
 	[Fact]
