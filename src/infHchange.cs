@@ -609,7 +609,7 @@ public class infHchange : MonoBehaviour {
 					// When the door grows upward, top handles move by k and centre handles by k/2.
 					// When it grows downward, bottom handles move by -k and centre handles by -k/2.
 					if (childDoor.name == "HandleCube" && toleran > 0.03f  ) {
-						if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft") {
+						if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterTop" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft") {
 							
 							childDoor.transform.position=new Vector3(childDoor.transform.position.x,childDoor.transform.position.y+k,childDoor.transform.position.z);
 						} 
@@ -620,7 +620,7 @@ public class infHchange : MonoBehaviour {
 					}
 					if (childDoor.name == "HandleCube" && toleran <= 0.03f ) {
 						print ("tolDoorRight="+toleran);
-						if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Bottom" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownLeft") {
+						if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Bottom" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterBottom" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownLeft") {
 							
 							childDoor.transform.position=new Vector3(childDoor.transform.position.x,childDoor.transform.position.y-k,childDoor.transform.position.z);
 						} 
@@ -662,7 +662,7 @@ public class infHchange : MonoBehaviour {
 							foreach(Transform childDoor in doorChilds){
 								if(childDoor.name == "HandleCube"){
 									childDoor.transform.parent=null;
-									if (child.GetComponent<Panel>().handleLocation == "Bottom"|child.GetComponent<Panel>().handleLocation == "DownRight" || child.GetComponent<Panel>().handleLocation =="DownLeft") {
+									if (child.GetComponent<Panel>().handleLocation == "Bottom"|child.GetComponent<Panel>().handleLocation == "CenterBottom" || child.GetComponent<Panel>().handleLocation == "DownRight" || child.GetComponent<Panel>().handleLocation =="DownLeft") {
 										
 										print ("kk="+k);
 										childDoor.transform.position=new Vector3(childDoor.transform.position.x,childDoor.transform.position.y+k,childDoor.transform.position.z);
@@ -687,7 +687,7 @@ public class infHchange : MonoBehaviour {
 							foreach(Transform childDoor in doorChilds){
 								if(childDoor.name == "HandleCube"){
 									childDoor.transform.parent=null;
-									if (child.GetComponent<Panel>().handleLocation == "Top"|child.GetComponent<Panel>().handleLocation == "UpRight" || child.GetComponent<Panel>().handleLocation =="UpLeft") {
+									if (child.GetComponent<Panel>().handleLocation == "Top"|child.GetComponent<Panel>().handleLocation == "CenterTop" || child.GetComponent<Panel>().handleLocation == "UpRight" || child.GetComponent<Panel>().handleLocation =="UpLeft") {
 										
 										print ("kk3="+k);
 										childDoor.transform.position=new Vector3(childDoor.transform.position.x,childDoor.transform.position.y-k,childDoor.transform.position.z);

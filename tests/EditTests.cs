@@ -209,6 +209,17 @@ public class EditTests
 		Assert.Equal(500, Player.Size(d2l)[1]);
 		Assert.Equal(549, Player.Pos(door.Line("HandleCube", "dump D2L"))[1]);
 		Assert.Equal(698, Player.Size(door.Line("D2R", "dump D2R"))[1]);
+		// The older entry (infHchange.changeH): handles set to the top (7, CenterTop) or bottom (8,
+		// CenterBottom) edge go with that edge, on the picked leaf and on the one it shrinks.
+		string[] leaves = { "call Frame.FrameF1", "click FRAME-F", "click Zone", "call DDDDD.DoorD2V", "click D2T", "set DropHandPos 8", "click D2B", "set DropHandPos 7" };
+		var up = new Player();
+		up.Run(With(leaves, "call infHchange.changeH 300", "dump D2B", "dump D2T"));
+		Assert.Equal(179, Player.Pos(up.Line("HandleCube", "dump D2B"))[1]);
+		Assert.Equal(461, Player.Pos(up.Line("HandleCube", "dump D2T"))[1]);
+		var down = new Player();
+		down.Run(With(leaves, "click D2T", "call infHchange.changeH 300", "dump D2B", "dump D2T"));
+		Assert.Equal(139, Player.Pos(down.Line("HandleCube", "dump D2B"))[1]);
+		Assert.Equal(421, Player.Pos(down.Line("HandleCube", "dump D2T"))[1]);
 
 		var zone = new Player();
 		zone.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "type infH 400", "dump HM");
