@@ -313,14 +313,14 @@ public class Panel : MonoBehaviour
                 PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
             }
         }
-        // HM parts must already carry a Panel, because nothing is added here. A new Frame is added
-        // on every call, and backPanel is read from that fresh component.
+        // HM parts must already carry a Panel, because nothing is added here. panelBack is read
+        // from the parent's Panel, as for Modul parts.
         if (PanelAdd.tag == "HM")
         {
             PanelAdd.GetComponent<Panel>().parentModulName = GoParent.name;
             PanelAdd.GetComponent<Panel>().modulType = GoParent.AddComponent<Panel>().modulType;
             PanelAdd.GetComponent<Panel>().panelType = PanelAdd.GetComponent<Panel>().panelType = PanelAdd.name;
-            PanelAdd.GetComponent<Panel>().panelBack = PanelAdd.AddComponent<Frame>().backPanel;
+            PanelAdd.GetComponent<Panel>().panelBack = GoParent.GetComponent<Panel>().panelBack;
             PanelAdd.GetComponent<Panel>().W = PanelAdd.GetComponent<Renderer>().bounds.size.x;
             PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -340,7 +340,7 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().parentModulName = GoParent.name;
             PanelAdd.GetComponent<Panel>().modulType = GoParent.AddComponent<Panel>().modulType;
             PanelAdd.GetComponent<Panel>().panelType = PanelAdd.name;
-            PanelAdd.GetComponent<Panel>().panelBack = PanelAdd.AddComponent<Frame>().backPanel;
+            PanelAdd.GetComponent<Panel>().panelBack = GoParent.GetComponent<Panel>().panelBack;
             PanelAdd.GetComponent<Panel>().panelMaterialDirection = "V";
             PanelAdd.GetComponent<Panel>().W = PanelAdd.GetComponent<Renderer>().bounds.size.x;
             PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
