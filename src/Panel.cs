@@ -209,7 +209,7 @@ public class Panel : MonoBehaviour
         // stored for them.
         if (PanelAdd.name == "Zone" || PanelAdd.name == "Zone1" || PanelAdd.name == "Zone2" || PanelAdd.name == "ZoneFoot")
         {
-            PanelAdd.AddComponent<Panel>();
+            if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
             PanelAdd.GetComponent<Panel>().W = PanelAdd.GetComponent<Renderer>().bounds.size.x;
             PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -217,12 +217,13 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().panelH = PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;
         }
-        // Modul parts get a fresh Panel here. Every later branch other than Door, PG, P and the
-        // drawer parts reads GetComponent<Panel>() and assumes a Panel already exists on the
-        // object.
+        // Modul parts get a Panel here if they have none. Every later branch other than Door, PG
+        // and the drawer parts reads GetComponent<Panel>() and assumes a Panel already exists on
+        // the object.
         if (PanelAdd.tag == "Modul")
         {
-            PanelAdd.AddComponent<Panel>().parentModulName = GoParent.name;
+            if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
+            PanelAdd.GetComponent<Panel>().parentModulName = GoParent.name;
             // AddComponent on GoParent creates a new Panel each call, so modulType is read from a
             // component whose fields are still at their defaults.
             PanelAdd.GetComponent<Panel>().modulType = GoParent.AddComponent<Panel>().modulType;
@@ -265,7 +266,7 @@ public class Panel : MonoBehaviour
 
             // A flat rail's height (what EditFGPG reads as panelH) runs along Z and its thickness
             // is Y; an upright one ("F") the other way round. A Modul-tagged "PG" also matches the
-            // PG block further down, which adds a second Panel.
+            // PG block further down, which fills the same Panel again.
             if (PanelAdd.name == "FT1" || PanelAdd.name == "FT2" || PanelAdd.name == "FB1" || PanelAdd.name == "FB2" || PanelAdd.name == "PG")
             {
                 bool upright = PanelAdd.GetComponent<Panel>().panelDirection == "F";
@@ -356,9 +357,8 @@ public class Panel : MonoBehaviour
         // PG is excluded here so it falls through to its own block below.
         if (PanelAdd.tag == "Door" && PanelAdd.name!="PG")
         {
-            // A new Panel is added even if one already exists. The GetComponent calls that follow
-            // return the first Panel, which may not be the one just added.
-            PanelAdd.AddComponent<Panel>();
+            // A Panel is added only if the door has none yet.
+            if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
             PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Renderer>().bounds.size.x;
             PanelAdd.GetComponent<Panel>().panelH = PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -375,7 +375,7 @@ public class Panel : MonoBehaviour
         // panelH, panelD and panelT keep any earlier value.
         if ( PanelAdd.name == "PG")
         {
-            PanelAdd.AddComponent<Panel>();
+            if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
             PanelAdd.GetComponent<Panel>().W = PanelAdd.GetComponent<Renderer>().bounds.size.x;
             PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -406,12 +406,11 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().Z = PanelAdd.transform.position.z;
         }
 
-        // isOption and panelDirection are read from the existing Panel before a new one is added.
-        // A missing Panel throws here. If panelDirection is not H, V or F, panelT and panelW/H/D
-        // are left unchanged.
+        // isOption and panelDirection are read from the existing Panel. A missing Panel throws
+        // here. If panelDirection is not H, V or F, panelT and panelW/H/D are left unchanged.
         if (PanelAdd.name == "P" && !PanelAdd.GetComponent<Panel>().isOption)
         {
-            PanelAdd.AddComponent<Panel>();
+            if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
             if(PanelAdd.GetComponent<Panel>().panelDirection == "H")
             {
                 PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
@@ -451,7 +450,7 @@ public class Panel : MonoBehaviour
             // Drawer sides use X as thickness, area Z*Y, with all four Z and Y edges counted.
             if (PanelAdd.name == "DRVL" || PanelAdd.name == "DRVR")
             {
-                PanelAdd.AddComponent<Panel>();
+                if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
                 PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Renderer>().bounds.size.x;
                 PanelAdd.GetComponent<Panel>().panelH = PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -468,7 +467,7 @@ public class Panel : MonoBehaviour
             // Example: X=0.4 gives edge 0.8.
             if (PanelAdd.name == "DRFT" || PanelAdd.name == "DRFB")
             {
-                PanelAdd.AddComponent<Panel>();
+                if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
                 PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Renderer>().bounds.size.x;
                 PanelAdd.GetComponent<Panel>().panelH = PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;
@@ -485,7 +484,7 @@ public class Panel : MonoBehaviour
             // are counted.
             if (PanelAdd.name == "BDR")
             {
-                PanelAdd.AddComponent<Panel>();
+                if (PanelAdd.GetComponent<Panel>() == null) PanelAdd.AddComponent<Panel>();
                 PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Renderer>().bounds.size.x;
                 PanelAdd.GetComponent<Panel>().panelH = PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;

@@ -521,7 +521,7 @@ public class createCube : MonoBehaviour
         //add parent
         Panel.addPanelData(newCube,cubeOrigin);
 
-        newCube.AddComponent<Panel>();
+        if (newCube.GetComponent<Panel>() == null) newCube.AddComponent<Panel>();
         newCube.GetComponent<Panel>().panelW = panelWtemp;
         newCube.GetComponent<Panel>().panelH = panelHtemp;
         newCube.GetComponent<Panel>().panelT = thicknessPanel;

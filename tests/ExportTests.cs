@@ -76,7 +76,8 @@ public class ExportTests
 		var p = new Player();
 		p.Run("call Frame.FrameF2", "call CsvReadWrite.SaveCSV", "call CsvReadWrite.SaveCSV");
 		var rows = File.ReadAllLines(Path.Combine(p.DataPath, "Saved_Panel_data.csv"));
-		Assert.Single(rows, r => r.Contains(",FTfront,1,17,800,17,"));
+		// The fronted top is listed under its module like the other boards.
+		Assert.Single(rows, r => r.Contains(",cubeOrigin,FTfront,1,17,800,17,"));
 		Assert.Single(rows, r => r.Contains(",FB,1,"));
 	}
 
