@@ -827,9 +827,8 @@ public class createCube : MonoBehaviour
             cubePG.GetComponent<Panel>().ZoneParent =MAIN.ZONEsellected;
             cubePG.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             
-            // AddComponent here adds a second Panel when the zone already has one, and the id
-            // written is the ParentChild parentID, not the instance id.
-            MAIN.ZONEsellected.AddComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
+            // The zone's own Panel records the zone's id (its ParentChild parentID).
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetComponent<ParentChild>().parentID;
 
             Panel.addPanelData(cubePG,MAIN.ZONEsellected);
             cubePG.GetComponent<Panel>().panelW = cubePG.GetComponent<Renderer>().bounds.size.x;
