@@ -3119,7 +3119,8 @@ public class SaveLoad : MonoBehaviour
                 obj.name = modul.modul_modulName;
                 obj.tag = modul.modul_Tag;
                 obj.layer = modul.modul_Layer;
-                obj.AddComponent<Panel>();
+                if (obj.GetComponent("Panel") == null)
+                    obj.AddComponent<Panel>();
                 obj.GetComponent<Panel>().parentModulName = modul.modul_parentModulName;
                 obj.GetComponent<Panel>().modulType = modul.modul_modulType;
                 obj.GetComponent<Panel>().panelType = modul.modul_panelType;
@@ -3154,7 +3155,9 @@ public class SaveLoad : MonoBehaviour
                 obj.GetComponent<Panel>().nestH = modul.modul_nestH;
 
 
-                obj.AddComponent<ParentChild>().isParent = modul.modul_IsParent;
+                if (obj.GetComponent("ParentChild") == null)
+                    obj.AddComponent<ParentChild>();
+                obj.GetComponent<ParentChild>().isParent = modul.modul_IsParent;
                 obj.GetComponent<ParentChild>().isChild = modul.modul_IsChild;
                 obj.GetComponent<ParentChild>().parentID = modul.modul_ParentID;
                 obj.GetComponent<ParentChild>().childID = modul.modul_ChildID;
