@@ -298,6 +298,7 @@ public class EditFGPG : MonoBehaviour
 			go.GetComponent<Panel> ().panelMaterial = MAIN.FRAMEsellected.GetComponent<Panel> ().panelMaterial;
 			go.GetComponent<Panel> ().panelMat = MAIN.FRAMEsellected.GetComponent<Panel> ().panelMat;
 			go.GetComponent<Panel> ().panelFront = frontFG;
+			go.GetComponent<Panel> ().FG1 = true;
 			go.GetComponent<Panel> ().panelDirection = "H";
 			go.GetComponent<Panel> ().panelT = go.GetComponent<Renderer> ().bounds.size.y;
 			go.GetComponent<Panel> ().panelEdgeE1 = "Edge-" + go.GetComponent<Panel> ().panelMat;
@@ -326,6 +327,7 @@ public class EditFGPG : MonoBehaviour
 			Panel.addPanelData (goBack, MAIN.GOsellected);
 			goBack.GetComponent<Panel> ().panelMaterial = MAIN.FRAMEsellected.GetComponent<Panel> ().panelMaterial;
 			goBack.GetComponent<Panel> ().panelMat = MAIN.FRAMEsellected.GetComponent<Panel> ().panelMat;
+			goBack.GetComponent<Panel> ().FG2 = true;
 			goBack.GetComponent<Panel> ().panelDirection = "H";
 			goBack.GetComponent<Panel> ().panelT = goBack.GetComponent<Renderer> ().bounds.size.y;
 			goBack.GetComponent<Panel> ().panelBackOver = true;

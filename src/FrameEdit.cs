@@ -218,6 +218,7 @@ public class FrameEdit : MonoBehaviour
             // bottom.
             fb1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
             fb1.GetComponent<Panel>().panelMat = "MS24006";
+            fb1.GetComponent<Panel>().FG1 = true;
             fb1.GetComponent<Panel>().panelDirection = "H";
 
             GameObject fb2 = GameObject.CreatePrimitive(PrimitiveType.Cube);
@@ -238,6 +239,7 @@ public class FrameEdit : MonoBehaviour
             Panel.addPanelData(fb2, MAIN.GOsellected);
             fb2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
             fb2.GetComponent<Panel>().panelMat = "MS24006";
+            fb2.GetComponent<Panel>().FG2 = true;
             fb2.GetComponent<Panel>().panelDirection = "H";
 
             //Delete toàn bộ Tầng chứa FB

@@ -41,7 +41,8 @@ public class FrameTests
 			"set DropPositionPG 1", "dump Zone", "set DropDirectionPG 1", "set DropDirectionPG 0", "type infHeightPG 80", "dump PG",
 			"type infFrontPG 20", "set DropPositionPG 0", "dump cubeOrigin",
 			"click FT", "call EditFGPG.changeFG1", "dump BA",
-			"click cubeOrigin", "click FT1", "type infHeightFG 80", "type infFrontFG 20", "dump FRAME-F", "set DropDirectionFG 1", "dump FT1"));
+			"click cubeOrigin", "click FT1", "type infHeightFG 80", "type infFrontFG 20", "dump FRAME-F", "set DropDirectionFG 1", "dump FT1",
+			"click cubeOrigin", "click FB", "call EditFGPG.changeFG2", "click cubeOrigin", "click FB1", "type infHeightFG 80", "dump FB1"));
 		Assert.DoesNotContain("Exception", output);
 		// The back and its side grooves grow by 17 - 10 mm to reach the top; the back rail sits 18 mm in front of the back.
 		AssertPart(p, "BA", "dump BA", new float[] { 400, 303.5f, 385.5f }, new float[] { 786, 593, 7 });
@@ -50,6 +51,8 @@ public class FrameTests
 		AssertPart(p, "FT1", "dump FRAME-F", new float[] { 400, 591.5f, 20 }, new float[] { 766, 17, 80 });
 		AssertPart(p, "FT2", "dump FRAME-F", new float[] { 400, 591.5f, 329 }, new float[] { 766, 17, 106 });
 		AssertPart(p, "FT1", "dump FT1", new float[] { 400, 560, -11.5f }, new float[] { 766, 80, 17 });
+		// A bottom rail split off the same way keeps its front face too.
+		AssertPart(p, "FB1", "dump FB1", new float[] { 400, 8.5f, 40 }, new float[] { 766, 17, 80 });
 		// The 60x17 PG strip at the back stands in front of the 18 mm back recess.
 		AssertPart(p, "PG", "dump Zone", new float[] { 400, 553, 373.5f }, new float[] { 766, 60, 17 });
 		// Laid flat at the back and made 80 mm deep it keeps its back edge; at the front it takes the setback.
@@ -205,7 +208,8 @@ public class FrameTests
 	{
 		var p = new Player();
 		string output = p.Run(With("set TogFG1 true", "click FT1", "call ShowPanel.Edit", "dump infHeightFG", "set DropCamLeftFG 1", "dump FT1",
-			"type infHeightFG 80", "dump FRAME-F"));
+			"type infHeightFG 80", "dump FRAME-F", "set TogFG2 true", "click FB1", "type infHeightFG 80",
+			"call Hide.HideModul", "click cubeOrigin", "click FB2", "type infHeightFG 80", "dump cubeOrigin"));
 		Assert.DoesNotContain("Exception", output);
 		Assert.Equal("106", Player.Text(p.Line("infHeightFG", "dump infHeightFG")));
 		// Cam body 34 mm in from the left end, 5 mm under the top face; dowel 4 mm out at mid-thickness.
@@ -213,6 +217,9 @@ public class FrameTests
 		Assert.Equal(new float[] { 13, 591.5f, 37 }, Player.Pos(p.Line("camD10FL", "dump FT1")));
 		// 80 mm high, it keeps its front face.
 		AssertPart(p, "FT1", "dump FRAME-F", new float[] { 400, 591.5f, 40 }, new float[] { 766, 17, 80 });
+		// The bottom rails too: the front one keeps its front face, the back one its back face.
+		AssertPart(p, "FB1", "dump cubeOrigin", new float[] { 400, 8.5f, 40 }, new float[] { 766, 17, 80 });
+		AssertPart(p, "FB2", "dump cubeOrigin", new float[] { 400, 8.5f, 360 }, new float[] { 766, 17, 80 });
 	}
 
 	[Fact]
