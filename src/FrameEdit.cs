@@ -999,9 +999,8 @@ public class FrameEdit : MonoBehaviour
                     {
                         if (ra.name == "camRanhTop")
                         {
-                            // Here the groove's new width is taken from W, while the on-branch
-                            // used panelW. The two must hold the same value for on then off to
-                            // cancel.
+                            // As in the on-branch, the groove's new width is taken from panelW,
+                            // so on then off cancel.
                             ra.transform.localScale = new Vector3(ra.GetComponent<Panel>().panelW + 0.01f - panelT, ra.transform.localScale.y, ra.transform.localScale.z);
                             ra.transform.position = new Vector3(ra.transform.position.x - 0.005f + panelT / 2, ra.transform.position.y, ra.transform.position.z);
                             ra.GetComponent<Panel>().panelW = ra.GetComponent<Panel>().panelW + 0.01f - panelT;
