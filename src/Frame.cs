@@ -1012,6 +1012,8 @@ public class Frame : MonoBehaviour {
 				Panel.addPanelData (FF1,MAIN.GOsellected);
 				FF1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				FF1.GetComponent<Panel>().panelMat = "MS24006";
+				FF1.GetComponent<Panel>().FG1 = true;
+				FF1.GetComponent<Panel>().panelDirection = "H";
 				
 				FF1.transform.parent = MAIN.GOsellected.transform;
 				
@@ -1035,6 +1037,8 @@ public class Frame : MonoBehaviour {
 				Panel.addPanelData (FF2,MAIN.GOsellected);
 				FF2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				FF2.GetComponent<Panel>().panelMat = "MS24006";
+				FF2.GetComponent<Panel>().FG2 = true;
+				FF2.GetComponent<Panel>().panelDirection = "H";
 			}
 			
 			if(MAIN.GOsellected.GetComponent<Panel>().frameType == "F3" || MAIN.GOsellected.GetComponent<Panel>().frameType == "F4" || MAIN.GOsellected.GetComponent<Panel>().frameType == "F5") {
@@ -1097,11 +1101,15 @@ public class Frame : MonoBehaviour {
 				Panel.addPanelData (PA1,MAIN.GOsellected);
 				PA1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				PA1.GetComponent<Panel>().panelMat = "MS24006";
+				PA1.GetComponent<Panel>().FG1 = true;
+				PA1.GetComponent<Panel>().panelDirection = "H";
 				PA1.transform.parent = MAIN.GOsellected.transform;
 				
 				Panel.addPanelData (PA2,MAIN.GOsellected);
 				PA2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				PA2.GetComponent<Panel>().panelMat = "MS24006";
+				PA2.GetComponent<Panel>().FG2 = true;
+				PA2.GetComponent<Panel>().panelDirection = "H";
 				PA2.transform.parent = MAIN.GOsellected.transform;
 				
 				//			>>>>>>>>>>>>>>>>>> board
@@ -1326,6 +1334,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (Front1,cubeOrigin);
 			Front1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			Front1.GetComponent<Panel>().panelMat = "MS24006";
+			Front1.GetComponent<Panel>().FG1 = true;
+			Front1.GetComponent<Panel>().panelDirection = "H";
 			
 			GameObject FF2 = GameObject.CreatePrimitive (PrimitiveType.Cube);
 			FF2.transform.localScale = new Vector3 (W - 2 * t, t, 0.106f);
@@ -1346,6 +1356,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (FF2,cubeOrigin);
 			FF2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			FF2.GetComponent<Panel>().panelMat = "MS24006";
+			FF2.GetComponent<Panel>().FG2 = true;
+			FF2.GetComponent<Panel>().panelDirection = "H";
 			
 			GameObject panelBottom = GameObject.CreatePrimitive (PrimitiveType.Cube);
 			panelBottom.AddComponent<ParentChild> ().isParent = false;
@@ -1387,6 +1399,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (Front1,cubeOrigin);
 			Front1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			Front1.GetComponent<Panel>().panelMat = "MS24006";
+			Front1.GetComponent<Panel>().FG1 = true;
+			Front1.GetComponent<Panel>().panelDirection = "H";
 			
 			Front1.transform.parent = cubeOrigin.transform;
 			
@@ -1411,6 +1425,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (Front2,cubeOrigin);
 			Front2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			Front2.GetComponent<Panel>().panelMat = "MS24006";
+			Front2.GetComponent<Panel>().FG2 = true;
+			Front2.GetComponent<Panel>().panelDirection = "H";
 			
 			// bottom first
 			
@@ -1433,6 +1449,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (panelBottom1,cubeOrigin);
 			panelBottom1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			panelBottom1.GetComponent<Panel>().panelMat = "MS24006";
+			panelBottom1.GetComponent<Panel>().FG1 = true;
+			panelBottom1.GetComponent<Panel>().panelDirection = "H";
 			
 			
 			
@@ -1458,6 +1476,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (panelBottom2,cubeOrigin);
 			panelBottom2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			panelBottom2.GetComponent<Panel>().panelMat = "MS24006";
+			panelBottom2.GetComponent<Panel>().FG2 = true;
+			panelBottom2.GetComponent<Panel>().panelDirection = "H";
 			
 		}	
 		
@@ -1612,6 +1632,8 @@ public class Frame : MonoBehaviour {
 				Panel.addPanelData (FF1,MAIN.GOsellected);
 				FF1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				FF1.GetComponent<Panel>().panelMat = "MS24006";
+				FF1.GetComponent<Panel>().FG1 = true;
+				FF1.GetComponent<Panel>().panelDirection = "H";
 				
 				FF1.transform.parent = MAIN.GOsellected.transform;
 				
@@ -1635,6 +1657,8 @@ public class Frame : MonoBehaviour {
 				Panel.addPanelData (FF2,MAIN.GOsellected);
 				FF2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				FF2.GetComponent<Panel>().panelMat = "MS24006";
+				FF2.GetComponent<Panel>().FG2 = true;
+				FF2.GetComponent<Panel>().panelDirection = "H";
 			
 			// bottom first
 			
@@ -1657,6 +1681,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (panelBottom1,MAIN.GOsellected);
 			panelBottom1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			panelBottom1.GetComponent<Panel>().panelMat = "MS24006";
+			panelBottom1.GetComponent<Panel>().FG1 = true;
+			panelBottom1.GetComponent<Panel>().panelDirection = "H";
 			
 
 			
@@ -1685,6 +1711,8 @@ public class Frame : MonoBehaviour {
 			Panel.addPanelData (panelBottom2,MAIN.GOsellected);
 			panelBottom2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 			panelBottom2.GetComponent<Panel>().panelMat = "MS24006";
+			panelBottom2.GetComponent<Panel>().FG2 = true;
+			panelBottom2.GetComponent<Panel>().panelDirection = "H";
 			}
 			
 			if(MAIN.GOsellected.GetComponent<Panel>().frameType == "F3" || MAIN.GOsellected.GetComponent<Panel>().frameType == "F4" || MAIN.GOsellected.GetComponent<Panel>().frameType == "F5") {
@@ -1773,21 +1801,29 @@ public class Frame : MonoBehaviour {
 				Panel.addPanelData (PA1,MAIN.GOsellected);
 				PA1.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				PA1.GetComponent<Panel>().panelMat = "MS24006";
+				PA1.GetComponent<Panel>().FG1 = true;
+				PA1.GetComponent<Panel>().panelDirection = "H";
 				PA1.transform.parent = MAIN.GOsellected.transform;
 				
 				Panel.addPanelData (PA2,MAIN.GOsellected);
 				PA2.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				PA2.GetComponent<Panel>().panelMat = "MS24006";
+				PA2.GetComponent<Panel>().FG2 = true;
+				PA2.GetComponent<Panel>().panelDirection = "H";
 				PA2.transform.parent = MAIN.GOsellected.transform;
 				
 				Panel.addPanelData (PA3,MAIN.GOsellected);
 				PA3.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				PA3.GetComponent<Panel>().panelMat = "MS24006";
+				PA3.GetComponent<Panel>().FG1 = true;
+				PA3.GetComponent<Panel>().panelDirection = "H";
 				PA3.transform.parent = MAIN.GOsellected.transform;
 				
 				Panel.addPanelData (PA4,MAIN.GOsellected);
 				PA4.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;
 				PA4.GetComponent<Panel>().panelMat = "MS24006";
+				PA4.GetComponent<Panel>().FG2 = true;
+				PA4.GetComponent<Panel>().panelDirection = "H";
 				PA4.transform.parent = MAIN.GOsellected.transform;
 				
 				//			>>>>>>>>>>>>>>>>>> board

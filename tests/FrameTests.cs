@@ -31,6 +31,21 @@ public class FrameTests
 		Assert.DoesNotContain(" FT tag", After(p, "dump cubeOrigin").Split("> click")[0]);
 		AssertPart(p, "FB", "dump FRAME-F", new float[] { 400, 8.5f, 200 }, new float[] { 766, 17, 400 });
 		Assert.DoesNotContain(" FB1 tag", After(p, "dump FRAME-F"));
+		// Made 80 mm high, each builder's rails keep their face: FT1/FB1 the front, FT2/FB2 the back.
+		foreach (var (build, rails) in new[] { ("F1 EditFrameFG1", "FT1 FT2"), ("F3 EditFrameFG1", "FT1 FT2"), ("F1 EditFrameFG2", "FT1 FT2 FB1 FB2"),
+			("F3 EditFrameFG2", "FT1 FT2 FB1 FB2"), ("FG1", "FT1 FT2"), ("FG2", "FT1 FT2 FB1 FB2") })
+		{
+			var q = new Player();
+			var b = build.Split(' ');
+			Assert.DoesNotContain("Exception", q.Run(new[] { "call Frame.Frame" + b[0], "click cubeOrigin" }.Concat(b.Skip(1).Select(m => "call Frame." + m))
+				.Concat(rails.Split(' ').SelectMany(r => new[] { "click cubeOrigin", "click " + r, "type infHeightFG 80", "call Hide.HideModul" }))
+				.Append("dump cubeOrigin").ToArray()));
+			foreach (var r in rails.Split(' '))
+			{
+				var line = q.Line(r, "dump cubeOrigin");
+				Assert.True(Player.Pos(line)[2] == (r[2] == '1' ? 40 : 360) && Player.Size(line)[2] == 80, build + ": " + line);
+			}
+		}
 	}
 
 	[Fact]
