@@ -1037,8 +1037,8 @@ public class infDischange : MonoBehaviour
                         tf2.DetachChildren();
 
                         // This zone's scale is rebuilt from its renderer's world size on all three
-                        // axes.
-                        tf2.transform.localScale = new Vector3(tf2.GetComponent<Renderer>().bounds.size.x + moveDis, tf2.GetComponent<Renderer>().bounds.size.y, tf2.GetComponent<Renderer>().bounds.size.z);
+                        // axes; it loses moveDis on the divider's side.
+                        tf2.transform.localScale = new Vector3(tf2.GetComponent<Renderer>().bounds.size.x - moveDis, tf2.GetComponent<Renderer>().bounds.size.y, tf2.GetComponent<Renderer>().bounds.size.z);
 
                         tf2.transform.position = new Vector3(tf2.transform.position.x + moveDis / 2, tf2.transform.position.y, tf2.transform.position.z);
 

@@ -68,6 +68,11 @@ public class EditTests
 		// So do those of a TV unit's drawer beside the divider that a narrower width moves.
 		p.Run("call Tivi.TCW_DR2H", "click TCW-DR2H/cubeOrigin/FT", "type infW 700", "dump TCW-DR2H");
 		Assert.All(Lines(p, "DRVL", "dump").Concat(Lines(p, "DRVR", "dump")), l => Assert.Equal(17, Player.Size(l)[0]));
+
+		// MoveVM: Zone2 gives up the width that Zone1 gains.
+		var direct = new Player();
+		direct.Run(With(OpenUnitWithVM, "click VM", "call infDischange.MoveVM 50", "dump VM"));
+		Assert.Equal(new[] { 424.5f, 324.5f }, new[] { "Zone1", "Zone2" }.Select(z => Player.Size(direct.Line(z, "dump"))[0]));
 	}
 
 	[Fact]
