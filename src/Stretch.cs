@@ -446,11 +446,11 @@ public class Stretch : MonoBehaviour {
                     if (startSide == "Left") {
                         if (pointStartStr.x + GoStartStr.GetComponent<Renderer>().bounds.size.x > pointDestinationStr.x) {
                             float ax = pointStartStr.x - pointDestinationStr.x;
-                            float bx = ((GoStartStr.GetComponent<Renderer>().bounds.size.x - ax) * 1000);
+                            float bx = ((GoStartStr.GetComponent<Renderer>().bounds.size.x + ax) * 1000);
                             string sym = bx.ToString ();
                             if (GoStartStr.transform.parent.name == "P" && GoStartStr.GetComponent<Panel> ().panelDirection != "V") {
 
-                                StretchPinW (-ax);
+                                StretchPinW (ax);
                                 GoStartStr.transform.position = new Vector3 ((GoStartStr.transform.position.x - ax), GoStartStr.transform.position.y, GoStartStr.transform.position.z);
                             }
                             if (GoStartStr.transform.parent.tag == "ParentModul" && GoStartStr.transform.parent.name != "P") {

@@ -124,6 +124,14 @@ public class SceneTests
 		var a = All(p, "cubeOrigin", "dump")[0];
 		Assert.Equal(new float[] { 800, 450, 285 }, Player.Pos(a));
 		Assert.Equal(new float[] { 1600, 700, 570 }, Player.Size(a));
+
+		// A's left edge to B's right edge: A widened to 1600, B raised and moved to x 500..1300;
+		// A keeps its right edge and now spans 1300..1600.
+		var left = new Player();
+		left.Run(With(TwoUnits, "click 741 374", "type infY 800", "type infX -300", "click 625 374", "type infW 1600", "click 625 374",
+			"call Stretch.StretchOnOff", "call Stretch.Left", "click 641.2 489.2", "call Stretch.Right", "dump"));
+		a = All(left, "cubeOrigin", "dump")[0];
+		Assert.Equal(new float[] { 1450, 300 }, new[] { Player.Pos(a)[0], Player.Size(a)[0] });
 	}
 
 	[Fact]
