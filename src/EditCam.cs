@@ -6,11 +6,12 @@ public class EditCam : MonoBehaviour {
 	public void CamFrontDis (string f){
 		// The module is turned back to zero rotation while the frame is moved along world z, then
 		// its rotation is restored. Both Rotate calls must use the same modulRotateAngle.
-		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		GameObject tempinfcamFront = GameObject.Find("infFrontFoot");
-		// float.Parse throws on empty or non-numeric text. The field holds millimetres, while
+		// Empty or non-numeric text changes nothing. The field holds millimetres, while
 		// positions are in metres.
-		float tempfcamFront = float.Parse(tempinfcamFront.GetComponent<InputField>().text);
+		float tempfcamFront;
+		if (!float.TryParse(tempinfcamFront.GetComponent<InputField>().text, out tempfcamFront)) return;
+		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		Transform frame = MAIN.FRAMEsellected.transform;
 		// The frame is detached so the z change is applied in world space, and afterwards it is
 		// reattached to GoParent.

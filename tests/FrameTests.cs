@@ -154,7 +154,8 @@ public class FrameTests
 		var p = new Player();
 		string output = p.Run("call Wardrobe.WCB_F", "click cubeOrigin", "click ZoneFoot", "click FootFront",
 			"type infFrontFoot 30", "call EditCam.CamFrontDis x", "dump ZoneFoot", "set DropPositionFoot 1", "dump FootBack",
-			"set TogLeg true", "dump footCube", "set TogLeg false", "frame", "dump WCB-F");
+			"set TogLeg true", "dump footCube", "set TogLeg false", "frame", "dump WCB-F",
+			"call Rotate.RotateLeft", "type infFrontFoot abc", "call EditCam.CamFrontDis x", "dump VL");
 		Assert.DoesNotContain("Exception", output);
 		// 30 mm out in front; then to the back, 18 mm in front of it, renamed.
 		Assert.Equal(new float[] { 400, 32, -21 }, Player.Pos(p.Line("FootFront", "dump ZoneFoot")));
@@ -164,6 +165,8 @@ public class FrameTests
 		AssertPart(p, "Foot1", "dump footCube", new float[] { 68, 32, 50 }, new float[] { 50, 64, 50 });
 		AssertPart(p, "Foot3", "dump footCube", new float[] { 732, 32, 520 }, new float[] { 50, 64, 50 });
 		Assert.DoesNotContain("Foot1", After(p, "dump WCB-F"));
+		// Text that is no number leaves the turned module turned.
+		Assert.Contains("rot=(0, 90, 0)", p.Line("VL", "dump VL"));
 	}
 
 	[Fact]
