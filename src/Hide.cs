@@ -65,8 +65,8 @@ public class Hide : MonoBehaviour {
 				// Every child needs a Renderer or GetComponent returns null and the loop throws.
 				child.GetComponent<Renderer>().enabled = false;
 
-			    // Only these drawer parts get the Invisible tag, so UnHideModul can find them
-			    // again; other children stay hidden.
+			    // Only these drawer parts get the Invisible tag, so UnHideModul can give them back
+			    // their tag; the other children are shown again with the panel.
 			    if(child.name == "DRVL" || child.name == "DRVR" || child.name == "DRFB" || child.name == "DRFT" || child.name == "BDR"){
 					child.tag = "Invisible";
 					child.gameObject.layer = 12;
@@ -125,7 +125,7 @@ public class Hide : MonoBehaviour {
 		// Cleared even when no door branch ran, so doorHide never stays set after this call.
 		MAIN.doorHide = false; 
 		
-		if(hideFrame){
+		if(hideFrame || hidePanel){
 
 			print("hideFrameIN");
 
@@ -157,7 +157,6 @@ public class Hide : MonoBehaviour {
 			}
 			
 			hideFrame = false; 
-			// hidePanel is only cleared here, so it stays true when no frame was hidden.
 			hidePanel = false;
 		}
 

@@ -392,6 +392,11 @@ public class SceneTests
 		var shown = p.Line("BA", "dump cubeOrigin");
 		Assert.Contains("BA tag=Modul layer=8", shown);
 		Assert.DoesNotContain(" hidden", shown);
+		// A new drawer is the selected panel (no frame picked): hidden and shown again.
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "click Zone1", "call Drawer.DrawerDR", "call Hide.HideModul", "call Hide.UnHideModul", "dump DR");
+		var drawer = p.Line("DRVL", "dump DR");
+		Assert.Contains("DRVL tag=Drawer layer=8", drawer);
+		Assert.DoesNotContain(" hidden", drawer);
 	}
 
 	[Fact]
