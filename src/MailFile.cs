@@ -55,16 +55,14 @@ public class MailFile : MonoBehaviour
         SmtpServer.Credentials = new System.Net.NetworkCredential("shop@mail.example", "YOUR_SMTP_PASSWORD");
         SmtpServer.EnableSsl = true;
         ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
-        // Send failures are only logged, so the status still shows "mail done" and the panels
-        // close either way.
+        // A failed send throws on, so "mail done" is not shown and the panels stay open.
         try
         {
             SmtpServer.Send(mail);
         }
-        catch (System.Exception e)
+        finally
         {
-            System.Console.WriteLine(" Exception smtpServer.Send(mail):", e.ToString());
-            Debug.Log(" Exception smtpServer.Send(mail):{0}" + e.ToString());
+            mail.Dispose();
         }
         Debug.Log("success");
             MAIN.txtStatus.GetComponent<Text>().text ="mail done";

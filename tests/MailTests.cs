@@ -94,18 +94,19 @@ public class MailTests : IClassFixture<MailServerFixture>
 	}
 
 	// The code's certificate check stays: under a name the certificate doesn't carry, nothing is
-	// sent; MailFile still shows "mail done", MailPicture throws and leaves its panel open.
+	// sent; MailFile and MailPicture throw and leave their panels open.
 	[Fact]
 	public void CertificateForAnotherNameStopsTheSend()
 	{
 		var p = new MailPlayer { Host = "127.0.0.1" };
 		File.WriteAllBytes(Path.Combine(p.DataPath, "Screenshot.png"), [1, 2, 3]);
 		int n = mail.Count;
-		string output = p.Run("call Kitchen.KCB_D2", "type infFileName design1", "type infEmailAddressFile buyer@mail.example",
-			"call MailFile.btnEmailFile", "dump txtStatus", "call ShowPanel.EmailPanelPicture", "type infEmailAddress pic@mail.example",
+		string output = p.Run("call Kitchen.KCB_D2", "type infFileName design1", "call ShowPanel.EmailPanel", "call ShowPanel.EmailPanelFile",
+			"type infEmailAddressFile buyer@mail.example", "call MailFile.btnEmailFile", "dump txtStatus", "dump pnlEmailAddressFile",
+			"call ShowPanel.EmailPanelPicture", "type infEmailAddress pic@mail.example",
 			"call MailPicture.btnEmailPicture", "dump pnlEmailAddress");
-		Assert.Equal("mail done", Player.Text(p.Line("txtStatus")));
-		Assert.Contains("Exception smtpServer.Send(mail)", output);
+		Assert.NotEqual("mail done", Player.Text(p.Line("txtStatus")));
+		Assert.DoesNotContain(" off", p.Line("pnlEmailAddressFile"));
 		Assert.Contains("AuthenticationException", output);
 		Assert.DoesNotContain(" off", p.Line("pnlEmailAddress"));
 		Assert.Equal(n, mail.Count);
