@@ -1061,7 +1061,7 @@ public class Door : MonoBehaviour
         panel.GetComponent<Panel>().panelMaterial = doorMaterial;
         panel.GetComponent<Panel>().ZoneParent = ZoneParent;
 
-        ZoneParent.AddComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
+        ZoneParent.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         panel.GetComponent<Panel>().zoneParentID = ZoneParent.GetInstanceID();
         panel.GetComponent<Panel>().GoParent = ZoneParent;
         panel.GetComponent<Panel>().panelType = doorType;
