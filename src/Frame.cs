@@ -988,8 +988,8 @@ public class Frame : MonoBehaviour {
 				// Delete All Front and Foot
 				if(con.name == "FT") Destroy(con.gameObject);
 				if(MAIN.GOsellected.GetComponent<Panel>().modulType == "TCB") {
-					// For TCB modules the side panels get a fresh Panel component flagged G.
-					if (con.name == "VL" || con.name == "VR") con.gameObject.AddComponent<Panel>().G = true;
+					// For TCB modules the side panels' own Panel is flagged G.
+					if (con.name == "VL" || con.name == "VR") con.gameObject.GetComponent<Panel>().G = true;
 				}
 			}
 			
@@ -1609,7 +1609,7 @@ public class Frame : MonoBehaviour {
 				// Delete All Front and Foot
 				if(con.name == "FT" || con.name == "FB")Destroy(con.gameObject);
 				if(MAIN.GOsellected.GetComponent<Panel>().modulType == "TCB") {
-					if (con.name == "VL" || con.name == "VR") con.gameObject.AddComponent<Panel>().G = true;
+					if (con.name == "VL" || con.name == "VR") con.gameObject.GetComponent<Panel>().G = true;
 				}
 			}
 			
