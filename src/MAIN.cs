@@ -454,7 +454,7 @@ public class MAIN : MonoBehaviour {
 				if(hitInfo.collider.gameObject.tag == "Zone"){//Select Zone
 					_issellectedZone = true;
 					ZONEsellected = hitInfo.collider.gameObject;
-					ZONEsellected.AddComponent<Panel>().zoneParentID = hitInfo.collider.gameObject.GetInstanceID();
+					ZONEsellected.GetComponent<Panel>().zoneParentID = hitInfo.collider.gameObject.GetInstanceID();
 					hitInfo.collider.GetComponent<Renderer>().enabled = true;
 					hitInfo.collider.GetComponent<Renderer>().material = mat;
 					string abc = (hitInfo.collider.GetComponent<Renderer>().bounds.size.x * 1000).ToString();
