@@ -62,9 +62,8 @@ public partial class DDDDD : MonoBehaviour
             plane.GetComponent<Panel>().panelMat = MAIN.DOORsellected.GetComponent<Panel>().panelMat;
             plane.GetComponent<Panel>().ZoneParent = MAIN.ZONEsellected;
             plane.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
-            // Adds a new Panel to the zone on every call, so repeated calls leave the zone with
-            // several Panel components.
-            MAIN.ZONEsellected.AddComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            // The zone's own Panel records the zone's id, so the door's zoneParentID matches it.
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             plane.GetComponent<Panel>().doorIn = MAIN.DOORsellected.GetComponent<Panel>().doorIn;
             plane.GetComponent<Panel>().GoParent = MAIN.GOsellected;
             // The handle is built last so it can size and place itself from the door's final scale
@@ -121,7 +120,7 @@ public partial class DDDDD : MonoBehaviour
             plane.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             // GoParent is set again to the frame two lines below, so this zone value never lasts.
             plane.GetComponent<Panel>().GoParent = MAIN.ZONEsellected;
-            MAIN.ZONEsellected.AddComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
+            MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             plane.GetComponent<Panel>().doorIn = true;
             plane.GetComponent<Panel>().GoParent = MAIN.GOsellected;
             plane.AddComponent<Handle>().HandleCylinder(doorType, handleLocation, .02f, 0.03f, 0.02f, 0f, plane);
