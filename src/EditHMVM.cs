@@ -203,7 +203,7 @@ public class EditHMVM : MonoBehaviour
 			HMmul.GetComponent<Panel>().ZoneParent = oldZone;
 			HMmul.GetComponent<Panel>().zoneParentID = oldZone.GetInstanceID();
 
-			MAIN.ZONEsellected.AddComponent<Panel>().zoneParentID = oldZone.GetComponent<ParentChild>().parentID;
+			oldZone.GetComponent<Panel>().zoneParentID = oldZone.GetComponent<ParentChild>().parentID;
 			Panel.addPanelData(HMmul, HMmulPanel);   //--------------phải add lại vì mới tách 1 tấm HM ra từ 1 tấm
 			
 			HMmul.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;   // them vao de HM tinh du toan
@@ -255,7 +255,7 @@ public class EditHMVM : MonoBehaviour
 				HMmulNew.GetComponent<Panel>().GoParent = HMmulPanel;
 				HMmulNew.GetComponent<Panel>().ZoneParent = oldZone;
 				HMmulNew.GetComponent<Panel>().zoneParentID = oldZone.GetInstanceID();
-				oldZone.AddComponent<Panel>().zoneParentID = oldZone.GetComponent<ParentChild>().parentID;
+				oldZone.GetComponent<Panel>().zoneParentID = oldZone.GetComponent<ParentChild>().parentID;
 				Panel.addPanelData(HMmulNew, HMmulPanel);
 
 				HMmulNew.GetComponent<Panel>().panelMaterial = MAIN.matMS24006H;   // them vao de HM tinh du toan
