@@ -136,7 +136,7 @@ public class Hide : MonoBehaviour {
 
 				// Section pieces are left for UnHideSection, so hidden sections stay hidden here.
 				if(obj.name != "SecL" && obj.name != "SecR" && obj.name != "SecB" && obj.name != "SecElement" ){
-					if(obj.name == "HM"){obj.tag = "HM";}
+					if(obj.name == "HM" || obj.name == "HMmul"){obj.tag = "HM";}
 					if(obj.name == "VM"){obj.tag = "VM";}
 
 					if(obj.name == "DRB" || obj.name == "DR" || obj.name == "DRVL" || obj.name == "DRVR" || obj.name == "DRFB" || obj.name == "DRFT" || obj.name == "BDR"){obj.tag = "Drawer";}

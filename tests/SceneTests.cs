@@ -397,6 +397,9 @@ public class SceneTests
 		var drawer = p.Line("DRVL", "dump DR");
 		Assert.Contains("DRVL tag=Drawer layer=8", drawer);
 		Assert.DoesNotContain(" hidden", drawer);
+		// One of several shelves made by the shelf count is shelf-tagged again.
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "click HM", "type infNumberHM 3", "click HMmul", "call Hide.HideModul", "call Hide.UnHideModul", "dump HM_Multi");
+		Assert.DoesNotContain("Invisible", Of(p, "dump HM_Multi"));
 	}
 
 	[Fact]
