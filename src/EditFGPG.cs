@@ -388,9 +388,11 @@ public class EditFGPG : MonoBehaviour
 	//Height FG
 	public void HeightFG (string f)
 	{
-		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		GameObject IF = GameObject.Find ("infHeightFG");
-		float height = float.Parse (IF.GetComponent<InputField> ().text);
+		float height;
+		// Empty or non-numeric text changes nothing, and the cabinet is not turned.
+		if (!float.TryParse (IF.GetComponent<InputField> ().text, out height)) return;
+		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		GameObject Gofg = MAIN.FRAMEsellected;
 		Gofg.transform.parent = null;
 		float olk2 = Gofg.GetComponent<Panel> ().panelH;
@@ -581,9 +583,11 @@ public class EditFGPG : MonoBehaviour
 	/// </summary>
 	public void FrontFG (string f)
 	{
-		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		GameObject IF = GameObject.Find ("infFrontFG");
-		float front = float.Parse (IF.GetComponent<InputField> ().text);
+		float front;
+		// Empty or non-numeric text changes nothing, and the cabinet is not turned.
+		if (!float.TryParse (IF.GetComponent<InputField> ().text, out front)) return;
+		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		Transform tf = MAIN.FRAMEsellected.transform;
 		tf.parent = null;
 		if (tf.name == "FT1" || tf.name == "FB1") {
@@ -600,9 +604,11 @@ public class EditFGPG : MonoBehaviour
 	/// </summary>
 	public void FrontPG (string f)
 	{
-		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		GameObject IF = GameObject.Find ("infFrontPG");
-		float front = float.Parse (IF.GetComponent<InputField> ().text);
+		float front;
+		// Empty or non-numeric text changes nothing, and the cabinet is not turned.
+		if (!float.TryParse (IF.GetComponent<InputField> ().text, out front)) return;
+		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		Transform tf = MAIN.FRAMEsellected.transform;
 		tf.parent = null;
 		if (tf.GetComponent<Panel>().PG1) {
@@ -616,9 +622,11 @@ public class EditFGPG : MonoBehaviour
 	//Height PG
 	public void HeightPG (string f)
 	{
-		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		GameObject IF = GameObject.Find ("infHeightPG");
-		float height = float.Parse (IF.GetComponent<InputField> ().text);
+		float height;
+		// Empty or non-numeric text changes nothing, and the cabinet is not turned.
+		if (!float.TryParse (IF.GetComponent<InputField> ().text, out height)) return;
+		MAIN.GOsellected.transform.Rotate (Vector3.down, -MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);
 		GameObject Gofg = MAIN.FRAMEsellected;
 		Gofg.transform.parent = null;
 		float olk2 = Gofg.GetComponent<Panel> ().panelH;

@@ -57,8 +57,15 @@ public class FrameTests
 			"type infFrontPG 20", "set DropPositionPG 0", "dump cubeOrigin",
 			"click FT", "call EditFGPG.changeFG1", "dump BA",
 			"click cubeOrigin", "click FT1", "type infHeightFG 80", "type infFrontFG 20", "dump FRAME-F", "set DropDirectionFG 1", "dump FT1",
-			"click cubeOrigin", "click FB", "call EditFGPG.changeFG2", "click cubeOrigin", "click FB1", "type infHeightFG 80", "dump FB1"));
+			"click cubeOrigin", "click FB", "call EditFGPG.changeFG2", "click cubeOrigin", "click FB1", "type infHeightFG 80", "dump FB1",
+			"call Rotate.RotateLeft", "type infHeightFG abc", "type infFrontFG", "dump VL"));
 		Assert.DoesNotContain("Exception", output);
+		var q = new Player();
+		Assert.DoesNotContain("Exception", q.Run(With("click Zone", "call ShowPanel.ShowPnlPHPV", "click PG",
+			"call Rotate.RotateLeft", "type infHeightPG abc", "type infFrontPG", "dump VL")));
+		// Text that is no number leaves the turned cabinet turned.
+		Assert.Contains("rot=(0, 90, 0)", p.Line("VL", "dump VL"));
+		Assert.Contains("rot=(0, 90, 0)", q.Line("VL", "dump VL"));
 		// The back and its side grooves grow by 17 - 10 mm to reach the top; the back rail sits 18 mm in front of the back.
 		AssertPart(p, "BA", "dump BA", new float[] { 400, 303.5f, 385.5f }, new float[] { 786, 593, 7 });
 		Assert.Equal(new float[] { 12, 593, 7 }, Player.Size(p.Line("camRanhLeft", "dump BA")));
