@@ -15,14 +15,15 @@ public class EditHMVM : MonoBehaviour
 	public void FrontHM(string f)
 	{
 
+		GameObject infFrontHM = GameObject.Find("infFrontHM");
+        // The field holds millimetres; empty or non-numeric text changes nothing, and the module
+        // is not turned.
+        float newFrontHM;
+        if (!float.TryParse(infFrontHM.GetComponent<InputField>().text, out newFrontHM)) return;
+
 		// Rotating back by modulRotateAngle makes world z the panel's depth axis; without this the
 		// z-only edits below would skew a rotated module.
 		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
-		
-		GameObject infFrontHM = GameObject.Find("infFrontHM");
-        // The field holds millimetres; float.Parse throws on empty or non-numeric text, and that
-        // happens after the rotation above, leaving the module unrotated.
-        float newFrontHM = float.Parse(infFrontHM.GetComponent<InputField>().text);
 
 		Transform oldHM = MAIN.PANELsellected.transform;
 		// The panel is unparented so its scale and position can be set in world units; the markers
@@ -82,10 +83,10 @@ public class EditHMVM : MonoBehaviour
 	public void FrontVM(string f)
 	{
 
-		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
-		
 		GameObject infFrontVM = GameObject.Find("infFrontVM");
-        float newFrontVM = float.Parse(infFrontVM.GetComponent<InputField>().text);
+        float newFrontVM;
+        if (!float.TryParse(infFrontVM.GetComponent<InputField>().text, out newFrontVM)) return;
+		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
 
 		Transform oldVM = MAIN.PANELsellected.transform;
 		oldVM.parent = null;
@@ -135,12 +136,12 @@ public class EditHMVM : MonoBehaviour
 	/// </summary>
 	public void NumberHM(string f)
 	{
-		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
-		
 		GameObject infNumberHM = GameObject.Find("infNumberHM");
-        // int.Parse throws on non-integer text; zero yields no shelves and subH equal to the whole
-        // zone height.
-        int newNumberHM = int.Parse(infNumberHM.GetComponent<InputField>().text);
+        // Non-integer text changes nothing. Zero gives subH equal to the whole zone height, and the
+        // first shelf is still made, at the zone top.
+        int newNumberHM;
+        if (!int.TryParse(infNumberHM.GetComponent<InputField>().text, out newNumberHM)) return;
+		MAIN.GOsellected.transform.Rotate(Vector3.down, -MAIN.GOsellected.GetComponent<Panel>().modulRotateAngle);
 		
 		float panelX = MAIN.PANELsellected.GetComponent<Panel>().panelFront;
 		GameObject oldZone = MAIN.PANELsellected.GetComponent<Panel>().ZoneParent;

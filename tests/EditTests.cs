@@ -46,6 +46,11 @@ public class EditTests
 		var shelves = Lines(p, "HMmul", "dump KCB-F");
 		Assert.Equal(new[] { 279.2f, 450, 620.8f }, shelves.Select(l => Player.Pos(l)[1]));
 		Assert.Equal(4, Lines(p, "Zone1", "dump KCB-F").Count(l => l.Contains("size=(766, 153.7, 552)")));
+		// Text that is no number changes nothing and leaves the turned unit turned.
+		var q = new Player();
+		Assert.DoesNotContain("Exception", q.Run(With(OpenUnitWithVM, "click VM", "call Rotate.RotateLeft",
+			"type infFrontVM abc", "type infFrontHM", "type infNumberHM x", "dump VL")));
+		Assert.Contains("rot=(0, 90, 0)", q.Line("VL", "dump VL"));
 	}
 
 	[Fact]
