@@ -419,12 +419,12 @@ public class EditFGPG : MonoBehaviour
 			print ("Z2=" + Gofg.GetComponent<Renderer> ().bounds.size.z);
 			if (MAIN.FRAMEsellected.GetComponent<Panel> ().FG1 == true) {
 				// A front rail keeps its front face fixed by moving its centre half the change
-				// toward the back.
+				// toward the back, and its back-side Cam objects follow the moved back face.
 				Gofg.transform.position = new Vector3 (Gofg.transform.position.x, Gofg.transform.position.y, Gofg.transform.position.z + kRad2 / 2f);
 				print ("k=" + kRad2);
 				foreach (Transform tran2 in tsa) {
 					if (tran2.tag == "Cam" && tran2.GetComponent<Cam> ().camFromSide == "fromBack") {
-						tran2.transform.position = new Vector3 (tran2.transform.position.x, tran2.transform.position.y, tran2.transform.position.z);
+						tran2.transform.position = new Vector3 (tran2.transform.position.x, tran2.transform.position.y, tran2.transform.position.z + kRad2);
 					}
 				}
 			}
@@ -651,7 +651,7 @@ public class EditFGPG : MonoBehaviour
 				print ("k=" + kRad2);
 				foreach (Transform tran2 in tsa) {
 					if (tran2.tag == "Cam" && tran2.GetComponent<Cam> ().camFromSide == "fromBack") {
-						tran2.transform.position = new Vector3 (tran2.transform.position.x, tran2.transform.position.y, tran2.transform.position.z);
+						tran2.transform.position = new Vector3 (tran2.transform.position.x, tran2.transform.position.y, tran2.transform.position.z + kRad2);
 					}
 				}
 			}
