@@ -714,7 +714,7 @@ public class EditFGPG : MonoBehaviour
 			gp.transform.position = new Vector3 (gp.transform.position.x, gp.transform.position.y, k2);
 			MAIN.FRAMEsellected.GetComponent<Panel> ().panelDirection = "H";
 			MAIN.FRAMEsellected.GetComponent<Cam> ().camFace = "faceTop";
-			MAIN.FRAMEsellected.GetComponent<Cam> ().camFromSide = "fromFront";
+			MAIN.FRAMEsellected.GetComponent<Cam> ().camFromSide = MAIN.FRAMEsellected.GetComponent<Panel> ().PG2 ? "fromBack" : "fromFront";
 			print ("X=" + MAIN.FRAMEsellected.GetComponent<Renderer> ().bounds.size.x);
 			print ("Y=" + MAIN.FRAMEsellected.GetComponent<Renderer> ().bounds.size.y);
 			print ("Z=" + MAIN.FRAMEsellected.GetComponent<Renderer> ().bounds.size.z);
