@@ -743,6 +743,7 @@ public class EditFGPG : MonoBehaviour
 	/// Moves the PG rail to the front (dir 0) or the back (dir 1) and flips PG1 and PG2 so that
 	/// exactly one is set. The offset uses panelH when the rail is flat and panelT when it is
 	/// upright, because whichever one lies along Z in that orientation is the one that matters.
+	/// Only a flat rail changes camFromSide; an upright one keeps fromTop, as changeDirectionPG gives it.
 	/// </summary>
 	public void changePositionPG (int dir)
 	{
@@ -757,6 +758,7 @@ public class EditFGPG : MonoBehaviour
 		if (dir == 0 && MAIN.FRAMEsellected.GetComponent<Panel> ().PG1 == false) {
 			if (MAIN.FRAMEsellected.GetComponent<Panel> ().panelDirection == "H") {
 				k2 = gomain.transform.position.z - gomain.GetComponent<Renderer> ().bounds.size.z / 2f + ky / 2f - kf;
+				MAIN.FRAMEsellected.GetComponent<Cam> ().camFromSide = "fromFront";
 			}
 			if (MAIN.FRAMEsellected.GetComponent<Panel> ().panelDirection == "F") {
 				k2 = gomain.transform.position.z - gomain.GetComponent<Renderer> ().bounds.size.z / 2f + kP / 2f - kf;
@@ -764,11 +766,11 @@ public class EditFGPG : MonoBehaviour
 			gp.transform.position = new Vector3 (gp.transform.position.x, gp.transform.position.y, k2);
 			MAIN.FRAMEsellected.GetComponent<Panel> ().PG1 = true;
 			MAIN.FRAMEsellected.GetComponent<Panel> ().PG2 = false;
-			MAIN.FRAMEsellected.GetComponent<Cam> ().camFromSide = "fromFront";
 		}
 		if (dir == 1 && MAIN.FRAMEsellected.GetComponent<Panel> ().PG2 == false) {
 			if (MAIN.FRAMEsellected.GetComponent<Panel> ().panelDirection == "H") {
 				k2 = gomain.transform.position.z + gomain.GetComponent<Renderer> ().bounds.size.z / 2f - ky / 2f - 0.018f;
+				MAIN.FRAMEsellected.GetComponent<Cam> ().camFromSide = "fromBack";
 			}
 			if (MAIN.FRAMEsellected.GetComponent<Panel> ().panelDirection == "F") {
 				k2 = gomain.transform.position.z + gomain.GetComponent<Renderer> ().bounds.size.z / 2f - kP / 2f - 0.018f;
@@ -776,7 +778,6 @@ public class EditFGPG : MonoBehaviour
 			gp.transform.position = new Vector3 (gp.transform.position.x, gp.transform.position.y, k2);
 			MAIN.FRAMEsellected.GetComponent<Panel> ().PG2 = true;
 			MAIN.FRAMEsellected.GetComponent<Panel> ().PG1 = false;
-			MAIN.FRAMEsellected.GetComponent<Cam> ().camFromSide = "fromBack";
 		}
 		gp.transform.parent = gp.GetComponent<Panel> ().GoParent.transform;
 		MAIN.GOsellected.transform.Rotate (Vector3.down, MAIN.GOsellected.GetComponent<Panel> ().modulRotateAngle);

@@ -66,11 +66,13 @@ public class FrameTests
 		// Text that is no number leaves the turned cabinet turned.
 		Assert.Contains("rot=(0, 90, 0)", p.Line("VL", "dump VL"));
 		Assert.Contains("rot=(0, 90, 0)", q.Line("VL", "dump VL"));
-		// Laid flat at the back, a PG takes its cam from the back edge; moved to the front and made
-		// 80 mm deep, that cam follows the back edge, 37 mm in front of it.
+		// Upright at the back, a PG's screw is still measured from its top edge. Laid flat at the back,
+		// it takes its cam from the back edge; moved to the front and made 80 mm deep, that cam
+		// follows the back edge, 37 mm in front of it.
 		var r = new Player();
 		Assert.DoesNotContain("Exception", r.Run(With("click Zone", "call ShowPanel.ShowPnlPHPV", "click PG", "set DropPositionPG 1",
-			"set DropDirectionPG 1", "set DropDirectionPG 0", "set DropCamLeftFG 1", "dump Zone", "set DropPositionPG 0", "type infHeightPG 80", "dump PG")));
+			"set DropCamLeftFG 2", "dump cubeOrigin", "set DropDirectionPG 1", "set DropDirectionPG 0", "set DropCamLeftFG 1", "dump Zone", "set DropPositionPG 0", "type infHeightPG 80", "dump PG")));
+		Assert.Equal(new float[] { 13, 546, 373.5f }, Player.Pos(r.Line("camD3TTL", "dump cubeOrigin")));
 		Assert.Equal(new float[] { 51, 556.5f, 345 }, Player.Pos(r.Line("camD15BL", "dump Zone")));
 		Assert.Equal(new float[] { 51, 556.5f, 43 }, Player.Pos(r.Line("camD15BL", "dump PG")));
 		// The back and its side grooves grow by 17 - 10 mm to reach the top; the back rail sits 18 mm in front of the back.
