@@ -443,15 +443,19 @@ public class EditFGPG : MonoBehaviour
 			// Upright rails scale local Z as well, because the rail was rotated 90 degrees about X
 			// when it was turned upright.
 			Gofg.transform.localScale = new Vector3 (Gofg.transform.localScale.x, Gofg.transform.localScale.y, height * 0.001f);
+			// A top rail keeps its top face and a bottom rail (FB1, FB2) its bottom face; the Cam
+			// objects measured from the other face move the whole change with that face.
+			bool kBottom = Gofg.name == "FB1" || Gofg.name == "FB2";
+			float kDown = kBottom ? -kRad2 : kRad2;
 			if (MAIN.FRAMEsellected.GetComponent<Panel> ().FG1 == true) {
-				Gofg.transform.position = new Vector3 (Gofg.transform.position.x, Gofg.transform.position.y - kRad2 / 2f, Gofg.transform.position.z);
+				Gofg.transform.position = new Vector3 (Gofg.transform.position.x, Gofg.transform.position.y - kDown / 2f, Gofg.transform.position.z);
 			}
 			if (MAIN.FRAMEsellected.GetComponent<Panel> ().FG2 == true) {
-				Gofg.transform.position = new Vector3 (Gofg.transform.position.x, Gofg.transform.position.y - kRad2 / 2f, Gofg.transform.position.z);
+				Gofg.transform.position = new Vector3 (Gofg.transform.position.x, Gofg.transform.position.y - kDown / 2f, Gofg.transform.position.z);
 			}
 			foreach (Transform tab in tsa) {
-				if (tab.tag == "Cam" && tab.GetComponent<Cam> ().camFromSide == "fromBottom") {
-					tab.transform.position = new Vector3 (tab.transform.position.x, tab.transform.position.y - kRad2 / 2f, tab.transform.position.z);
+				if (tab.tag == "Cam" && tab.GetComponent<Cam> ().camFromSide == (kBottom ? "fromTop" : "fromBottom")) {
+					tab.transform.position = new Vector3 (tab.transform.position.x, tab.transform.position.y - kDown, tab.transform.position.z);
 				}
 			}
 		}

@@ -254,6 +254,16 @@ public class FrameTests
 		// The bottom rails too: the front one keeps its front face, the back one its back face.
 		AssertPart(p, "FB1", "dump cubeOrigin", new float[] { 400, 8.5f, 40 }, new float[] { 766, 17, 80 });
 		AssertPart(p, "FB2", "dump cubeOrigin", new float[] { 400, 8.5f, 360 }, new float[] { 766, 17, 80 });
+		// Upright and 80 mm high, a bottom rail keeps its bottom face and a top rail its top face; the
+		// cam measured from the moved face stays 37 mm from it.
+		var q = new Player();
+		Assert.DoesNotContain("Exception", q.Run(With("call Frame.EditFrameFG2", "click cubeOrigin", "click FB1", "set DropDirectionFG 1",
+			"set DropCamLeftFG 1", "type infHeightFG 80", "click cubeOrigin", "click FT1", "call Hide.HideModul", "click cubeOrigin", "click FT2",
+			"set DropDirectionFG 0", "set DropDirectionFG 1", "set DropCamLeftFG 0", "set DropCamLeftFG 1", "type infHeightFG 80", "dump cubeOrigin")));
+		AssertPart(q, "FB1", "dump cubeOrigin", new float[] { 400, 40, 8.5f }, new float[] { 766, 80, 17 });
+		Assert.Equal(43, Player.Pos(q.Line("camD15TL", "dump cubeOrigin"))[1]);
+		AssertPart(q, "FT2", "dump cubeOrigin", new float[] { 400, 560, 373.5f }, new float[] { 766, 80, 17 });
+		Assert.Equal(557, Player.Pos(q.Line("camD15BOL", "dump cubeOrigin"))[1]);
 	}
 
 	[Fact]
