@@ -246,7 +246,7 @@ public class EditHMVM : MonoBehaviour
 				HMmulNew.transform.localScale = new Vector3(w, h, d - 0.018f);
 				// Each further shelf is one pitch (thickness + gap) above the first.
 				float new_posY_HMnew = new_posY_HM1 + (h + subH) * (i - 1);	
-				HMmulNew.transform.position = new Vector3(MAIN.ZONEsellected.transform.position.x, new_posY_HMnew, oldZone.transform.position.z - 0.009f);
+				HMmulNew.transform.position = new Vector3(oldZone.transform.position.x, new_posY_HMnew, oldZone.transform.position.z - 0.009f);
 				HMmulNew.GetComponent<Renderer>().material = MAIN.matMS24006H;
 				HMmulNew.name = "HMmul";
 				HMmulNew.tag = "HM";

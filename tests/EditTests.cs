@@ -51,6 +51,10 @@ public class EditTests
 		Assert.DoesNotContain("Exception", q.Run(With(OpenUnitWithVM, "click VM", "call Rotate.RotateLeft",
 			"type infFrontVM abc", "type infFrontHM", "type infNumberHM x", "dump VL")));
 		Assert.Contains("rot=(0, 90, 0)", q.Line("VL", "dump VL"));
+		// Picked after a zone elsewhere (the VM's left gap), every shelf still spans the shelf's own zone.
+		var r = new Player();
+		r.Run(With(OpenUnitWithVM, "click 600 330", "click HM", "type infNumberHM 2", "dump KCB-F"));
+		Assert.Equal(new[] { 400f, 400f }, Lines(r, "HMmul", "dump KCB-F").Select(l => Player.Pos(l)[0]));
 	}
 
 	[Fact]
