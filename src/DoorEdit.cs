@@ -369,14 +369,15 @@ public class DoorEdit : MonoBehaviour
 
                 if (child.name == "HandleCube")
                 {
-                    // Top-edge handles move by the full k, and centre-row handles move by k/2.
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterTop" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft")
+                    // Top-edge handles move by the full k, and centre-row handles move by k/2. The place is
+                    // the handle's own: a U/V grip bar is "Top", while its door keeps the surface handle's.
+                    if (child.GetComponent<Panel>().handleLocation == "Top" || child.GetComponent<Panel>().handleLocation == "CenterTop" || child.GetComponent<Panel>().handleLocation == "UpRight" || child.GetComponent<Panel>().handleLocation == "UpLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 
                     }
 
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Center" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterLeft")
+                    if (child.GetComponent<Panel>().handleLocation == "Center" || child.GetComponent<Panel>().handleLocation == "CenterRight" || child.GetComponent<Panel>().handleLocation == "CenterLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y + k / 2, child.transform.position.z);
 
@@ -460,13 +461,13 @@ public class DoorEdit : MonoBehaviour
 
                 if (child.name == "HandleCube")
                 {
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Top" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterTop" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "UpLeft")
+                    if (child.GetComponent<Panel>().handleLocation == "Top" || child.GetComponent<Panel>().handleLocation == "CenterTop" || child.GetComponent<Panel>().handleLocation == "UpRight" || child.GetComponent<Panel>().handleLocation == "UpLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y + k, child.transform.position.z);
 
                     }
 
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Center" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterLeft")
+                    if (child.GetComponent<Panel>().handleLocation == "Center" || child.GetComponent<Panel>().handleLocation == "CenterRight" || child.GetComponent<Panel>().handleLocation == "CenterLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y + k / 2, child.transform.position.z);
 
@@ -551,11 +552,11 @@ public class DoorEdit : MonoBehaviour
                 if (child.name == "HandleCube")
                 {
                     // Bottom-edge handles move by the full k, centre-row handles by k/2, top ones stay.
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterBottom" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "DownLeft")
+                    if (child.GetComponent<Panel>().handleLocation == "CenterBottom" || child.GetComponent<Panel>().handleLocation == "DownRight" || child.GetComponent<Panel>().handleLocation == "DownLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y - k, child.transform.position.z);
                     }
-                    if (MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "Center" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterRight" || MAIN.DOORsellected.GetComponent<Panel>().handleLocation == "CenterLeft")
+                    if (child.GetComponent<Panel>().handleLocation == "Center" || child.GetComponent<Panel>().handleLocation == "CenterRight" || child.GetComponent<Panel>().handleLocation == "CenterLeft")
                     {
                         child.transform.position = new Vector3(child.transform.position.x, child.transform.position.y - k / 2, child.transform.position.z);
                     }

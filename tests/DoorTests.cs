@@ -306,6 +306,9 @@ public class DoorTests
 		// A handle set to the top edge (CenterTop) goes up the full 10 mm.
 		var t = Run(Zone, "call DDDDD.DoorD2V", "type infDoorTop 10", "click D2B", "set DropHandPos 7", "call DoorEdit.DoorTop 10", "dump D2V");
 		Assert.Equal(169, HandlePos(t, "D2B", "dump D2V")[1]);
+		// A U grip profile (15 mm above the top edge) goes up the full 10 mm too.
+		var u = Run(Zone, "call DDDDD.DoorD2V", "type infDoorTop 10", "click D2B", "set DropHandType 2", "call DoorEdit.DoorTop 10", "dump D2V");
+		Assert.Equal(294, HandlePos(u, "D2B", "dump D2V")[1]);
 	}
 
 	[Fact]
@@ -319,6 +322,8 @@ public class DoorTests
 		Assert.Equal(149, HandlePos(b, "D2B", "dump D2V")[1]);
 		var t = Run(Zone, "call DDDDD.DoorD2V", "type infDoorBottom 10", "click D2B", "set DropHandPos 7", "call DoorEdit.DoorBottom 10", "dump D2V");
 		Assert.Equal(159, HandlePos(t, "D2B", "dump D2V")[1]);
+		var u = Run(Zone, "call DDDDD.DoorD2V", "type infDoorBottom 10", "click D2B", "set DropHandType 2", "call DoorEdit.DoorBottom 10", "dump D2V");
+		Assert.Equal(284, HandlePos(u, "D2B", "dump D2V")[1]);
 	}
 
 	[Fact]
@@ -330,6 +335,8 @@ public class DoorTests
 		Assert.Equal(new float[] { 400, 269, 8.5f }, Player.Pos(door));
 		var t = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "set DropHandPos 7", "call DoorEdit.DoorTopBase 10", "dump D2V");
 		Assert.Equal(169, HandlePos(t, "D2B", "dump D2V")[1]);
+		var u = Run(Zone, "call DDDDD.DoorD2V", "click D2B", "set DropHandType 2", "call DoorEdit.DoorTopBase 10", "dump D2V");
+		Assert.Equal(294, HandlePos(u, "D2B", "dump D2V")[1]);
 	}
 
 	[Fact]
