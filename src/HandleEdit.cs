@@ -314,6 +314,9 @@ public class HandleEdit : MonoBehaviour
     }
     HandleBarRestore();
     MAIN.DOORsellected.GetComponent<Panel>().handleType = "None";
+    // No handle is left to price, so its part code and count are cleared as HandleV does.
+    MAIN.DOORsellected.GetComponent<Panel>().panelTaynamMa = "";
+    MAIN.DOORsellected.GetComponent<Panel>().panelTaynamSL = 0;
   }
 
   // Leaving HandleU or HandleV gives the panel back the 0.03 strip they took off the top, so a

@@ -292,6 +292,11 @@ public class ModuleTests
 		// Surface handle again, lying (the profile turned the door's handle horizontal).
 		Box(p.Line("HandleCube", "set DropHandType 1"), new float[] { 128, 10, 10 });
 		Assert.Equal(450, Player.Pos(p.Line("HandleCube", "set DropHandType 1"))[1]);
+		// None also takes the handle off the price: the HandleFloat128 row, 40,000 x 1.3.
+		var q = new Player();
+		q.Run("call Kitchen.KCB_D1L", "click KCB-D1L", "click D1L", "set DropHandType 1", "call price.EstimateCheck", "set DropHandType 0", "call price.EstimateCheck");
+		var sale = Regex.Matches(q.Output, "PriceTotalSale=(.*)").Select(m => double.Parse(m.Groups[1].Value.Trim())).ToArray();
+		Assert.Equal(52000, sale[0] - sale[1], 3);
 	}
 
 	[Fact]
