@@ -26,8 +26,7 @@ public class createCube : MonoBehaviour
     public static float t = 0.018f;
     public static float b = 0.006f;
     /// <summary>
-    /// Copied from t once when the component is created. Later writes to t do not change it, so
-    /// Create_PH records 0.018 as panelT even if t has since changed.
+    /// Copied from t once when the component is created. Later writes to t do not change it.
     /// </summary>
     private float thicknessPanel = t;
     public string materialPanel = "6161";
@@ -524,7 +523,7 @@ public class createCube : MonoBehaviour
         if (newCube.GetComponent<Panel>() == null) newCube.AddComponent<Panel>();
         newCube.GetComponent<Panel>().panelW = panelWtemp;
         newCube.GetComponent<Panel>().panelH = panelHtemp;
-        newCube.GetComponent<Panel>().panelT = thicknessPanel;
+        newCube.GetComponent<Panel>().panelT = t;
         newCube.GetComponent<Panel>().panelMat = "MS101G";
         newCube.GetComponent<Panel>().parentModulName = "P";
         newCube.GetComponent<Panel>().panelMaterial = MAIN.matMS101G;

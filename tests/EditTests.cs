@@ -137,6 +137,16 @@ public class EditTests
 	}
 
 	[Fact]
+	public void LoosePanelAfterADividerRecordsTheThicknessItIsBuiltWith()
+	{
+		// The 17 mm frame's divider sets the shared thickness; the loose panel is 17 thick and listed so.
+		var p = new Player();
+		p.Run("call Frame.FrameF1", "click FRAME-F", "click Zone", "call createCube.VM", "click 580 360", "call createCube.Create_PH", "dump P", "call CsvReadWrite.SaveCSV");
+		Assert.Equal(17, Player.Size(Lines(p, "P", "dump P").Last())[0]);
+		Assert.Contains(File.ReadAllLines(Path.Combine(p.DataPath, "Saved_Panel_data.csv")), r => r.Contains(",P,1,400,600,17,"));
+	}
+
+	[Fact]
 	public void BuildUpBlocks()
 	{
 		var p = new Player();
