@@ -183,8 +183,8 @@ public class createCube : MonoBehaviour
     }
     /// <summary>
     /// Variant of Create_HM that takes its size from the zone's stored panelW/H/D instead of
-    /// renderer bounds, uses the module's horizontal material and adds Cam3 fittings on both side
-    /// edges. Unlike Create_HM, it does not set LevelVM on the new zones or record
+    /// renderer bounds, uses the module's panelMaterial as Create_HM does and adds Cam3 fittings
+    /// on both side edges. Unlike Create_HM, it does not set LevelVM on the new zones or record
     /// distBottomHM/distTopHM.
     /// </summary>
     public void Create_HMcam3() {
@@ -215,7 +215,7 @@ public class createCube : MonoBehaviour
 
             MAIN.ZONEsellected.GetComponent<Panel>().zoneParentID = MAIN.ZONEsellected.GetInstanceID();
             Panel.addPanelData(cubeH,MAIN.GOsellected);
-            cubeH.GetComponent<Panel>().panelMaterial =MAIN.GOsellected.GetComponent<Panel>().panelMaterialH;
+            cubeH.GetComponent<Panel>().panelMaterial =MAIN.GOsellected.GetComponent<Panel>().panelMaterial;
             cubeH.GetComponent<Panel>().panelMat = MAIN.GOsellected.GetComponent<Panel>().panelMat;
             cubeH.GetComponent<Panel>().panelDirection = "H";
 

@@ -35,6 +35,18 @@ public class EditTests
 	}
 
 	[Fact]
+	public void CamShelfInARefinishedUnitKeepsItsFinishWhenDeselected()
+	{
+		// Unit turned to ST6161, then a Cam3 shelf (Create_HMcam3) added and the unit let go.
+		var p = new Player();
+		p.Run("call Kitchen.KCB_F", "click KCB-F", "call MaterialClass.ST6161", "call MaterialClass.btn17",
+			"click Zone1", "call createCube.Create_HMcam3", "click 5 5", "dump KCB-F");
+		var hms = Lines(p, "HM", "dump KCB-F");
+		Assert.Equal(2, hms.Length);
+		Assert.All(hms, l => Assert.Contains("mat=ST6161H", l));
+	}
+
+	[Fact]
 	public void ShelfSetbackAndCount()
 	{
 		var p = new Player();
