@@ -381,11 +381,11 @@ public class infXchange : MonoBehaviour {
 
                                                         foreach (Transform child10 in children9)
                                                         {
-                                                            if (child10.name == "camRanhRightDR")
+                                                            if (child10.name == "camRanhLeftDR")
                                                             {
-                                                                // In the shrunk zone, the right groove moves by
-                                                                // -moveDis.
-                                                                child10.transform.position = new Vector3(child10.transform.position.x - moveDis, child10.transform.position.y, child10.transform.position.z);
+                                                                // In the shrunk zone, the left groove follows the
+                                                                // moved left side.
+                                                                child10.transform.position = new Vector3(child10.transform.position.x + moveDis, child10.transform.position.y, child10.transform.position.z);
                                                             }
                                                             if (child10.name == "camRanhTopDR" || child10.name == "camRanhBottomDR")
                                                             {

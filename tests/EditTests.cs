@@ -324,6 +324,11 @@ public class EditTests
 			"click KCB-F", "click VM", "type infX 50", "frame", "dump VM"));
 		Assert.Equal(new[] { 17f, 17f }, Lines(drawers, "DRVL", "dump VM").Select(l => Player.Size(l)[0]));
 		Assert.Equal(new[] { 17f, 17f }, Lines(drawers, "DRVR", "dump VM").Select(l => Player.Size(l)[0]));
+		// A drawer right of the moved divider, in another divider's Zone1, keeps its side grooves on its sides.
+		var beside = new Player();
+		beside.Run(With(OpenUnitWithVM, "click VM/Zone2", "call createCube.VM", "click KCB-F", "click 640 328", "call Drawer.DrawerDR",
+			"click KCB-F", "click VM", "type infX 50", "frame", "dump DR"));
+		Assert.Equal(new[] { 478f, 567.8f }, new[] { "camRanhLeftDR", "camRanhRightDR" }.Select(n => Player.Pos(beside.Line(n, "dump DR"))[0]));
 	}
 
 	[Fact]
