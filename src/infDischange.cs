@@ -1404,11 +1404,11 @@ public class infDischange : MonoBehaviour
 
                                             foreach (Transform tff in tffcs)
                                             {
-                                                if (tff.name == "camRanhRightDR")
+                                                if (tff.name == "camRanhLeftDR")
                                                 {
-                                                    // On a shrinking drawer the right groove moves back
-                                                    // by moveDis.
-                                                    tff.transform.position = new Vector3(tff.transform.position.x - moveDis, tff.transform.position.y, tff.transform.position.z);
+                                                    // On a shrinking drawer the left groove follows the
+                                                    // moved left side.
+                                                    tff.transform.position = new Vector3(tff.transform.position.x + moveDis, tff.transform.position.y, tff.transform.position.z);
 
                                                 }
 

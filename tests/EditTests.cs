@@ -89,6 +89,11 @@ public class EditTests
 		// So do those of a TV unit's drawer beside the divider that a narrower width moves.
 		p.Run("call Tivi.TCW_DR2H", "click TCW-DR2H/cubeOrigin/FT", "type infW 700", "dump TCW-DR2H");
 		Assert.All(Lines(p, "DRVL", "dump").Concat(Lines(p, "DRVR", "dump")), l => Assert.Equal(17, Player.Size(l)[0]));
+		// A drawer right of a TV unit's divider, in a second divider's Zone1: its side grooves follow its sides.
+		var tv = new Player();
+		tv.Run("call Tivi.TCW_FV2", "click TCW-FV2", "click VM/Zone2", "call createCube.VM", "click TCW-FV2", "click 640 335", "call Drawer.DrawerDR",
+			"click TCW-FV2", "click VL", "type infW 900", "frame", "dump DR");
+		Assert.Equal(new[] { 478f, 567.8f }, new[] { "camRanhLeftDR", "camRanhRightDR" }.Select(n => Player.Pos(tv.Line(n, "dump DR"))[0]));
 
 		// MoveVM: Zone2 gives up the width that Zone1 gains.
 		var direct = new Player();
