@@ -1299,13 +1299,13 @@ public class infDischange : MonoBehaviour
 
                                         if (tfDRDoKINH.name == "BDR")
                                         {
-                                            // Groove markers are listed first. The right and left
-                                            // ones are unparented so scaling the bottom does not
-                                            // stretch them.
+                                            // Groove markers are listed first. All four are
+                                            // unparented so scaling the bottom does not stretch
+                                            // them.
                                             Transform[] tffcs = tfDRDoKINH.GetComponentsInChildren<Transform>(true);
                                             foreach (Transform tff in tffcs)
                                             {
-                                                if (tff.name == "camRanhRightDR" || tff.name == "camRanhLeftDR")
+                                                if (tff.name == "camRanhRightDR" || tff.name == "camRanhLeftDR" || tff.name == "camRanhTopDR" || tff.name == "camRanhBottomDR")
                                                 {
                                                     tff.parent = null;
                                                 }
@@ -1324,9 +1324,10 @@ public class infDischange : MonoBehaviour
 
                                                 if (tff.name == "camRanhTopDR" || tff.name == "camRanhBottomDR")
                                                 {
-                                                    // The top and bottom grooves stay attached and
-                                                    // stretch with the bottom. Only their stored width
-                                                    // is updated to match.
+                                                    // The top and bottom grooves grow by moveDis, as
+                                                    // the bottom does, and their stored width with them.
+                                                    tff.transform.localScale = new Vector3(tff.GetComponent<Renderer>().bounds.size.x + moveDis, tff.transform.localScale.y, tff.transform.localScale.z);
+                                                    tff.transform.position = new Vector3(tff.transform.position.x + moveDis / 2, tff.transform.position.y, tff.transform.position.z);
                                                     tff.GetComponent<Panel>().panelW = tff.GetComponent<Panel>().panelW + moveDis;
                                                 }
                                                 // Each groove returns to its recorded owner.
@@ -1394,7 +1395,7 @@ public class infDischange : MonoBehaviour
                                             Transform[] tffcs = tfDRKINH.GetComponentsInChildren<Transform>(true);
                                             foreach (Transform tff in tffcs)
                                             {
-                                                if (tff.name == "camRanhRightDR" || tff.name == "camRanhLeftDR")
+                                                if (tff.name == "camRanhRightDR" || tff.name == "camRanhLeftDR" || tff.name == "camRanhTopDR" || tff.name == "camRanhBottomDR")
                                                 {
                                                     tff.parent = null;
                                                 }
@@ -1414,8 +1415,10 @@ public class infDischange : MonoBehaviour
 
                                                 if (tff.name == "camRanhTopDR" || tff.name == "camRanhBottomDR")
                                                 {
-                                                    // The stored groove width is reduced by the same
-                                                    // amount as the bottom.
+                                                    // The groove and its stored width are reduced by
+                                                    // the same amount as the bottom.
+                                                    tff.transform.localScale = new Vector3(tff.GetComponent<Renderer>().bounds.size.x - moveDis, tff.transform.localScale.y, tff.transform.localScale.z);
+                                                    tff.transform.position = new Vector3(tff.transform.position.x + moveDis / 2, tff.transform.position.y, tff.transform.position.z);
                                                     tff.GetComponent<Panel>().panelW = tff.GetComponent<Panel>().panelW - moveDis;
                                                 }
                                                 tff.transform.parent = tff.GetComponent<Panel>().GoParent.transform;
@@ -1541,10 +1544,10 @@ public class infDischange : MonoBehaviour
 
                                             if (tff.name == "camRanhTopDR" || tff.name == "camRanhBottomDR")
                                             {
-                                                // The groove's local y carries its length. It is set
+                                                // The groove's local x carries its length. It is set
                                                 // from the world width plus moveDis, and its centre
                                                 // is moved by half.
-                                                tff.transform.localScale = new Vector3(tff.transform.localScale.x, tff.GetComponent<Renderer>().bounds.size.x + moveDis, tff.transform.localScale.z);
+                                                tff.transform.localScale = new Vector3(tff.GetComponent<Renderer>().bounds.size.x + moveDis, tff.transform.localScale.y, tff.transform.localScale.z);
                                                 tff.transform.position = new Vector3(tff.transform.position.x + moveDis / 2, tff.transform.position.y, tff.transform.position.z);
                                                 tff.GetComponent<Panel>().panelW = tff.GetComponent<Panel>().panelW + moveDis;
                                             }
@@ -1668,7 +1671,7 @@ public class infDischange : MonoBehaviour
                                             {
                                                 // Top and bottom grooves shorten by moveDis and
                                                 // shift by half, keeping their right end.
-                                                tff.transform.localScale = new Vector3(tff.transform.localScale.x, tff.GetComponent<Renderer>().bounds.size.x - moveDis, tff.transform.localScale.z);
+                                                tff.transform.localScale = new Vector3(tff.GetComponent<Renderer>().bounds.size.x - moveDis, tff.transform.localScale.y, tff.transform.localScale.z);
                                                 tff.transform.position = new Vector3(tff.transform.position.x + moveDis / 2, tff.transform.position.y, tff.transform.position.z);
                                                 tff.GetComponent<Panel>().panelW = tff.GetComponent<Panel>().panelW - moveDis;
                                             }

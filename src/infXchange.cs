@@ -277,13 +277,14 @@ public class infXchange : MonoBehaviour {
                                                     }
                                                     // The grooves on the body are detached first, so
                                                     // widening the body does not stretch them. The right
-                                                    // groove then follows the moved side.
+                                                    // groove then follows the moved side, and the top and
+                                                    // bottom ones grow by moveDis.
                                                     if(child7.name == "BDR")
                                                     {//ranh trai BDR
                                                         Transform[] children9 = child7.GetComponentsInChildren<Transform>(true);
                                                         foreach (Transform child10 in children9)
                                                         {
-                                                            if(child10.name == "camRanhRightDR" || child10.name == "camRanhLeftDR")
+                                                            if (child10.name == "camRanhRightDR" || child10.name == "camRanhLeftDR" || child10.name == "camRanhTopDR" || child10.name == "camRanhBottomDR")
                                                             {
                                                                 child10.parent = null;
 
@@ -303,6 +304,8 @@ public class infXchange : MonoBehaviour {
                                                             }
                                                             if(child10.name == "camRanhTopDR" || child10.name == "camRanhBottomDR")
                                                             {
+                                                                child10.transform.localScale = new Vector3(child10.GetComponent<Renderer>().bounds.size.x + moveDis, child10.transform.localScale.y, child10.transform.localScale.z);
+                                                                child10.transform.position = new Vector3(child10.transform.position.x + moveDis / 2, child10.transform.position.y, child10.transform.position.z);
                                                                 child10.GetComponent<Panel>().panelW = child10.GetComponent<Panel>().panelW + moveDis;
                                                             }
                                                             // Every groove is put back under its recorded
@@ -369,7 +372,7 @@ public class infXchange : MonoBehaviour {
                                                         Transform[] children9 = child7.GetComponentsInChildren<Transform>(true);
                                                         foreach (Transform child10 in children9)
                                                         {
-                                                            if (child10.name == "camRanhRightDR" || child10.name == "camRanhLeftDR")
+                                                            if (child10.name == "camRanhRightDR" || child10.name == "camRanhLeftDR" || child10.name == "camRanhTopDR" || child10.name == "camRanhBottomDR")
                                                             {
                                                                 child10.parent = null;
 
@@ -389,6 +392,8 @@ public class infXchange : MonoBehaviour {
                                                             }
                                                             if (child10.name == "camRanhTopDR" || child10.name == "camRanhBottomDR")
                                                             {
+                                                                child10.transform.localScale = new Vector3(child10.GetComponent<Renderer>().bounds.size.x - moveDis, child10.transform.localScale.y, child10.transform.localScale.z);
+                                                                child10.transform.position = new Vector3(child10.transform.position.x + moveDis / 2, child10.transform.position.y, child10.transform.position.z);
                                                                 child10.GetComponent<Panel>().panelW = child10.GetComponent<Panel>().panelW - moveDis;
                                                             }
                                                             child10.parent = child10.GetComponent<Panel>().GoParent.transform;
@@ -523,8 +528,8 @@ public class infXchange : MonoBehaviour {
                                             if (child10.name == "camRanhTopDR" || child10.name == "camRanhBottomDR")
                                             {
                                                 // Top and bottom grooves take the new width in their
-                                                // Y scale, which is measured from their X bounds.
-                                                child10.transform.localScale = new Vector3(child10.transform.localScale.x, child10.GetComponent<Renderer>().bounds.size.x + moveDis, child10.transform.localScale.z);
+                                                // X scale, measured from their X bounds.
+                                                child10.transform.localScale = new Vector3(child10.GetComponent<Renderer>().bounds.size.x + moveDis, child10.transform.localScale.y, child10.transform.localScale.z);
                                                 child10.transform.position = new Vector3(child10.transform.position.x + moveDis / 2, child10.transform.position.y, child10.transform.position.z);
                                                 child10.GetComponent<Panel>().panelW = child10.GetComponent<Panel>().panelW + moveDis;
                                             }
@@ -651,7 +656,7 @@ public class infXchange : MonoBehaviour {
                                             }
                                             if (child10.name == "camRanhTopDR" || child10.name == "camRanhBottomDR")
                                             {
-                                                child10.transform.localScale = new Vector3(child10.transform.localScale.x, child10.GetComponent<Renderer>().bounds.size.x - moveDis, child10.transform.localScale.z);
+                                                child10.transform.localScale = new Vector3(child10.GetComponent<Renderer>().bounds.size.x - moveDis, child10.transform.localScale.y, child10.transform.localScale.z);
                                                 child10.transform.position = new Vector3(child10.transform.position.x + moveDis / 2, child10.transform.position.y, child10.transform.position.z);
                                                 child10.GetComponent<Panel>().panelW = child10.GetComponent<Panel>().panelW - moveDis;
                                             }

@@ -89,11 +89,14 @@ public class EditTests
 		// So do those of a TV unit's drawer beside the divider that a narrower width moves.
 		p.Run("call Tivi.TCW_DR2H", "click TCW-DR2H/cubeOrigin/FT", "type infW 700", "dump TCW-DR2H");
 		Assert.All(Lines(p, "DRVL", "dump").Concat(Lines(p, "DRVR", "dump")), l => Assert.Equal(17, Player.Size(l)[0]));
+		// Their bottoms' front and back grooves shrink by 50 mm with them, 7.5 mm thick.
+		Assert.All(Lines(p, "camRanhTopDR", "dump"), l => Assert.Equal(new float[] { 264.5f, 7.5f, 12 }, Player.Size(l)));
 		// A drawer right of a TV unit's divider, in a second divider's Zone1: its side grooves follow its sides.
 		var tv = new Player();
 		tv.Run("call Tivi.TCW_FV2", "click TCW-FV2", "click VM/Zone2", "call createCube.VM", "click TCW-FV2", "click 640 335", "call Drawer.DrawerDR",
 			"click TCW-FV2", "click VL", "type infW 900", "frame", "dump DR");
 		Assert.Equal(new[] { 478f, 567.8f }, new[] { "camRanhLeftDR", "camRanhRightDR" }.Select(n => Player.Pos(tv.Line(n, "dump DR"))[0]));
+		Assert.Equal(81.8f, Player.Size(tv.Line("camRanhTopDR", "dump DR"))[0]);
 
 		// MoveVM: Zone2 gives up the width that Zone1 gains.
 		var direct = new Player();
@@ -329,11 +332,14 @@ public class EditTests
 			"click KCB-F", "click VM", "type infX 50", "frame", "dump VM"));
 		Assert.Equal(new[] { 17f, 17f }, Lines(drawers, "DRVL", "dump VM").Select(l => Player.Size(l)[0]));
 		Assert.Equal(new[] { 17f, 17f }, Lines(drawers, "DRVR", "dump VM").Select(l => Player.Size(l)[0]));
+		// Their bottoms' front and back grooves change with them: 10 mm short of each side, 7.5 mm thick.
+		Assert.Equal(new[] { new[] { 364.5f, 7.5f, 12 }, new[] { 264.5f, 7.5f, 12 } }, Lines(drawers, "camRanhTopDR", "dump VM").Select(Player.Size));
 		// A drawer right of the moved divider, in another divider's Zone1, keeps its side grooves on its sides.
 		var beside = new Player();
 		beside.Run(With(OpenUnitWithVM, "click VM/Zone2", "call createCube.VM", "click KCB-F", "click 640 328", "call Drawer.DrawerDR",
 			"click KCB-F", "click VM", "type infX 50", "frame", "dump DR"));
 		Assert.Equal(new[] { 478f, 567.8f }, new[] { "camRanhLeftDR", "camRanhRightDR" }.Select(n => Player.Pos(beside.Line(n, "dump DR"))[0]));
+		Assert.Equal(81.8f, Player.Size(beside.Line("camRanhTopDR", "dump DR"))[0]);
 	}
 
 	[Fact]
