@@ -440,9 +440,12 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().H = PanelAdd.GetComponent<Renderer>().bounds.size.y;
             PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
             PanelAdd.GetComponent<Panel>().parentModulName = GoParent.name;
-            // Area and edge always use the X by Y face, whatever the panel's direction.
-            PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.y;
-            PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
+            // Area and edge use the face across the thickness: X by Z for H, Z by Y for V, and
+            // X by Y for F.
+            float faceA = PanelAdd.GetComponent<Panel>().panelDirection == "V" ? PanelAdd.GetComponent<Renderer>().bounds.size.z : PanelAdd.GetComponent<Renderer>().bounds.size.x;
+            float faceB = PanelAdd.GetComponent<Panel>().panelDirection == "H" ? PanelAdd.GetComponent<Renderer>().bounds.size.z : PanelAdd.GetComponent<Renderer>().bounds.size.y;
+            PanelAdd.GetComponent<Panel>().panelSqr = faceA * faceB;
+            PanelAdd.GetComponent<Panel>().panelEdge = (faceA + faceB) * 2;
         }
 
         if (PanelAdd.tag == "Drawer")

@@ -44,6 +44,26 @@ public class ExportTests
 		Assert.Equal(Player.Text(p.Line("txtTotalPrice")), Player.Text(p.Line("txtTotalPrice", "call Rotate.RotateLeft")));
 	}
 
+	// Each estimate's sale total as printed.
+	static double[] Totals(Player p) => System.Text.RegularExpressions.Regex.Matches(p.Output, @"PriceTotalSale=(\S+)").Select(m => double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)).ToArray();
+
+	[Fact]
+	public void EstimateCountsEachBoardOnItsFace()
+	{
+		var p = new Player();
+		string[] estimate = { "call ShowPanel.ShowPnlPrice", "call price.EstimateCheck" };
+		Assert.DoesNotContain("Exception", p.Run(new[] { "call Frame.FrameF1", "click FRAME-F", "click Zone", "call ShowPanel.ShowPnlPHPV" }.Concat(estimate)
+			.Concat(new[] { "click FRAME-F", "click PG", "set DropDirectionPG 1", "set DropDirectionPG 0", "call price.EstimateCheck" })
+			.Concat(new[] { "click FRAME-F", "click FB", "call EditFGPG.changeFG2" }).Concat(estimate)
+			.Concat(new[] { "click FRAME-F", "click FB1", "set DropDirectionFG 1", "call price.EstimateCheck" })
+			.Concat(new[] { "click FRAME-F", "click FT", "call ShowPanel.ShowPnlPHPV", "call P.PH" }).Concat(estimate)
+			.Concat(new[] { "click FRAME-F", "click VR", "call createCube.Create_P" }).Concat(estimate).ToArray()));
+		var t = Totals(p);
+		// An 800x400 panel on the top (flat) and a 600x400 one on the side, each with four edges.
+		Assert.Equal(Sale("Standard", .8 * .4) + Sale("EStandard", 2 * (.8 + .4)), t[4] - t[3], 0.5);
+		Assert.Equal(Sale("Standard", .6 * .4) + Sale("EStandard", 2 * (.6 + .4)), t[5] - t[4], 0.5);
+	}
+
 	[Fact]
 	public void MaterialDropdownChangesThePriceGrade()
 	{
