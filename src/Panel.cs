@@ -381,8 +381,10 @@ public class Panel : MonoBehaviour
             PanelAdd.GetComponent<Panel>().D = PanelAdd.GetComponent<Renderer>().bounds.size.z;
             PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Panel>().W;
             PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
-            PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.y;
-            PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + PanelAdd.GetComponent<Renderer>().bounds.size.y) * 2;
+            // The strip's height runs along Y when upright and along Z when laid flat ("H").
+            float heightPG = PanelAdd.GetComponent<Panel>().panelDirection == "H" ? PanelAdd.GetComponent<Renderer>().bounds.size.z : PanelAdd.GetComponent<Renderer>().bounds.size.y;
+            PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * heightPG;
+            PanelAdd.GetComponent<Panel>().panelEdge = (PanelAdd.GetComponent<Renderer>().bounds.size.x + heightPG) * 2;
         }
 
         // Rails and the PG strip carry their joint data (as EditFGPG.changeFG1/changeFG2 give it),

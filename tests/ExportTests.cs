@@ -59,6 +59,8 @@ public class ExportTests
 			.Concat(new[] { "click FRAME-F", "click FT", "call ShowPanel.ShowPnlPHPV", "call P.PH" }).Concat(estimate)
 			.Concat(new[] { "click FRAME-F", "click VR", "call createCube.Create_P" }).Concat(estimate).ToArray()));
 		var t = Totals(p);
+		// A PG strip laid flat costs what it did.
+		Assert.Equal(t[0], t[1], 0.5);
 		// An 800x400 panel on the top (flat) and a 600x400 one on the side, each with four edges.
 		Assert.Equal(Sale("Standard", .8 * .4) + Sale("EStandard", 2 * (.8 + .4)), t[4] - t[3], 0.5);
 		Assert.Equal(Sale("Standard", .6 * .4) + Sale("EStandard", 2 * (.6 + .4)), t[5] - t[4], 0.5);
