@@ -265,8 +265,9 @@ public class Panel : MonoBehaviour
             }
 
             // A flat rail's height (what EditFGPG reads as panelH) runs along Z and its thickness
-            // is Y; an upright one ("F") the other way round. A Modul-tagged "PG" also matches the
-            // PG block further down, which fills the same Panel again.
+            // is Y; an upright one ("F") the other way round. Area is X by that height. A
+            // Modul-tagged "PG" also matches the PG block further down, which fills the same Panel
+            // again.
             if (PanelAdd.name == "FT1" || PanelAdd.name == "FT2" || PanelAdd.name == "FB1" || PanelAdd.name == "FB2" || PanelAdd.name == "PG")
             {
                 bool upright = PanelAdd.GetComponent<Panel>().panelDirection == "F";
@@ -276,13 +277,13 @@ public class Panel : MonoBehaviour
                 PanelAdd.GetComponent<Panel>().panelT = upright ? PanelAdd.GetComponent<Renderer>().bounds.size.z : PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().panelD = PanelAdd.GetComponent<Renderer>().bounds.size.z;
                 PanelAdd.GetComponent<Panel>().panelMaterialDirection = "H";
-                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.z;
+                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Panel>().panelH;
                 PanelAdd.GetComponent<Panel>().panelEdge = PanelAdd.GetComponent<Renderer>().bounds.size.x * 2;
             }
 
-            // Foot and top rails face front, so thickness is Z. parentModulName is read from the
-            // parent's own GoParent, which must already be set on the parent's Panel or this
-            // throws.
+            // Foot and top rails face front, so thickness is Z and area is X*Y. parentModulName is
+            // read from the parent's own GoParent, which must already be set on the parent's Panel
+            // or this throws.
             if (PanelAdd.name == "FootFront" || PanelAdd.name == "FootBack" || PanelAdd.name == "TopFront" || PanelAdd.name == "TopBack")
             {
                 PanelAdd.GetComponent<Panel>().panelW = PanelAdd.GetComponent<Renderer>().bounds.size.x;
@@ -293,7 +294,7 @@ public class Panel : MonoBehaviour
                 // This overwrites the parentModulName set at the start of the Modul block with the
                 // grandparent's name.
                 PanelAdd.GetComponent<Panel>().parentModulName = GoParent.GetComponent<Panel>().GoParent.name;
-                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.z;
+                PanelAdd.GetComponent<Panel>().panelSqr = PanelAdd.GetComponent<Renderer>().bounds.size.x * PanelAdd.GetComponent<Renderer>().bounds.size.y;
                 PanelAdd.GetComponent<Panel>().panelEdge = PanelAdd.GetComponent<Renderer>().bounds.size.x * 2;
             }
 

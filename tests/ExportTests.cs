@@ -15,13 +15,13 @@ public class ExportTests
 		return quantity * f(4) * f(2) * f(5);
 	}
 
-	// The unit's boards (m): FT1/FT2 rails stand upright, so their world x*z counts; FB, VL, VR,
+	// The unit's boards (m): FT1/FT2 rails stand upright, 60 and 106 mm high; FB, VL, VR,
 	// HM, the drawer front D1V, the two 380×429 doors, drawer sides (450×106), front/back
 	// (706×106) and bottom (726×436). Edges: rails, FB, HM 2×766; sides 2×(700+570); doors all
 	// four; drawer sides all four, front/back 2×706, bottom all four. Back BA 786×686, four edges.
 	static double Total(string grade)
 	{
-		double boards = 2 * .766 * .017 + .766 * .570 + 2 * .700 * .570 + .766 * .552 + .798 * .250 + 2 * .380 * .429
+		double boards = .766 * (.060 + .106) + .766 * .570 + 2 * .700 * .570 + .766 * .552 + .798 * .250 + 2 * .380 * .429
 			+ 2 * .450 * .106 + 2 * .706 * .106 + .726 * .436;
 		double edges = 4 * 2 * .766 + 2 * 2 * (.700 + .570) + 2 * (.798 + .250) + 2 * 2 * (.380 + .429)
 			+ 2 * 2 * (.450 + .106) + 2 * 2 * .706 + 2 * (.726 + .436);
@@ -39,7 +39,8 @@ public class ExportTests
 		string output = p.Run(Kitchen.Concat(new[] { "call ShowPanel.ShowPnlPrice", "call price.EstimateCheck", "dump txtTotalPrice",
 			"click KCB-DR1", "call Rotate.RotateLeft", "call price.EstimateCheck", "dump txtTotalPrice" }).ToArray());
 		Assert.DoesNotContain("Exception", output);
-		Assert.Equal(Total("Standard").ToString("n0", CultureInfo.InvariantCulture), Player.Text(p.Line("txtTotalPrice")));
+		// Within 1 of the list's sum: the program adds in float, and this total lies near a half.
+		Assert.Equal(Total("Standard"), double.Parse(Player.Text(p.Line("txtTotalPrice")), NumberStyles.Number, CultureInfo.InvariantCulture), 1.0);
 		// The unit turned left costs the same.
 		Assert.Equal(Player.Text(p.Line("txtTotalPrice")), Player.Text(p.Line("txtTotalPrice", "call Rotate.RotateLeft")));
 	}
@@ -59,11 +60,16 @@ public class ExportTests
 			.Concat(new[] { "click FRAME-F", "click FT", "call ShowPanel.ShowPnlPHPV", "call P.PH" }).Concat(estimate)
 			.Concat(new[] { "click FRAME-F", "click VR", "call createCube.Create_P" }).Concat(estimate).ToArray()));
 		var t = Totals(p);
-		// A PG strip laid flat costs what it did.
+		// A PG strip laid flat, and a bottom rail stood upright, cost what they did.
 		Assert.Equal(t[0], t[1], 0.5);
+		Assert.Equal(t[2], t[3], 0.5);
 		// An 800x400 panel on the top (flat) and a 600x400 one on the side, each with four edges.
 		Assert.Equal(Sale("Standard", .8 * .4) + Sale("EStandard", 2 * (.8 + .4)), t[4] - t[3], 0.5);
 		Assert.Equal(Sale("Standard", .6 * .4) + Sale("EStandard", 2 * (.6 + .4)), t[5] - t[4], 0.5);
+		// A wardrobe's 764x64 plinth front board, deleted, takes its face and two long edges off.
+		var w = new Player();
+		w.Run(new[] { "call Wardrobe.WCB_F" }.Concat(estimate).Concat(new[] { "click WCB-F", "click FootFront", "call MAIN.Delete", "call price.EstimateCheck" }).ToArray());
+		Assert.Equal(Sale("Standard", .764 * .064) + Sale("EStandard", 2 * .764), Totals(w)[0] - Totals(w)[1], 0.5);
 	}
 
 	[Fact]
