@@ -1672,7 +1672,7 @@ public class MAIN : MonoBehaviour {
 					child.GetComponent<Panel>().zoneParentID = child.GetComponent<Panel>().ZoneParent.GetComponent<ParentChild>().parentID;
 					child.GetComponent<Panel>().ZoneParent.GetComponent<Panel>().zoneParentID = child.GetComponent<Panel>().ZoneParent.GetComponent<ParentChild>().parentID;
 				}
-				if(child.GetComponent<Panel>().isOption){
+				if(child.GetComponent<Panel>() != null && child.GetComponent<Panel>().isOption){
 					child.gameObject.GetComponent<ParentChild>().parentID = child.GetInstanceID ();
 					child.GetComponent<ParentChild>().childID = child.GetComponent<Panel>().GoParent.GetComponent<ParentChild>().parentID;
 					child.GetComponent<Panel>().OptionRootID = child.GetComponent<Panel>().OptionRoot.GetComponent<ParentChild>().parentID;
@@ -1700,10 +1700,10 @@ public class MAIN : MonoBehaviour {
 			// instance ID so names do not repeat.
 			GoBlockClone.transform.position = new Vector3 (GoBlock.transform.position.x + GoBlock.GetComponent<Panel>().panelW , GoBlock.transform.position.y, GoBlock.transform.position.z);
 			Transform[] children = GoBlockClone.GetComponentsInChildren<Transform> (true);
-			// Only parts that have both a GoParent and a ParentChild get new links in this first
-			// pass.
+			// Only parts that have a Panel with a GoParent and a ParentChild get new links in this
+			// first pass; a part without a Panel gets one at the end of the next pass.
 			foreach (Transform child in children) {
-				if(child.GetComponent<Panel>().GoParent != null &&
+				if(child.GetComponent<Panel>() != null && child.GetComponent<Panel>().GoParent != null &&
 				   child.GetComponent<ParentChild>() != null){
 					child.GetComponent<ParentChild> ().parentID = child.GetInstanceID ();
 					child.GetComponent<ParentChild> ().childID = child.GetComponent<Panel> ().GoParent.GetComponent<ParentChild> ().parentID;
@@ -1719,7 +1719,7 @@ public class MAIN : MonoBehaviour {
 					child.GetComponent<Panel>().zoneParentID = child.GetComponent<Panel>().ZoneParent.GetComponent<ParentChild>().parentID;
 					child.GetComponent<Panel>().ZoneParent.GetComponent<Panel>().zoneParentID = child.GetComponent<Panel>().ZoneParent.GetComponent<ParentChild>().parentID;
 				}
-				if(child.GetComponent<Panel>().isOption){
+				if(child.GetComponent<Panel>() != null && child.GetComponent<Panel>().isOption){
 					child.gameObject.GetComponent<ParentChild>().parentID = child.GetInstanceID ();
 					child.GetComponent<ParentChild>().childID = child.GetComponent<Panel>().GoParent.GetComponent<ParentChild>().parentID;
 					child.GetComponent<Panel>().OptionRootID = child.GetComponent<Panel>().OptionRoot.GetComponent<ParentChild>().parentID;
