@@ -85,9 +85,9 @@ public class MailFile : MonoBehaviour
         string attachFile = Application.persistentDataPath + "/" + MAIN.fileNameMail + ".mf";
         Attachment attachPath = new Attachment(attachFile);
         mail.Attachments.Add(attachPath);
-        // The link text is not URL-encoded, so a path with spaces or '&' changes what the mail app
-        // receives.
-        Application.OpenURL("mailto:?subject=" + "subject" + "&body=" + "bodytesting"+"&Attachment="+attachFile);
+        // The link carries the message's subject and body, each part URL-encoded. A mailto: link has
+        // no standard way to attach a file: Attachment= names the design for mail apps that read it.
+        Application.OpenURL("mailto:?subject=" + System.Uri.EscapeDataString(mail.Subject) + "&body=" + System.Uri.EscapeDataString(mail.Body) + "&Attachment=" + System.Uri.EscapeDataString(attachFile));
         SmtpClient SmtpServer = new SmtpClient(smtpHost);
         SmtpServer.Port = 587;
         SmtpServer.EnableSsl = true;

@@ -37,7 +37,7 @@ public class MailTests : IClassFixture<MailServerFixture>
 		var p = new MailPlayer();
 		int n = mail.Count;
 		string output = p.Run("call Kitchen.KCB_D2", "type infFileName design1", "call MailFile.btnEmailFileURL");
-		Assert.Contains("OpenURL: mailto:?subject=subject&body=bodytesting&Attachment=" + p.DataPath + "/design1.mf\n", output);
+		Assert.Contains("OpenURL: mailto:?subject=Send%20File%20MELBEVEX&body=Send%20File&Attachment=" + Uri.EscapeDataString(p.DataPath + "/design1.mf") + "\n", output);
 		Assert.Equal(n, mail.Count);
 	}
 
