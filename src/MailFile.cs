@@ -88,6 +88,8 @@ public class MailFile : MonoBehaviour
         // The link carries the message's subject and body, each part URL-encoded. A mailto: link has
         // no standard way to attach a file: Attachment= names the design for mail apps that read it.
         Application.OpenURL("mailto:?subject=" + System.Uri.EscapeDataString(mail.Subject) + "&body=" + System.Uri.EscapeDataString(mail.Body) + "&Attachment=" + System.Uri.EscapeDataString(attachFile));
+        // The message is never sent; disposing of it closes the design file that its attachment holds open.
+        mail.Dispose();
         SmtpClient SmtpServer = new SmtpClient(smtpHost);
         SmtpServer.Port = 587;
         SmtpServer.EnableSsl = true;
