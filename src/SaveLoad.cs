@@ -41,6 +41,8 @@ public class SaveLoad : MonoBehaviour
     public static bool isOpen;
     public static bool isInsert;
     public static string btnID;
+    // The file of the slot picked in save mode: SaveBase deletes it once the new design is saved.
+    public static string btnFileOld;
 
     // Restricts what a saved layout file may instantiate when it is read back.
     private sealed class ModulBinder : SerializationBinder
@@ -483,6 +485,13 @@ public class SaveLoad : MonoBehaviour
             file.Close();
         }
 
+        // The picked slot's old file goes only now that the design is saved in its place, and only
+        // for the save typed in the panel that the slot opened (not after it was closed).
+        if (MAIN.pnlSave.activeInHierarchy && btnFileOld != null && btnFileOld != FILE_NAME && File.Exists(Application.persistentDataPath + "/" + btnFileOld + ".mf"))
+        {
+            File.Delete(Application.persistentDataPath + "/" + btnFileOld + ".mf");
+        }
+        btnFileOld = null;
         MAIN.pnlSave.SetActive(false);
         print("Save Done");
 
@@ -2712,10 +2721,7 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile1.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
-            {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
-            }
+            btnFileOld = FILE_NAME;
 
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
@@ -2738,10 +2744,7 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile2.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
-            {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
-            }
+            btnFileOld = FILE_NAME;
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
             btnID = "2";
@@ -2763,10 +2766,7 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile3.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
-            {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
-            }
+            btnFileOld = FILE_NAME;
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
             btnID = "3";
@@ -2788,10 +2788,7 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile4.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
-            {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
-            }
+            btnFileOld = FILE_NAME;
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
             btnID = "4";
@@ -2813,10 +2810,7 @@ public class SaveLoad : MonoBehaviour
         string FILE_NAME = btnFile5.GetComponentInChildren<Text>().text;
         if (isSave || isSaveAs)
         {
-            if (File.Exists(Application.persistentDataPath + "/" + FILE_NAME + ".mf"))
-            {
-                File.Delete(Application.persistentDataPath + "/" + FILE_NAME + ".mf");
-            }
+            btnFileOld = FILE_NAME;
             MAIN.pnlSave.SetActive(true);
             MAIN.pnlOpen.SetActive(false);
             btnID = "5";

@@ -79,6 +79,15 @@ public class FileTests
 	}
 
 	[Fact]
+	public void SlotPickedForSavingKeepsItsFileWhenTheSaveIsCancelled()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "type infFileName kept");
+		p.Run("call ShowPanel.OpenPanelSaveAs", "call SaveLoad.btn1", "call ShowPanel.MenuPanel");
+		Assert.True(File.Exists(Path.Combine(p.DataPath, "kept.mf")));
+	}
+
+	[Fact]
 	public void SaveWithoutAFileShowsTheSlotsAndWithOneSavesItAgain()
 	{
 		var p = new Player();
