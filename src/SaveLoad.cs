@@ -517,6 +517,8 @@ public class SaveLoad : MonoBehaviour
         }
         isSave = false;
         isSaveAs = false;
+        // The slot is relabelled once; a later save of another file leaves it as it is.
+        btnID = null;
 
 
         MAIN.fileIsActive = true;

@@ -88,6 +88,16 @@ public class FileTests
 	}
 
 	[Fact]
+	public void SavingADesignOpenedFromASlotLeavesTheSlotSavedToBeforeAsItIs()
+	{
+		var p = new Player();
+		p.Run("call Kitchen.KCB_D2", "type infFileName kept");
+		p.Run("call ShowPanel.OpenPanelSaveAs", "call SaveLoad.btn2", "type infFileName second",
+			"call ShowPanel.OpenPanel", "call SaveLoad.btn1", "call ShowPanel.OpenPanelSave", "dump btnFile2");
+		Assert.Equal("second", Player.Text(p.Line("btnFile2", "dump btnFile2")));
+	}
+
+	[Fact]
 	public void SaveWithoutAFileShowsTheSlotsAndWithOneSavesItAgain()
 	{
 		var p = new Player();
