@@ -39,8 +39,9 @@ public class ExportTests
 		string output = p.Run(Kitchen.Concat(new[] { "call ShowPanel.ShowPnlPrice", "call price.EstimateCheck", "dump txtTotalPrice",
 			"click KCB-DR1", "call Rotate.RotateLeft", "call price.EstimateCheck", "dump txtTotalPrice" }).ToArray());
 		Assert.DoesNotContain("Exception", output);
-		// Within 1 of the list's sum: the program adds in float, and this total lies near a half.
-		Assert.Equal(Total("Standard"), double.Parse(Player.Text(p.Line("txtTotalPrice")), NumberStyles.Number, CultureInfo.InvariantCulture), 1.0);
+		// The list's sum is 2,380,479.36; the program adds it in float, to 2,380,479.5.
+		Assert.Equal(2380479.36, Total("Standard"), 2);
+		Assert.Equal("2,380,480", Player.Text(p.Line("txtTotalPrice")));
 		// The unit turned left costs the same.
 		Assert.Equal(Player.Text(p.Line("txtTotalPrice")), Player.Text(p.Line("txtTotalPrice", "call Rotate.RotateLeft")));
 	}
