@@ -25,10 +25,6 @@ public class createCube : MonoBehaviour
     /// </summary>
     public static float t = 0.018f;
     public static float b = 0.006f;
-    /// <summary>
-    /// Copied from t once when the component is created. Later writes to t do not change it.
-    /// </summary>
-    private float thicknessPanel = t;
     public string materialPanel = "6161";
     /// <summary>
     /// Entry point for a vertical divider. Undo is saved first so the whole split can be reverted
